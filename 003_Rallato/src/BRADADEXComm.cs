@@ -11,7 +11,7 @@ namespace Rallato
     /// CRC, and reads and checks the reply. All state is static, so only one exchange can run at a
     /// time.
     /// </summary>
-    public static class BRADADEXComm
+    public static class MVPComm
     {
         public enum CommErrorState : int
         {
