@@ -20,7 +20,7 @@ namespace Rallato {
         /// <summary>Column indexes of a TestPointDefinitions row: the test point list reads number and name.</summary>
         public enum DBaseTPListTableColumns : byte {
             TP_NUM = 0,
-            TP_NAME = 5,
+            TP_NAME = 3,
         }
 
         public RallatoDBTestPointsDataSet() {
@@ -126,8 +126,6 @@ namespace Rallato {
             public TestPointDefinitionsDataTable() {
                 this.TableName = "TestPointDefinitions";
                 base.Columns.Add(new global::System.Data.DataColumn("Num", typeof(int), null, global::System.Data.MappingType.Element));
-                base.Columns.Add(new global::System.Data.DataColumn("Status", typeof(short), null, global::System.Data.MappingType.Element));
-                base.Columns.Add(new global::System.Data.DataColumn("IsUploaded", typeof(short), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("Type", typeof(byte), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("SamplingPlan", typeof(string), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element));
@@ -141,10 +139,12 @@ namespace Rallato {
                 base.Columns.Add(new global::System.Data.DataColumn("TempHighSetPt", typeof(float), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("PPMLowSetPt", typeof(int), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("PPMHighSetPt", typeof(int), null, global::System.Data.MappingType.Element));
-                base.Columns.Add(new global::System.Data.DataColumn("ConcStandard", typeof(int), null, global::System.Data.MappingType.Element));
-                base.Columns.Add(new global::System.Data.DataColumn("Version_TP_Definitions", typeof(int), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("CreationDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element));
                 base.Columns.Add(new global::System.Data.DataColumn("RecordDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("Version", typeof(int), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("Status", typeof(short), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("ConcStandard", typeof(int), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("IsUploaded", typeof(short), null, global::System.Data.MappingType.Element));
             }
 
             public int Count {
