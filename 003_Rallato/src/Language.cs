@@ -15,6 +15,24 @@ namespace Rallato
         static int MaxTagnumber = 0;
         static string[,] LanguageSet = new string[NUM_STRINGS_PER_LANGUAGES, NUM_LANGUAGES];
 
+        /// <summary>Column of the language file, the value of Settings.Default.Language.</summary>
+        public enum InternationalString
+        {
+            English = 0,
+            German = 1,
+            French = 2,
+            Spanish_Castellano = 3,
+            Portuguese = 4,
+            Undefined = 5,
+        }
+
+        /// <summary>Language file tags named after their tag number.</summary>
+        public enum LANG_STR
+        {
+            ICON_string_Ln1039 = 1039,
+            ICON_string_Ln1041 = 1041,
+        }
+
         public static bool LoadLanguages()
         {
             // Sets the en-US culture on the calling thread, so later culture-sensitive parsing and

@@ -709,5 +709,166 @@ namespace Rallato
         TIME_24_HOUR,
     };
 
+    // Tags of the language file (Language\LanguageInputFile.txt) for the device, archive and
+    // import messages.
 
+    /// <summary>
+    /// Language file tags of the device dialog (MVPCommDlg) messages.
+    /// </summary>
+    public enum LanguageCommands
+    {
+        IDS_ADDING_CAL_DEF = 1265,
+        IDS_ADDING_DATA_SAMPLES = 1266,
+        IDS_ADDING_SP_DEF = 1267,
+        IDS_ADDING_TP_DEF = 1271,
+        IDS_BUILDING_DATA_FOR_DEVICE = 1282,
+        IDS_CLOSE_SERIAL_PORT_ERROR = 1283,
+        IDS_CONNECTING_TO_MVP_DEVICE__PLEASEWAIT = 1294,
+        IDS_CRC_ERROR = 1301,
+        IDS_DATA_UPDATE_COMPLETE = 1302,
+        IDS_DB_DOWNLOAD_ERROR = 1308,
+        IDS_DEVICECOMMUNICATIONSSUCCESSFUL = 1309,
+        IDS_DEVICEDOWNLOADEDNEWDB = 1318,
+        IDS_DEVICE_MUST_BE_IN_SYNC_FIRST = 1319,
+        IDS_DEVICE_NOT_FOUND = 1322,
+        IDS_DEVICE_NOT_SYNCHED_DOYOU_ANYWAY = 1346,
+        IDS_DM_ERROR = 1355,
+        IDS_DOWNLOADING_STRING_TABLE = 1372,
+        IDS_DOWNLOADING_TP_DEF = 1373,
+        IDS_DOWNLOADING_TP_PLANDEF = 1413,
+        IDS_ENTER_PASSWORD_REV_DO_NOT_PERFORM_UPDATE = 1414,
+        IDS_ERASING_DATE_FROM_DEVICE = 1415,
+        IDS_ERROR_CODE = 1416,
+        IDS_EXIT = 1417,
+        IDS_FIRMWARE_INSTALLED_RECONNECT_PRESSOK = 1418,
+        IDS_FIRMWARE_PROGRAMMING_CANCELED = 1419,
+        IDS_FIRMWARE_PROGRAMMING_FORCED = 1420,
+        IDS_MUST_CONNECT_DEVICE_COM_FOR_PGM = 1421,
+        IDS_MUST_DIS_CONNECT_DEVICE_COM_FOR_PGM = 1433,
+        IDS_OPEN_SERIAL_PORT_ERROR = 1448,
+        IDS_OTHER_ERROR = 1449,
+        IDS_PASSWORD_PROMPT = 1450,
+        IDS_QUICKTP_ERROR = 1451,
+        IDS_QUICKTP_NOT_ADDED = 1511,
+        IDS_RALLATO_DATABASE = 1512,
+        IDS_RALLATO_DIFF_GUID = 1514,
+        IDS_RALLATO_HAS_NODATA__DEVICEHAS_DATA_WANT_TO_CREATE_DB = 1526,
+        IDS_RALLATO_HAS_NODATA__DEVICEHAS_DATA_WANT_TO_WIPE_DEVICE = 1527,
+        IDS_RALLATO_NODATA__MUST_ERASE_DEVICE_AND_INIT = 1528,
+        IDS_RALLATO_RECONCILE_STANDARD_TESTPOINTS = 1560,
+        IDS_READ_TIMEOUT_ERROR = 1561,
+        IDS_RETRIEVING_DATA_FROM_DEVICE = 1563,
+        IDS_RETRIEVING_VERSION_NUM = 1631,
+        IDS_RETRIVEING_USER_DEF_STGPOS = 1632,
+        IDS_RETRIVING_CAL_DATA = 1633,
+        IDS_RETRIVING_DATA_FROMDEVICE = 1634,
+        IDS_RETRIVING_SP_SIZE = 1639,
+        IDS_RETRIVING_TP_SIZE = 1648,
+        IDS_RX_OVERRUN_ERROR = 1661,
+        IDS_RX_UNEXPECTED_CMD_ERROR = 1686,
+        IDS_SELECT_HEX_FILE = 1704,
+        IDS_SYNCHNEED = 1705,
+        IDS_TPDEF_NOTBEFOUND = 1706,
+        IDS_USER_CANCELED_ERROR = 1707,
+        IDS_WARNING_NOT_UPDATE_TO_HIGH_VERSION = 1708,
+        IDS_WARNING_TRYING_TO_UPDATE_CUR_VERSION = 1709,
+        IDS_WRITE_TIMEOUT_ERROR = 1710,
+    }
+
+    /// <summary>
+    /// Language file tags of the database archive and save messages.
+    /// </summary>
+    public enum LANGUAGE_INDEX
+    {
+        LA_DP_ARCHIVE_COPY = 1207,
+        LA_DP_ARCHIVE_OPEN = 1208,
+        LA_DP_ARCHIVE_TARGET = 1209,
+        LA_DP_ARCHIVE_TEMP = 1210,
+        LA_DP_DELETE_DATARANGE_HEADER = 1211,
+        LA_DP_DELETE_DATARANGE_MESSAGE = 1212,
+        LA_DP_DELETE_UNUSED = 1213,
+        LA_DP_ERROR_HEADER = 1214,
+        LA_DP_EXPORT_DB_FILE_ERROR = 1215,
+        LA_DP_SAVEDB_ERROR_HEADER = 1217,
+        LA_DP_SAVEDB_FILE_ERROR = 1247,
+    }
+
+    /// <summary>
+    /// Language file tags of the result import messages.
+    /// </summary>
+    public enum RallatoString
+    {
+        CHECK_READ_LOT = 1718,
+        HI_READ_LOT = 1719,
+        IMPORTING_TP_DATA = 1720,
+        IMPORTING_TP_DEFS = 1721,
+        LO_READ_LOT = 1722,
+        READERCAL_LOT = 1723,
+        RECORDS = 1724,
+    }
+
+    /// <summary>Settings.Default.DateFormat: the order DatabaseFuncs.ToShortDateString writes.</summary>
+    public enum DateFormatValues
+    {
+        DateFormat_MMDDYYYY = 0,
+        DateFormat_YYYYMMDD = 1,
+        DateFormat_DDMMYYYY = 2,
+    }
+
+    /// <summary>Settings.Default.TimeFormat, as TIME_FORMAT_SELECT_E.</summary>
+    public enum TimeFormatValues
+    {
+        TimeFormat_AMPM = 0,
+        TimeFormat_Military = 1,
+    }
+
+    /// <summary>Settings.Default.TempUnit, as TEMP_UNITS_SELECT_E: results are stored in Celsius.</summary>
+    public enum TrxTempUnit
+    {
+        celsius = 0,
+        fahrenheit = 1,
+    }
+
+    /// <summary>Test point type codes of the Type columns: ATP 0, pH 1, temperature 2, conductivity 3.</summary>
+    public static class TestPointDataView
+    {
+        public enum TEST_POINT_TYPE_E
+        {
+            TP_CL2 = 0,
+            TP_PH = 1,
+            TP_TEMP = 2,
+            TP_CONDUCTIVITY = 3,
+        }
+    }
+
+    /// <summary>Test point type codes of the exported result sheets.</summary>
+    public enum h2_Test_Point_Types
+    {
+        ATP = 0,
+        PH = 1,
+        TEMP = 2,
+    }
+
+    /// <summary>Test point type of the dashboard's date range: the ATP results.</summary>
+    public enum tpType
+    {
+        typeNONE = 0,
+    }
+
+    /// <summary>Test point types with a standard: a concentration test point names a standard test point.</summary>
+    public enum TP_TYPE
+    {
+        TP_CONCENTRATION = 4,
+        TP_STANDARD = 5,
+    }
+
+    /// <summary>
+    /// Status of an MVPCollections row: a test point of a collection is open, the collection's own
+    /// title row is added; the table adapter marks a deleted row with 1.
+    /// </summary>
+    public enum MVP_Status
+    {
+        MVP_OPEN = 0,
+        MVP_ADDED = 2,
+    }
 }

@@ -50,7 +50,7 @@ namespace Rallato.Properties
             set { this["ATPScale"] = value; }
         }
 
-        /// <summary>A TrxTempUnit value; 1 is metric (Celsius).</summary>
+        /// <summary>A TrxTempUnit value: 0 Celsius, 1 Fahrenheit.</summary>
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int TempUnit
