@@ -208,7 +208,7 @@ namespace Rallato
 
                         myRow[DB_TestPointDataTableColumnIndex[0]] = strGUID;
                         myRow[DB_TestPointDataTableColumnIndex[1]] = TP_Num;
-                        myRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(myTable2.Rows[i][20].ToString(), TP_Num, (Int16)4);
+                        myRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(myTable2.Rows[i][20].ToString(), TP_Num, (UInt16)4);
                         myRow[DB_TestPointDataTableColumnIndex[3]] = (Int16)4; // ConcValue
                         myRow[DB_TestPointDataTableColumnIndex[4]] = dtDateTime;
                         myRow[DB_TestPointDataTableColumnIndex[5]] = ToInt16(myTable2.Rows[i][4]);

@@ -410,7 +410,12 @@ namespace Rallato
 
             DB_MVP_COLLECTION_INIT_ERROR,
 
-            DB_GUID_DO_NOT_MATCH
+            DB_GUID_DO_NOT_MATCH,
+
+            /// <summary>
+            /// The name DashArchiveDb checks a finished archive by: the same value as NO_ERROR.
+            /// </summary>
+            VALIDATION_COMPLETE = NO_ERROR
         }
 
         /// <summary>

@@ -213,6 +213,20 @@ namespace Rallato {
 
             internal SamplingPlanDefinitionsRow(global::System.Data.DataRowBuilder rb) : base(rb) {
             }
+
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.Table.Columns["Name"]]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'SamplingPlanDefinitions\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.Table.Columns["Name"]] = value;
+                }
+            }
         }
 
         public partial class TestPointDataDataTable : global::System.Data.DataTable {
@@ -459,6 +473,20 @@ namespace Rallato {
         public partial class MVPCollectionsRow : global::System.Data.DataRow {
 
             internal MVPCollectionsRow(global::System.Data.DataRowBuilder rb) : base(rb) {
+            }
+
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.Table.Columns["Name"]]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'MVPCollections\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.Table.Columns["Name"]] = value;
+                }
             }
         }
     }

@@ -40,6 +40,8 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
+    /// <summary>Open takes the file name and Excel's fourteen optional arguments, and one more argument that the
+    /// import passes; the options are ignored.</summary>
     public class Workbooks
     {
         private readonly System.Collections.Generic.List<Workbook> open = new System.Collections.Generic.List<Workbook>();
@@ -47,7 +49,7 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null,
                              object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null,
                              object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null,
-                             object CorruptLoad = null)
+                             object CorruptLoad = null, object Unused = null)
         {
             var workbook = new Workbook(Filename);
             open.Add(workbook);

@@ -683,7 +683,7 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-        public virtual object IsStandardActive(global::System.Nullable<int> StandardNum) {
+        public virtual global::System.Nullable<int> IsStandardActive(global::System.Nullable<int> StandardNum) {
             global::System.Data.SqlServerCe.SqlCeCommand command = this.CommandCollection[45];
             if ((StandardNum.HasValue == true)) {
                 command.Parameters[0].Value = ((int)(StandardNum.Value));
@@ -707,10 +707,10 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
             }
             if (((returnValue == null) 
                         || (returnValue.GetType() == typeof(global::System.DBNull)))) {
-                return null;
+                return new global::System.Nullable<int>();
             }
             else {
-                return ((object)(returnValue));
+                return new global::System.Nullable<int>(((int)(returnValue)));
             }
         }
 
