@@ -172,7 +172,27 @@ namespace Rallato
             ReTest,
             Sample_Plan,
             Serial_Num,
-            RLU
+            RLU,
+            // Names the result export (DatabaseFuncs.ExportATPData and its kin) writes by: the
+            // same columns as the names above where they mean the same, new columns after them.
+            Test_Point_Count = Col_10,
+            Test_Point_ID = Test_Point,
+            Test_Point_Date = Date,
+            Test_Point_Time = Time,
+            Unit_ID = Code,
+            User_SerialNo = RLU,
+            Slot_ID = ReTest,
+            String_1 = Product,
+            String_2 = Plant,
+            String_3 = Other,
+            User_Input_String = Serial_Num,
+            Last_Used_TP = RLU + 1,
+            Reduction_Air_Temp,
+            Reduction_Surf_Temp,
+            Reduction_Humidity,
+            Reduction_Pressure,
+            rH_Corr_Factor,
+            TBR = Zone
         }
 
         public enum EXCEL_COND_COL
@@ -238,7 +258,31 @@ namespace Rallato
             TPWF,
             Temperature,
             TempLowSetPt,
-            TempHighSetPt
+            TempHighSetPt,
+            // Names the result export (DatabaseFuncs.ExportATPData and its kin) writes by: the
+            // same columns as the names above where they mean the same, new columns after them.
+            Test_Point_Count = Col_10,
+            Test_Point_ID = Test_Point,
+            Test_Point_Date = Date,
+            Test_Point_Time = Time,
+            Unit_ID = Code,
+            User_SerialNo = PH,
+            Slot_ID = ReTest,
+            String_1 = Product,
+            String_2 = Plant,
+            String_3 = Other,
+            User_Input_String = Serial_Num,
+            Last_Used_TP = TempHighSetPt + 1,
+            Reduction_Air_Temp,
+            Reduction_Surf_Temp,
+            Reduction_Humidity,
+            Reduction_Pressure,
+            rH_Corr_Factor,
+            Calibration_Temp,
+            Calibration_Date,
+            Dilution_Factor,
+            Buffer_Solutions,
+            Raw_Data
         }
 
         public enum EXCEL_TEMP_COL
@@ -264,7 +308,26 @@ namespace Rallato
             MVP,
             ReTest,
             Sample_Plan,
-            Serial_Num
+            Serial_Num,
+            // Names the result export (DatabaseFuncs.ExportATPData and its kin) writes by: the
+            // same columns as the names above where they mean the same, new columns after them.
+            Test_Point_Count = Col_10,
+            Test_Point_ID = Test_Point,
+            Test_Point_Date = Date,
+            Test_Point_Time = Time,
+            Unit_ID = Code,
+            User_SerialNo = TEMP,
+            Slot_ID = ReTest,
+            String_1 = Product,
+            String_2 = Plant,
+            String_3 = Other,
+            User_Input_String = Serial_Num,
+            Last_Used_TP = Serial_Num + 1,
+            Reduction_Air_Temp,
+            Reduction_Surf_Temp,
+            Reduction_Humidity,
+            Reduction_Pressure,
+            rH_Corr_Factor
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Stand-in, not the real Windows API: the three calls of 001_ZenleTec (kernel32.dll VerSetConditionMask
- * and VerifyVersionInfo, DIFXApi.dll DriverPackagePreinstall) for Mono on Linux, mapped to this library
- * by 001_ZenleTec/App.config.
+ * and VerifyVersionInfo, DIFXApi.dll DriverPackagePreinstall) and the dashboard's user32.dll
+ * RegisterDeviceNotification, for Mono on Linux, mapped to this library by the programs' App.config.
  *   WINAPI_STUB_OS_VERSION   the Windows version this stand-in reports, "major.minor[.servicepack]";
  *                            6.1.1 when unset.
  *   WINAPI_STUB_DRIVER_STORE folder of the stand-in's driver store; DriverStore in the working folder
@@ -210,4 +210,15 @@ int DriverPackagePreinstall(const uint16_t *inf_path, int flags)
     fclose(out);
     free(package);
     return ERROR_SUCCESS;
+}
+
+/* user32.dll RegisterDeviceNotification, for the dashboard (003_Rallato/App.config): there are no window
+   messages for device changes here, so the registration only hands back a handle that stays valid. */
+void *RegisterDeviceNotification(void *recipient, void *filter, int flags)
+{
+    static int registration;
+    (void)recipient;
+    (void)filter;
+    (void)flags;
+    return &registration;
 }

@@ -345,6 +345,69 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public virtual RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable GetTPListByTypeByCol1(global::System.Nullable<byte> TpType, string TPCol1) {
+            this.Adapter.SelectCommand = this.CommandCollection[16];
+            if ((TpType.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((byte)(TpType.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
+            }
+            if ((TPCol1 == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(TPCol1));
+            }
+            RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable dataTable = new RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public virtual RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable GetTPListByTypeByCol2(global::System.Nullable<byte> TpType, string TPCol2) {
+            this.Adapter.SelectCommand = this.CommandCollection[17];
+            if ((TpType.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((byte)(TpType.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
+            }
+            if ((TPCol2 == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(TPCol2));
+            }
+            RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable dataTable = new RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public virtual RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable GetTPListByTypeByCol3(global::System.Nullable<byte> TpType, string TPCol3) {
+            this.Adapter.SelectCommand = this.CommandCollection[18];
+            if ((TpType.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((byte)(TpType.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
+            }
+            if ((TPCol3 == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(TPCol3));
+            }
+            RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable dataTable = new RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public virtual int FillBy_GetTPListNumNameByType(RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable dataTable, global::System.Nullable<byte> TP_TYPE) {
             this.Adapter.SelectCommand = this.CommandCollection[19];
             if ((TP_TYPE.HasValue == true)) {
