@@ -7,41 +7,87 @@ using System.Windows.Forms;
 namespace Rallato.Tests
 {
     /// <summary>
-    /// Test helper: "mono Rallato.Tests.exe program.exe [answer ...]" runs the program's Main in this
-    /// process, prints each message box it shows as "MessageBox|caption|text" and answers it with the
-    /// next answer (a DialogResult name). Copied beside the program so that its folder is the program's.
+    /// Test helper: "mono Rallato.Tests.exe program.exe [answer ...] [-- program arguments]" runs the
+    /// program's Main in this process and answers each dialog it shows in turn. A message box is
+    /// printed as "MessageBox|caption|text" and answered with a DialogResult name; another modal form
+    /// is printed as "Dialog|type|text" and answered by clicking the button of that name. The answer
+    /// "Close" closes the first window that is not modal, after printing "Window|type" and a
+    /// "Control|name|text" line for each of its controls. Copied beside the program so that its folder
+    /// is the program's.
     /// </summary>
     public static class Harness
     {
         [STAThread]
         public static int Main(string[] args)
         {
-            var answers = new Queue<string>(args.Skip(1));
+            int split = Array.IndexOf(args, "--");
+            var answers = new Queue<string>(args.Skip(1).Take((split < 0 ? args.Length : split) - 1));
+            string[] programArgs = split < 0 ? new string[0] : args.Skip(split + 1).ToArray();
             var answered = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
+            var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.GetType().Name.StartsWith("MessageBox") || !answered.Add(form))
+                    if (!form.Visible || answered.Contains(form))
                         continue;
-                    string text = string.Join(" ", form.GetType()
-                        .GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string))
-                        .Select(f => (string)f.GetValue(form))
-                        .Where(v => !string.IsNullOrEmpty(v) && v != form.Text));
-                    Console.WriteLine("MessageBox|" + form.Text + "|" + text.Replace("\r\n", " "));
-                    Console.Out.Flush();
-                    if (answers.Count == 0)
-                        Environment.Exit(3);
-                    form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answers.Dequeue());
+                    bool messageBox = form.GetType().Name.StartsWith("MessageBox");
+                    if (!messageBox && !form.Modal && answers.Count > 0 && answers.Peek() != "Close")
+                        continue;
+                    if (!messageBox && !form.Modal && answers.Count == 0)
+                        continue;
+                    answered.Add(form);
+                    Answer(form, messageBox, answers);
+                    return;
                 }
             };
             timer.Start();
             Assembly program = Assembly.LoadFrom(args[0]);
             MethodInfo main = program.EntryPoint;
-            object result = main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { new string[0] });
+            object result = main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { programArgs });
             return result is int code ? code : Environment.ExitCode;
+        }
+
+        private static void Answer(Form form, bool messageBox, Queue<string> answers)
+        {
+            if (messageBox)
+            {
+                string text = string.Join(" ", form.GetType()
+                    .GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string))
+                    .Select(f => (string)f.GetValue(form))
+                    .Where(v => !string.IsNullOrEmpty(v) && v != form.Text));
+                Print("MessageBox|" + form.Text + "|" + text);
+            }
+            else
+                Print((form.Modal ? "Dialog|" : "Window|") + form.GetType().Name + "|" + form.Text);
+            if (answers.Count == 0)
+                Environment.Exit(3);
+            string answer = answers.Dequeue();
+            if (messageBox)
+                form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answer);
+            else if (answer == "Close")
+            {
+                PrintControls(form);
+                form.Close();
+            }
+            else
+                ((Button)form.Controls.Find(answer, true).Single()).PerformClick();
+        }
+
+        private static void PrintControls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Print("Control|" + control.Name + "|" + control.Text);
+                PrintControls(control);
+            }
+        }
+
+        private static void Print(string line)
+        {
+            Console.WriteLine(line.Replace("\r\n", " ").Replace("\n", " "));
+            Console.Out.Flush();
         }
     }
 }
