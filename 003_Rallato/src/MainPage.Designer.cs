@@ -35,6 +35,8 @@ namespace Rallato
             this.Menu_Device_Preferences = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Device_FactorySetup = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Options = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_Help = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_Help_About = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Options_LanguageTimeDate = new System.Windows.Forms.ToolStripMenuItem();
             this.Btn_Dashboard = new System.Windows.Forms.Button();
             this.Btn_Synch = new System.Windows.Forms.Button();
@@ -54,7 +56,8 @@ namespace Rallato
             this.Menu_Main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Menu_File,
             this.Menu_Device,
-            this.Menu_Options});
+            this.Menu_Options,
+            this.Menu_Help});
             this.Menu_Main.Location = new System.Drawing.Point(0, 0);
             this.Menu_Main.Name = "Menu_Main";
             this.Menu_Main.Size = new System.Drawing.Size(984, 24);
@@ -137,6 +140,21 @@ namespace Rallato
             this.Menu_Options.Name = "Menu_Options";
             this.Menu_Options.Size = new System.Drawing.Size(60, 20);
             this.Menu_Options.Tag = "1014";
+            // 
+            // Menu_Help_About
+            // 
+            this.Menu_Help_About.Name = "Menu_Help_About";
+            this.Menu_Help_About.Size = new System.Drawing.Size(220, 22);
+            this.Menu_Help_About.Tag = "1017";
+            this.Menu_Help_About.Click += new System.EventHandler(this.Menu_Help_About_Click);
+            // 
+            // Menu_Help
+            // 
+            this.Menu_Help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Menu_Help_About});
+            this.Menu_Help.Name = "Menu_Help";
+            this.Menu_Help.Size = new System.Drawing.Size(60, 20);
+            this.Menu_Help.Tag = "1016";
             // 
             // Pnl_Buttons
             // 
@@ -255,6 +273,8 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_Device_Preferences;
         private System.Windows.Forms.ToolStripMenuItem Menu_Device_FactorySetup;
         private System.Windows.Forms.ToolStripMenuItem Menu_Options;
+        private System.Windows.Forms.ToolStripMenuItem Menu_Help;
+        private System.Windows.Forms.ToolStripMenuItem Menu_Help_About;
         private System.Windows.Forms.ToolStripMenuItem Menu_Options_LanguageTimeDate;
         private System.Windows.Forms.Button Btn_Dashboard;
         private System.Windows.Forms.Button Btn_Synch;

@@ -299,6 +299,12 @@ namespace Rallato
         {
             if (!IsDatabaseOpen())
                 return;
+            if (DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() == null)
+            {
+                MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.MAIN_ERR_EXPORT_NO_RECORDS),
+                                Language.GetLanguageString((int)LANG_DEFINES.DB_ARCHIVE_ERR_TITLE), MessageBoxButtons.OK);
+                return;
+            }
             using (DashArchiveDb Archive = new DashArchiveDb(DB_Funcs))
                 Archive.ShowDialog(this);
             pTestPointSetup.UpdateDatabase();
@@ -353,6 +359,14 @@ namespace Rallato
             SetLanguage();
             pTestPointSetup.SetLanguage();
             DeviceConnectDlg.SetLanguage();
+        }
+
+        private void Menu_Help_About_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            using (About AboutBox = new About(DB_Funcs))
+                AboutBox.ShowDialog(this);
         }
 
         private void Menu_File_Exit_Click(object sender, EventArgs e)
