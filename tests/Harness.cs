@@ -13,13 +13,16 @@ namespace Rallato.Tests
     /// is printed as "Dialog|type|text" and answered by clicking the button of that name. The answer
     /// "Close" closes the first window that is not modal, after printing "Window|type" and a
     /// "Control|name|text" line for each of its controls. Copied beside the program so that its folder
-    /// is the program's.
+    /// is the program's. "--parse list ..." loads the language file beside this assembly, as the
+    /// dashboard's start does, and prints "Parse|list|result|parsed" from MainPage.ParseTestPointList.
     /// </summary>
     public static class Harness
     {
         [STAThread]
         public static int Main(string[] args)
         {
+            if (args[0] == "--parse")
+                return ParseLists(args.Skip(1));
             int split = Array.IndexOf(args, "--");
             var answers = new Queue<string>(args.Skip(1).Take((split < 0 ? args.Length : split) - 1));
             string[] programArgs = split < 0 ? new string[0] : args.Skip(split + 1).ToArray();
@@ -48,6 +51,20 @@ namespace Rallato.Tests
             return result is int code ? code : Environment.ExitCode;
         }
 
+        /// <summary>A method of its own, so that the dashboard's assembly is needed only in this mode.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static int ParseLists(IEnumerable<string> lists)
+        {
+            Language.LoadLanguages();
+            foreach (string list in lists)
+            {
+                string parsed;
+                int result = MainPage.ParseTestPointList(list, out parsed);
+                Print("Parse|" + list + "|" + result + "|" + parsed);
+            }
+            return 0;
+        }
+
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
         {
             if (messageBox)
@@ -60,7 +77,11 @@ namespace Rallato.Tests
                 Print("MessageBox|" + form.Text + "|" + text);
             }
             else
+            {
                 Print((form.Modal ? "Dialog|" : "Window|") + form.GetType().Name + "|" + form.Text);
+                if (form.Modal)
+                    PrintControls(form);
+            }
             if (answers.Count == 0)
                 Environment.Exit(3);
             string answer = answers.Dequeue();
