@@ -10,9 +10,11 @@ namespace Rallato.Tests
     /// Test helper: "mono Rallato.Tests.exe program.exe [answer ...] [-- program arguments]" runs the
     /// program's Main in this process and answers each dialog it shows in turn. A message box is
     /// printed as "MessageBox|caption|text" and answered with a DialogResult name; another modal form
-    /// is printed as "Dialog|type|text" and answered by clicking the button of that name. The answer
-    /// "Close" closes the first window that is not modal, after printing "Window|type" and a
-    /// "Control|name|text" line for each of its controls. Copied beside the program so that its folder
+    /// is printed as "Dialog|type|text", with its controls, and answered by steps separated by ';':
+    /// "name=text" sets a control's text, "name" clicks the button of that name. A window that is not
+    /// modal is printed as "Window|type|text" and answered the same way, or with "Close", which
+    /// prints a "Control|name|text" line for each of its controls and a "Row|grid|cells" line for each
+    /// row of its grids, then closes it. Copied beside the program so that its folder
     /// is the program's. "--parse list ..." loads the language file beside this assembly, as the
     /// dashboard's start does, and prints "Parse|list|result|parsed" from MainPage.ParseTestPointList.
     /// </summary>
@@ -30,18 +32,18 @@ namespace Rallato.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                Form dialog = forms.FirstOrDefault(f => (f.Modal || IsMessageBox(f)) && !answered.Contains(f));
+                if (dialog != null)
                 {
-                    if (!form.Visible || answered.Contains(form))
-                        continue;
-                    bool messageBox = form.GetType().Name.StartsWith("MessageBox");
-                    if (!messageBox && !form.Modal && answers.Count > 0 && answers.Peek() != "Close")
-                        continue;
-                    if (!messageBox && !form.Modal && answers.Count == 0)
-                        continue;
-                    answered.Add(form);
-                    Answer(form, messageBox, answers);
-                    return;
+                    answered.Add(dialog);
+                    Answer(dialog, IsMessageBox(dialog), answers);
+                }
+                else if (answers.Count > 0 && !forms.Any(f => f.Modal || IsMessageBox(f)))
+                {
+                    Form window = forms.FirstOrDefault();
+                    if (window != null)
+                        Answer(window, false, answers);
                 }
             };
             timer.Start();
@@ -63,6 +65,11 @@ namespace Rallato.Tests
                 Print("Parse|" + list + "|" + result + "|" + parsed);
             }
             return 0;
+        }
+
+        private static bool IsMessageBox(Form form)
+        {
+            return form.GetType().Name.StartsWith("MessageBox");
         }
 
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
@@ -93,7 +100,14 @@ namespace Rallato.Tests
                 form.Close();
             }
             else
-                ((Button)form.Controls.Find(answer, true).Single()).PerformClick();
+                foreach (string step in answer.Split(';'))
+                {
+                    int equals = step.IndexOf('=');
+                    if (equals > 0)
+                        form.Controls.Find(step.Substring(0, equals), true).Single().Text = step.Substring(equals + 1);
+                    else
+                        ((Button)form.Controls.Find(step, true).Single()).PerformClick();
+                }
         }
 
         private static void PrintControls(Control parent)
@@ -101,6 +115,10 @@ namespace Rallato.Tests
             foreach (Control control in parent.Controls)
             {
                 Print("Control|" + control.Name + "|" + control.Text);
+                var grid = control as DataGridView;
+                if (grid != null)
+                    foreach (DataGridViewRow row in grid.Rows)
+                        Print("Row|" + grid.Name + "|" + string.Join(";", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
                 PrintControls(control);
             }
         }

@@ -38,7 +38,14 @@ namespace Rallato
             MM_TEST_POINTS=15,
             MM_SAMPLE_PLANS,
             MM_MVP_COLLECTIONS,
-            MM_ID_COLUMN
+            MM_ID_COLUMN,
+
+            // The residue-based entries that ActionReportSetup leaves out for test points other
+            // than ATP; no report type here has one, so they lie past the last block.
+            COMPUTED_DATA_FAILED_AMOUNT_RES = 20,
+            COMPUTED_DATA_FAILED_PERCENT_RESIDUE,
+            COMPUTED_DATA_PASS_FAIL_REPORT_AMOUNT_RESIDUE,
+            COMPUTED_DATA_PASS_FAIL_REPORT_GEOMED_RESIDUE
         };
 
         public enum REPORT_CHART_TYPES
