@@ -12,7 +12,8 @@ namespace Rallato.Tests
     /// printed as "MessageBox|caption|text" and answered with a DialogResult name; another modal form
     /// is printed as "Dialog|type|text", with its controls, and answered by steps separated by ';':
     /// "name=text" sets a control's text, "name" clicks the button of that name. A window that is not
-    /// modal is printed as "Window|type|text" and answered the same way, or with "Close", which
+    /// modal is printed as "Window|type|text" and answered the same way (a menu item is clicked by its
+    /// name too), or with "Close", which
     /// prints a "Control|name|text" line for each of its controls and a "Row|grid|cells" line for each
     /// row of its grids, then closes it. Copied beside the program so that its folder
     /// is the program's. "--parse list ..." loads the language file beside this assembly, as the
@@ -29,21 +30,27 @@ namespace Rallato.Tests
             var answers = new Queue<string>(args.Skip(1).Take((split < 0 ? args.Length : split) - 1));
             string[] programArgs = split < 0 ? new string[0] : args.Skip(split + 1).ToArray();
             var answered = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
+            timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
                 Form dialog = forms.FirstOrDefault(f => (f.Modal || IsMessageBox(f)) && !answered.Contains(f));
+                // The answer runs after this tick, so that a dialog it opens runs its own message
+                // loop outside the timer, which then ticks again to answer that dialog.
                 if (dialog != null)
                 {
                     answered.Add(dialog);
-                    Answer(dialog, IsMessageBox(dialog), answers);
+                    dialog.BeginInvoke((Action)(() => Answer(dialog, IsMessageBox(dialog), answers)));
+                    timer.Stop();
                 }
                 else if (answers.Count > 0 && !forms.Any(f => f.Modal || IsMessageBox(f)))
                 {
                     Form window = forms.FirstOrDefault();
                     if (window != null)
-                        Answer(window, false, answers);
+                    {
+                        window.BeginInvoke((Action)(() => Answer(window, false, answers)));
+                        timer.Stop();
+                    }
                 }
             };
             timer.Start();
@@ -72,8 +79,11 @@ namespace Rallato.Tests
             return form.GetType().Name.StartsWith("MessageBox");
         }
 
+        private static Timer timer;
+
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
         {
+            timer.Start();
             if (messageBox)
             {
                 string text = string.Join(" ", form.GetType()
@@ -106,8 +116,32 @@ namespace Rallato.Tests
                     if (equals > 0)
                         form.Controls.Find(step.Substring(0, equals), true).Single().Text = step.Substring(equals + 1);
                     else
-                        ((Button)form.Controls.Find(step, true).Single()).PerformClick();
+                        Click(form, step);
                 }
+        }
+
+        /// <summary>Clicks the button, radio button, check box or menu item of that name.</summary>
+        private static void Click(Form form, string name)
+        {
+            Control control = form.Controls.Find(name, true).SingleOrDefault();
+            if (control is Button)
+                ((Button)control).PerformClick();
+            else if (control is RadioButton)
+                ((RadioButton)control).PerformClick();
+            else if (control is CheckBox)
+                ((CheckBox)control).Checked = !((CheckBox)control).Checked;
+            else
+                form.Controls.OfType<MenuStrip>().SelectMany(m => MenuItems(m.Items)).Single(i => i.Name == name).PerformClick();
+        }
+
+        private static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem inner in MenuItems(item.DropDownItems))
+                    yield return inner;
+            }
         }
 
         private static void PrintControls(Control parent)
@@ -115,6 +149,10 @@ namespace Rallato.Tests
             foreach (Control control in parent.Controls)
             {
                 Print("Control|" + control.Name + "|" + control.Text);
+                var menu = control as MenuStrip;
+                if (menu != null)
+                    foreach (ToolStripMenuItem item in MenuItems(menu.Items))
+                        Print("Control|" + item.Name + "|" + item.Text);
                 var grid = control as DataGridView;
                 if (grid != null)
                     foreach (DataGridViewRow row in grid.Rows)
