@@ -29,7 +29,7 @@ namespace Rallato.Tests
         [Fact]
         public void New_database_from_the_main_window_becomes_the_current_one()
         {
-            var page = new MainPage(null);
+            var page = TestDatabase.MainWindow();
             string file = Path.Combine(Programs.NewFolder(), "plant.sdf");
             Assert.True(page.NewDatabase(file));
 
@@ -95,7 +95,7 @@ namespace Rallato.Tests
         [Fact]
         public void Opening_repairs_plan_names_serial_numbers_duplicates_and_orphans()
         {
-            var page = new MainPage(null);
+            var page = TestDatabase.MainWindow();
             string file = Path.Combine(Programs.NewFolder(), "plant.sdf");
             Assert.True(page.NewDatabase(file));
             DatabaseFuncs funcs = MainPage.DB_Funcs;

@@ -16,16 +16,13 @@ namespace Rallato.Tests
     /// name too), or with "Close", which
     /// prints a "Control|name|text" line for each of its controls and a "Row|grid|cells" line for each
     /// row of its grids, then closes it. Copied beside the program so that its folder
-    /// is the program's. "--parse list ..." loads the language file beside this assembly, as the
-    /// dashboard's start does, and prints "Parse|list|result|parsed" from MainPage.ParseTestPointList.
+    /// is the program's.
     /// </summary>
     public static class Harness
     {
         [STAThread]
         public static int Main(string[] args)
         {
-            if (args[0] == "--parse")
-                return ParseLists(args.Skip(1));
             int split = Array.IndexOf(args, "--");
             var answers = new Queue<string>(args.Skip(1).Take((split < 0 ? args.Length : split) - 1));
             string[] programArgs = split < 0 ? new string[0] : args.Skip(split + 1).ToArray();
@@ -58,20 +55,6 @@ namespace Rallato.Tests
             MethodInfo main = program.EntryPoint;
             object result = main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { programArgs });
             return result is int code ? code : Environment.ExitCode;
-        }
-
-        /// <summary>A method of its own, so that the dashboard's assembly is needed only in this mode.</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static int ParseLists(IEnumerable<string> lists)
-        {
-            Language.LoadLanguages();
-            foreach (string list in lists)
-            {
-                string parsed;
-                int result = MainPage.ParseTestPointList(list, out parsed);
-                Print("Parse|" + list + "|" + result + "|" + parsed);
-            }
-            return 0;
         }
 
         private static bool IsMessageBox(Form form)

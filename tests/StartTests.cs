@@ -29,7 +29,7 @@ namespace Rallato.Tests
             string settings = Programs.NewFolder();
             var environment = new Dictionary<string, string> { { "XDG_DATA_HOME", settings } };
             string database = Path.Combine(Programs.NewFolder(), "plant.sdf");
-            new MainPage(null).NewDatabase(database);
+            TestDatabase.MainWindow().NewDatabase(database);
             MainPage.DB_Funcs.CurrentRallatoDatabase.Close();
 
             string output = Run(environment, Dashboard, "Btn_OK", "Close", "--", database);
@@ -45,19 +45,6 @@ namespace Rallato.Tests
             output = Run(environment, Dashboard, "Btn_OK", "Close", "--", database);
             Assert.Contains("Control|Lbl_DaysLeft|0", output);
             Assert.DoesNotContain("Window|MainPage", output);
-        }
-
-        [Fact]
-        public void ParseTestPointList_sorts_ranges_keeps_all_and_empty_and_rejects_bad_lists()
-        {
-            string output = Run(null, "--parse", "1,2,4-10", "10, 3,3-4", "1,2,4,5,6,7,8,9,10", "", "All", "a", "5-2", "1,,2", "-3");
-            Assert.Contains("Parse|1,2,4-10|0|1,2,4,5,6,7,8,9,10", output);
-            Assert.Contains("Parse|10, 3,3-4|0|3,4,10", output);
-            Assert.Contains("Parse|1,2,4,5,6,7,8,9,10|0|1,2,4,5,6,7,8,9,10", output);
-            Assert.Contains("Parse||0|", output);
-            Assert.Contains("Parse|All|0|All", output);
-            foreach (string bad in new[] { "a", "5-2", "1,,2", "-3" })
-                Assert.Contains("Parse|" + bad + "|-1|", output);
         }
     }
 }

@@ -1,5 +1,9 @@
+using System;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
 using Xunit;
 
 namespace Rallato.Tests
@@ -22,8 +26,40 @@ namespace Rallato.Tests
             FileName = fileName;
         }
 
+        private static bool languageLoaded;
+
+        /// <summary>
+        /// Puts the language file beside this assembly into Language, as Language.LoadLanguages does
+        /// at the dashboard's start: LoadLanguages reads the file beside the process's program, which
+        /// in a test run is the test host.
+        /// </summary>
+        public static void LoadLanguage()
+        {
+            if (languageLoaded)
+                return;
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "LanguageInputFile.txt");
+            string[][] rows = File.ReadAllLines(file, Encoding.UTF7).Skip(1).Select(r => r.Split('|')).Where(r => r.Length == 7).ToArray();
+            var set = (string[,])typeof(Language).GetField("LanguageSet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            for (int i = 0; i < rows.Length; i++)
+            {
+                string[] fields = rows[i];
+                for (int j = 0; j < 6; j++)
+                    set[i, j] = fields[j + 1].Replace("\\n", "\n").Replace("\\r", "\r").Trim();
+            }
+            typeof(Language).GetField("MaxTagnumber", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, rows.Length);
+            languageLoaded = true;
+        }
+
+        /// <summary>The main window as the program makes it, with the language loaded.</summary>
+        public static MainPage MainWindow()
+        {
+            LoadLanguage();
+            return new MainPage(null);
+        }
+
         public static TestDatabase Create(string name = "test.sdf")
         {
+            LoadLanguage();
             if (MainPage.pTestPointSetup == null)
                 MainPage.pTestPointSetup = new TestPointSetup();
             var funcs = new DatabaseFuncs();

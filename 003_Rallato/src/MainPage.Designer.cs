@@ -41,6 +41,7 @@ namespace Rallato
             this.Btn_Dashboard = new System.Windows.Forms.Button();
             this.Btn_Synch = new System.Windows.Forms.Button();
             this.Btn_TestPointSetup = new System.Windows.Forms.Button();
+            this.Btn_ActionReports = new System.Windows.Forms.Button();
             this.Pnl_Buttons = new System.Windows.Forms.Panel();
             this.Pnl_Page = new System.Windows.Forms.Panel();
             this.Pnl_Status = new System.Windows.Forms.Panel();
@@ -161,6 +162,7 @@ namespace Rallato
             this.Pnl_Buttons.Controls.Add(this.Btn_Dashboard);
             this.Pnl_Buttons.Controls.Add(this.Btn_Synch);
             this.Pnl_Buttons.Controls.Add(this.Btn_TestPointSetup);
+            this.Pnl_Buttons.Controls.Add(this.Btn_ActionReports);
             this.Pnl_Buttons.Dock = System.Windows.Forms.DockStyle.Left;
             this.Pnl_Buttons.Location = new System.Drawing.Point(0, 24);
             this.Pnl_Buttons.Name = "Pnl_Buttons";
@@ -202,6 +204,18 @@ namespace Rallato
             this.Btn_TestPointSetup.Tag = "1172";
             this.Btn_TestPointSetup.UseVisualStyleBackColor = true;
             this.Btn_TestPointSetup.Click += new System.EventHandler(this.Btn_TestPointSetup_Click);
+            // 
+            // Btn_ActionReports
+            // 
+            this.Btn_ActionReports.BackgroundImage = global::Rallato.Properties.Resources.Side_buttons;
+            this.Btn_ActionReports.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Btn_ActionReports.Location = new System.Drawing.Point(8, 152);
+            this.Btn_ActionReports.Name = "Btn_ActionReports";
+            this.Btn_ActionReports.Size = new System.Drawing.Size(160, 40);
+            this.Btn_ActionReports.TabIndex = 3;
+            this.Btn_ActionReports.Tag = "1036";
+            this.Btn_ActionReports.UseVisualStyleBackColor = true;
+            this.Btn_ActionReports.Click += new System.EventHandler(this.Btn_ActionReports_Click);
             // 
             // Pnl_Status
             // 
@@ -279,6 +293,7 @@ namespace Rallato
         private System.Windows.Forms.Button Btn_Dashboard;
         private System.Windows.Forms.Button Btn_Synch;
         private System.Windows.Forms.Button Btn_TestPointSetup;
+        private System.Windows.Forms.Button Btn_ActionReports;
         private System.Windows.Forms.Panel Pnl_Buttons;
         private System.Windows.Forms.Panel Pnl_Page;
         private System.Windows.Forms.Panel Pnl_Status;

@@ -29,6 +29,7 @@ namespace Rallato
         public static DatabaseFuncs DB_Funcs;
         public static MVPCommDlg DeviceConnectDlg;
         public static TestPointSetup pTestPointSetup;
+        public static Report_Action pActionReports;
         /// <summary>Set while the device firmware is being programmed; device changes are ignored then.</summary>
         public static bool PerformingFWUpdate = false;
         /// <summary>The dashboard's swab target (DashboardSettings.SwabsUsedTarget) of the open database.</summary>
@@ -45,6 +46,7 @@ namespace Rallato
             DB_Funcs = new DatabaseFuncs();
             DeviceConnectDlg = new MVPCommDlg(ref DB_Funcs);
             pTestPointSetup = new TestPointSetup();
+            pActionReports = new Report_Action(ref DB_Funcs);
 
             SetLanguage();
             USBComportNotification = new RegisterFindUSBComport();
@@ -59,6 +61,7 @@ namespace Rallato
         public void SetLanguage()
         {
             Language.SetFormObjectsWithLanguage(this);
+            pActionReports.ReportActionSetLanguage();
             foreach (ToolStripMenuItem Menu in Menu_Main.Items)
                 Language.SetToolStripWithLanguage(Menu);
             ShowDatabaseName();
@@ -70,6 +73,8 @@ namespace Rallato
         {
             if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == Page)
                 return;
+            if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pActionReports)
+                pActionReports.ViewPanel(false);
             Pnl_Page.Controls.Clear();
             Page.Dock = DockStyle.Fill;
             Pnl_Page.Controls.Add(Page);
@@ -90,6 +95,15 @@ namespace Rallato
             if (!IsDatabaseOpen())
                 return;
             Pnl_Page.Controls.Clear();
+        }
+
+        /// <summary>Shows the action report page, which opens its setup dialog.</summary>
+        private void Btn_ActionReports_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            ShowPage(pActionReports);
+            pActionReports.ViewPanel(true);
         }
 
         private void Btn_TestPointSetup_Click(object sender, EventArgs e)
