@@ -24,9 +24,28 @@ namespace Rallato.Tests
         public static int Main(string[] args)
         {
             int split = Array.IndexOf(args, "--");
-            var answers = new Queue<string>(args.Skip(1).Take((split < 0 ? args.Length : split) - 1));
             string[] programArgs = split < 0 ? new string[0] : args.Skip(split + 1).ToArray();
+            exitWhenUnanswered = true;
+            AnswerDialogs(args.Skip(1).Take((split < 0 ? args.Length : split) - 1).ToArray());
+            Assembly program = Assembly.LoadFrom(args[0]);
+            MethodInfo main = program.EntryPoint;
+            object result = main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { programArgs });
+            return result is int code ? code : Environment.ExitCode;
+        }
+
+        private static Timer timer;
+        private static bool exitWhenUnanswered;
+
+        /// <summary>
+        /// Answers, in turn, the dialogs and windows that this thread shows from now on, as Main
+        /// does for a program; a test calls it before the code that opens them.
+        /// </summary>
+        public static void AnswerDialogs(params string[] steps)
+        {
+            var answers = new Queue<string>(steps);
             var answered = new HashSet<Form>();
+            if (timer != null)
+                timer.Dispose();
             timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
@@ -51,18 +70,12 @@ namespace Rallato.Tests
                 }
             };
             timer.Start();
-            Assembly program = Assembly.LoadFrom(args[0]);
-            MethodInfo main = program.EntryPoint;
-            object result = main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { programArgs });
-            return result is int code ? code : Environment.ExitCode;
         }
 
         private static bool IsMessageBox(Form form)
         {
             return form.GetType().Name.StartsWith("MessageBox");
         }
-
-        private static Timer timer;
 
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
         {
@@ -83,7 +96,13 @@ namespace Rallato.Tests
                     PrintControls(form);
             }
             if (answers.Count == 0)
-                Environment.Exit(3);
+            {
+                if (exitWhenUnanswered)
+                    Environment.Exit(3);
+                if (messageBox)
+                    form.DialogResult = DialogResult.OK;
+                return;
+            }
             string answer = answers.Dequeue();
             if (messageBox)
                 form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answer);

@@ -29,6 +29,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Archive = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_Print = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Separator3 = new System.Windows.Forms.ToolStripSeparator();
             this.Menu_File_Exit = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Device = new System.Windows.Forms.ToolStripMenuItem();
@@ -85,6 +86,13 @@ namespace Rallato
             this.Menu_File_Archive.Tag = "1003";
             this.Menu_File_Archive.Click += new System.EventHandler(this.Menu_File_Archive_Click);
             // 
+            // Menu_File_Print
+            // 
+            this.Menu_File_Print.Name = "Menu_File_Print";
+            this.Menu_File_Print.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_Print.Tag = "1020";
+            this.Menu_File_Print.Click += new System.EventHandler(this.Menu_File_Print_Click);
+            // 
             // Menu_File_Exit
             // 
             this.Menu_File_Exit.Name = "Menu_File_Exit";
@@ -98,6 +106,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase,
             this.Menu_File_SaveAs,
             this.Menu_File_Archive,
+            this.Menu_File_Print,
             this.Menu_File_Separator3,
             this.Menu_File_Exit});
             this.Menu_File.Name = "Menu_File";
@@ -281,6 +290,7 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SelectDatabase;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SaveAs;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Archive;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_Print;
         private System.Windows.Forms.ToolStripSeparator Menu_File_Separator3;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Exit;
         private System.Windows.Forms.ToolStripMenuItem Menu_Device;

@@ -383,6 +383,13 @@ namespace Rallato
                 AboutBox.ShowDialog(this);
         }
 
+        /// <summary>Prints the report page on show to a PDF file, which the PDF viewer opens.</summary>
+        private void Menu_File_Print_Click(object sender, EventArgs e)
+        {
+            if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pActionReports)
+                pActionReports.PrintReport();
+        }
+
         private void Menu_File_Exit_Click(object sender, EventArgs e)
         {
             Close();

@@ -20,12 +20,21 @@ namespace Rallato
         /// </summary>
         public static string CreateUniqueFileName(string Folder, string Prefix, string Extension)
         {
-            Directory.CreateDirectory(Folder);
+            MakeFolder(Folder);
             string Stamp = Prefix + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
             string FileName = Folder + "\\" + Stamp + Extension;
             for (int Count = 1; File.Exists(FileName); Count++)
                 FileName = Folder + "\\" + Stamp + "_" + Count + Extension;
             return FileName;
+        }
+
+        /// <summary>
+        /// Makes a folder named the Windows way, one folder for each part, as the file names in it
+        /// are found on this system.
+        /// </summary>
+        private static void MakeFolder(string Folder)
+        {
+            Directory.CreateDirectory(Folder.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         /// <summary>
@@ -37,7 +46,7 @@ namespace Rallato
             string Logo = Properties.Settings.Default.CompanyLogo;
             if (string.IsNullOrEmpty(Logo) || !File.Exists(Logo))
                 return null;
-            Directory.CreateDirectory("C:\\ICON_DB\\Reports\\Temp");
+            MakeFolder("C:\\ICON_DB\\Reports\\Temp");
             string JpegFile = "C:\\ICON_DB\\Reports\\Temp\\CompanyLogo.jpg";
             if (bRefreshCompanyLogoFile || !File.Exists(JpegFile))
             {

@@ -46,15 +46,58 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// The T-SQL that SQLite can't parse: DATEPART's bare date part keyword becomes a string for the
-        /// DATEPART function of DatePartFunction, and Information_Schema.Tables a view of sqlite_master.
+        /// The T-SQL that SQLite can't run as SQL Server Compact does: DATEPART's bare date part
+        /// keyword becomes a string for the DATEPART function of DatePartFunction;
+        /// Information_Schema.Tables a view of sqlite_master; a date written as text the US way
+        /// ('03/04/2013 09:30:00'), which SQL Server converts when it compares it with a date, the
+        /// form dates are stored in; and an ORDER BY name that SQL Server takes from the select list
+        /// gets the table alias it has there.
         /// </summary>
         internal static string Translate(string sql)
         {
             sql = Regex.Replace(sql, @"\bDATEPART\s*\(\s*([A-Za-z]+)\s*,", "DATEPART('$1',", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"'(\d{1,2})/(\d{1,2})/(\d{4})(?: (\d{1,2}):(\d{2})(?::(\d{2}))?)?'", m =>
+                string.Format(CultureInfo.InvariantCulture, "'{0}-{1:00}-{2:00} {3:00}:{4:00}:{5:00}'", m.Groups[3].Value,
+                              int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value), Number(m.Groups[4]), Number(m.Groups[5]), Number(m.Groups[6])));
+            sql = QualifyOrderBy(sql);
             return Regex.Replace(sql, @"\bInformation_Schema\s*\.\s*Tables\b",
                                  "(SELECT name AS TABLE_NAME, 'TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table')",
                                  RegexOptions.IgnoreCase);
+        }
+
+        private static int Number(Group group)
+        {
+            return group.Success ? int.Parse(group.Value) : 0;
+        }
+
+        /// <summary>Positions of the top level (outside parentheses) matches of a keyword.</summary>
+        private static int[] TopLevel(string sql, string keyword)
+        {
+            var found = new System.Collections.Generic.List<int>();
+            int depth = 0;
+            for (int i = 0; i < sql.Length; i++)
+            {
+                if (sql[i] == '(') depth++;
+                else if (sql[i] == ')') depth--;
+                else if (depth == 0 && string.Compare(sql, i, keyword, 0, keyword.Length, StringComparison.OrdinalIgnoreCase) == 0
+                         && (i == 0 || !char.IsLetterOrDigit(sql[i - 1])) && (i + keyword.Length >= sql.Length || !char.IsLetterOrDigit(sql[i + keyword.Length])))
+                    found.Add(i);
+            }
+            return found.ToArray();
+        }
+
+        private static string QualifyOrderBy(string sql)
+        {
+            int[] select = TopLevel(sql, "SELECT"), from = TopLevel(sql, "FROM"), order = TopLevel(sql, "ORDER BY");
+            if (select.Length == 0 || from.Length == 0 || order.Length == 0 || from[0] < select[0])
+                return sql;
+            var qualified = new System.Collections.Generic.Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (Match item in Regex.Matches(sql.Substring(select[0] + 6, from[0] - select[0] - 6), @"(?:^|,)\s*(\w+)\.(\w+)\s*(?=,|$)"))
+                qualified[item.Groups[2].Value] = item.Groups[1].Value + "." + item.Groups[2].Value;
+            int start = order[order.Length - 1] + 8;
+            string terms = Regex.Replace(sql.Substring(start), @"(^|,)(\s*)(\w+)\b(?!\s*\.)", m =>
+                qualified.ContainsKey(m.Groups[3].Value) ? m.Groups[1].Value + m.Groups[2].Value + qualified[m.Groups[3].Value] : m.Value);
+            return sql.Substring(0, start) + terms;
         }
 
         private SqliteCommand ToSqlite()

@@ -70,7 +70,17 @@ namespace System.Data.SqlServerCe
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        /// <summary>The provider's schema, with computed whole number columns typed as GetFieldType types them.</summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow column in schema.Rows)
+            {
+                int ordinal = Convert.ToInt32(column[SchemaTableColumn.ColumnOrdinal]);
+                column[SchemaTableColumn.DataType] = GetFieldType(ordinal);
+            }
+            return schema;
+        }
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
         public override object this[int ordinal] { get { return GetValue(ordinal); } }
         public override object this[string name] { get { return GetValue(GetOrdinal(name)); } }

@@ -1,0 +1,48 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace Rallato.Tests
+{
+    /// <summary>Reports printed to PDF from the main window, read back with pdftotext (spaces collapsed).</summary>
+    [Collection("Dashboard")]
+    public class PrintTests
+    {
+        private static string PrintedText(MainPage page)
+        {
+            string folder = Programs.NewFolder();
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                typeof(MainPage).GetMethod("Menu_File_Print_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+            }
+            string pdf = Directory.GetFiles(folder, "*.pdf", SearchOption.AllDirectories).Single();
+            var start = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(start))
+                return System.Text.RegularExpressions.Regex.Replace(process.StandardOutput.ReadToEnd(), @"\s+", " ");
+        }
+
+        [Fact]
+        public void An_action_report_prints_its_title_and_table()
+        {
+            MainPage page = ActionReportTests.WithResults();
+            Harness.AnswerDialogs("TB_TestPointSelect=1-3;TB_CreatedBy=Quality;Btn_OK");
+            ActionReportTests.ShowActionReports(page);
+
+            string text = PrintedText(page);
+            Assert.Contains("Action Report", text);
+            Assert.Contains("Effectiveness of Cleaning", text);
+            Assert.Contains("Quality", text);
+            Assert.Contains("Point 2", text);
+            Assert.Contains("plant", text);
+        }
+    }
+}
