@@ -44,5 +44,20 @@ namespace Rallato.Tests
             Assert.Contains("Point 2", text);
             Assert.Contains("plant", text);
         }
+    
+        [Fact]
+        public void A_HACCP_report_prints_its_title_and_table()
+        {
+            MainPage page = HaccpReportTests.WithResults();
+            Harness.AnswerDialogs("List_TypeHaccpReport=Test point frequency;List_PeriodType=Month;TB_CreatedBy=Hygiene;Btn_OK");
+            HaccpReportTests.ShowHaccpReports(page);
+
+            string text = PrintedText(page);
+            Assert.Contains("HACCP overview report", text);
+            Assert.Contains("Test point frequency", text);
+            Assert.Contains("Hygiene", text);
+            Assert.Contains("haccp", text);
+            Assert.Contains("1 2 0 1 1 100.0 2 1 1 0 0 0.0 10 2 0 0 0 0.0", text);
+        }
     }
 }

@@ -89,6 +89,12 @@ namespace Rallato
             }
         }
 
+        /// <summary>RecordType of a DB_Information row: SetCompanyInfo adds its rows under 1, the master record is 0.</summary>
+        public enum DbInfoType
+        {
+            CONFIG_VALUE = 1,
+        }
+
         /// <summary>
         /// Update the company information section of the master database record
         /// </summary>

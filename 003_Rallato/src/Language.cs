@@ -33,6 +33,19 @@ namespace Rallato
             ICON_string_Ln1041 = 1041,
         }
 
+        /// <summary>Language file tags of the HACCP report setup.</summary>
+        public enum LanguageStrings
+        {
+            IDS_BY_TESTPOINT_RANGE = 1060,	// All
+            IDS_ALL_TEST_POINT_TYPES = 1060,	// All
+            IDS_TESTPOINT_TYPE_ATP = 1251,
+            IDS_TESTPOINT_TYPE_PH = 1252,
+            IDS_TESTPOINT_TYPE_TEMP = 1253,
+            IDS_TESTPOINT_TYPE_CONDUC = 1254,
+            IDS_DATE_TO = 1352,	// (dash) to
+            IDS_ERROR_PARSING_TEST_POINT_LIST = 1359,
+        }
+
         public static bool LoadLanguages()
         {
             // Sets the en-US culture on the calling thread, so later culture-sensitive parsing and

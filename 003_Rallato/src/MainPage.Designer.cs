@@ -43,6 +43,7 @@ namespace Rallato
             this.Btn_Synch = new System.Windows.Forms.Button();
             this.Btn_TestPointSetup = new System.Windows.Forms.Button();
             this.Btn_ActionReports = new System.Windows.Forms.Button();
+            this.Btn_HACCPReports = new System.Windows.Forms.Button();
             this.Pnl_Buttons = new System.Windows.Forms.Panel();
             this.Pnl_Page = new System.Windows.Forms.Panel();
             this.Pnl_Status = new System.Windows.Forms.Panel();
@@ -172,6 +173,7 @@ namespace Rallato
             this.Pnl_Buttons.Controls.Add(this.Btn_Synch);
             this.Pnl_Buttons.Controls.Add(this.Btn_TestPointSetup);
             this.Pnl_Buttons.Controls.Add(this.Btn_ActionReports);
+            this.Pnl_Buttons.Controls.Add(this.Btn_HACCPReports);
             this.Pnl_Buttons.Dock = System.Windows.Forms.DockStyle.Left;
             this.Pnl_Buttons.Location = new System.Drawing.Point(0, 24);
             this.Pnl_Buttons.Name = "Pnl_Buttons";
@@ -225,6 +227,18 @@ namespace Rallato
             this.Btn_ActionReports.Tag = "1036";
             this.Btn_ActionReports.UseVisualStyleBackColor = true;
             this.Btn_ActionReports.Click += new System.EventHandler(this.Btn_ActionReports_Click);
+            // 
+            // Btn_HACCPReports
+            // 
+            this.Btn_HACCPReports.BackgroundImage = global::Rallato.Properties.Resources.Side_buttons;
+            this.Btn_HACCPReports.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Btn_HACCPReports.Location = new System.Drawing.Point(8, 200);
+            this.Btn_HACCPReports.Name = "Btn_HACCPReports";
+            this.Btn_HACCPReports.Size = new System.Drawing.Size(160, 40);
+            this.Btn_HACCPReports.TabIndex = 4;
+            this.Btn_HACCPReports.Tag = "1038";
+            this.Btn_HACCPReports.UseVisualStyleBackColor = true;
+            this.Btn_HACCPReports.Click += new System.EventHandler(this.Btn_HACCPReports_Click);
             // 
             // Pnl_Status
             // 
@@ -304,6 +318,7 @@ namespace Rallato
         private System.Windows.Forms.Button Btn_Synch;
         private System.Windows.Forms.Button Btn_TestPointSetup;
         private System.Windows.Forms.Button Btn_ActionReports;
+        private System.Windows.Forms.Button Btn_HACCPReports;
         private System.Windows.Forms.Panel Pnl_Buttons;
         private System.Windows.Forms.Panel Pnl_Page;
         private System.Windows.Forms.Panel Pnl_Status;

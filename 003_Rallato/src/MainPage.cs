@@ -30,6 +30,7 @@ namespace Rallato
         public static MVPCommDlg DeviceConnectDlg;
         public static TestPointSetup pTestPointSetup;
         public static Report_Action pActionReports;
+        public static Report_HACCP pHaccpReports;
         /// <summary>Set while the device firmware is being programmed; device changes are ignored then.</summary>
         public static bool PerformingFWUpdate = false;
         /// <summary>The dashboard's swab target (DashboardSettings.SwabsUsedTarget) of the open database.</summary>
@@ -47,6 +48,7 @@ namespace Rallato
             DeviceConnectDlg = new MVPCommDlg(ref DB_Funcs);
             pTestPointSetup = new TestPointSetup();
             pActionReports = new Report_Action(ref DB_Funcs);
+            pHaccpReports = new Report_HACCP(ref DB_Funcs);
 
             SetLanguage();
             USBComportNotification = new RegisterFindUSBComport();
@@ -62,6 +64,7 @@ namespace Rallato
         {
             Language.SetFormObjectsWithLanguage(this);
             pActionReports.ReportActionSetLanguage();
+            pHaccpReports.ReportHACCPSetLanguage();
             foreach (ToolStripMenuItem Menu in Menu_Main.Items)
                 Language.SetToolStripWithLanguage(Menu);
             ShowDatabaseName();
@@ -75,6 +78,8 @@ namespace Rallato
                 return;
             if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pActionReports)
                 pActionReports.ViewPanel(false);
+            if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pHaccpReports)
+                pHaccpReports.ViewPanel(false);
             Pnl_Page.Controls.Clear();
             Page.Dock = DockStyle.Fill;
             Pnl_Page.Controls.Add(Page);
@@ -104,6 +109,15 @@ namespace Rallato
                 return;
             ShowPage(pActionReports);
             pActionReports.ViewPanel(true);
+        }
+
+        /// <summary>Shows the HACCP report page, which opens its setup dialog.</summary>
+        private void Btn_HACCPReports_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            ShowPage(pHaccpReports);
+            pHaccpReports.ViewPanel(true);
         }
 
         private void Btn_TestPointSetup_Click(object sender, EventArgs e)
@@ -388,6 +402,8 @@ namespace Rallato
         {
             if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pActionReports)
                 pActionReports.PrintReport();
+            else if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pHaccpReports)
+                pHaccpReports.PrintReport();
         }
 
         private void Menu_File_Exit_Click(object sender, EventArgs e)

@@ -871,4 +871,43 @@ namespace Rallato
         MVP_OPEN = 0,
         MVP_ADDED = 2,
     }
+
+    /// <summary>Language file tags of the HACCP report page.</summary>
+    public enum LANG_ID_T
+    {
+        LID_HACCP_GROUP_ENABLE = 1272,	// Group Data
+        LID_HACCP_INCL_ZERO_DATA = 1273,	// Show Zero Data
+        LID_HACCP_TITLE = 1453,	// HACCP overview report
+        LID_HACCP_NO_DATA_MESS = 1624,	// No data found
+        LID_HACCP_NO_DATA_TITLE = 1625,	// No Data
+    }
+
+    /// <summary>Bit positions of the options a saved HACCP report setup keeps in its flags.</summary>
+    public enum REPORT_FLAGS
+    {
+        DATA_GROUPED = 0,
+        INCLUDE_WARNINGS = 1,
+        ENFORCE_SWAB_TARGET = 2,
+    }
+
+    /// <summary>
+    /// Calibration frequency of the dashboard settings (NextCalFreq), the values that
+    /// DashWidgetSettings.SETTINGS_PERIOD stores.
+    /// </summary>
+    public enum calFreqEnum
+    {
+        calFreqEveryWeek = Dashboard.DashWidgetSettings.SETTINGS_PERIOD.PERIOD_WEEKLY,
+        calFreqEveryThreeMonths = Dashboard.DashWidgetSettings.SETTINGS_PERIOD.PERIOD_QUARTERLY,
+        calFreqEveryYear = Dashboard.DashWidgetSettings.SETTINGS_PERIOD.PERIOD_ANNUALLY,
+        calFreqOnceOnly = Dashboard.DashWidgetSettings.SETTINGS_PERIOD.PERIOD_MAX,
+    }
+
+    public static class SamplesList
+    {
+        /// <summary>ReportType of a saved report setup: the action report saves under 1, the trend report under 2.</summary>
+        public enum STATS_REPORTS
+        {
+            REPORT_HACCP = 3,
+        }
+    }
 }

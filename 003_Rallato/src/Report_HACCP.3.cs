@@ -24,27 +24,6 @@ namespace Rallato
 {
     public partial class Report_HACCP : UserControl
     {
-        public enum TypeOfHACCPReport
-        {
-            TYPE_ATP_SWAB_USAGE,
-            TYPE_TEST_POINT_FREQUENCY,
-            TYPE_SAMPLE_PLAN_SUMMARY,
-            TYPE_SYS_VERIFICATION,
-        };
-
-        public enum TestPointSelection
-        {
-            SELECT_BY_TESTPOINT,
-            SELECT_BY_TESTPOINT_GROUP,
-            SELECT_BY_ALL,
-        }
-
-        public enum ComputedDataType
-        {
-            SWAB_PERCENT_USED,
-            DEVICE_SWABPOINT_PERCENT_USED,
-        }
-
         /// <summary>
         /// Four rows of two strings each.
         /// </summary>
@@ -524,9 +503,9 @@ namespace Rallato
 
                     // The company name comes from the most recent CONFIG_VALUE record. It is left
                     // out when there is no such record or the name is null.
-                    if (DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DB_Funcs.DbInfoType.CONFIG_VALUE) != null)
+                    if (DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DatabaseFuncs.DbInfoType.CONFIG_VALUE) != null)
                     {
-                        DateTime mostRecentDateTime = (DateTime)DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DB_Funcs.DbInfoType.CONFIG_VALUE);
+                        DateTime mostRecentDateTime = (DateTime)DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DatabaseFuncs.DbInfoType.CONFIG_VALUE);
                         string companyName = DB_Funcs.db_InformationTableAdaptor.GetCompanyName(mostRecentDateTime);
 
                         if (companyName != null)

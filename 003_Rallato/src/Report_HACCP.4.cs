@@ -13,12 +13,6 @@ namespace Rallato
         // Class to sort the datagridview rows by the number column, then by period date
         private partial class RowComparerByNum : IComparer
         {
-            /// <summary>
-            /// Scales the final result, so a value of -1 would reverse both the number order and
-            /// the date tiebreak.
-            /// </summary>
-            private static int sortOrderModifier = 1;
-
             public int Compare(Object x, Object y)
             {
                 DataGridViewRow DataGridViewRow1 = (DataGridViewRow)x;

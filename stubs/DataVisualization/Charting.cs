@@ -346,6 +346,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool IsVisibleInLegend { get; set; } = true;
         public Color LabelForeColor { get; set; } = Color.Black;
         public string LabelFormat { get; set; } = "";
+        public int LabelAngle { get; set; }
         public Font Font { get; set; } = new Font("Arial", 8);
         public int BorderWidth { get; set; } = 1;
         public Color BorderColor { get; set; } = Color.Empty;

@@ -165,6 +165,12 @@ namespace Gios.Pdf
     public class PdfColumn
     {
         internal double RelativeWidth { get; set; } = 1;
+        internal Color? ForegroundColor { get; private set; }
+
+        public void SetForegroundColor(Color color)
+        {
+            ForegroundColor = color;
+        }
     }
 
     /// <summary>A table with a header row; CreateTablePage lays out as many rows as fit the area, continuing where the last one stopped.</summary>
@@ -333,7 +339,7 @@ namespace Gios.Pdf
                     var rect = new XRect(x, y, widths[c], height);
                     graphics.DrawRectangle(pen, new XSolidBrush(XColor.FromArgb((cells[c].BackgroundColor ?? background).ToArgb())), rect);
                     var inner = new XRect(x + table.CellMargin, y, Math.Max(widths[c] - 2 * table.CellMargin, 1), height);
-                    DrawText(Convert.ToString(cells[c].Content), table.CellFont(cells[c]), table.Foreground, inner,
+                    DrawText(Convert.ToString(cells[c].Content), table.CellFont(cells[c]), table.Columns[c].ForegroundColor ?? table.Foreground, inner,
                              table.Alignment == ContentAlignment.TopLeft ? ContentAlignment.MiddleLeft : table.Alignment);
                     x += widths[c];
                 }
