@@ -54,7 +54,9 @@ namespace Rallato.Tests
         public static MainPage MainWindow()
         {
             LoadLanguage();
-            return new MainPage(null);
+            var page = new MainPage(null);
+            typeof(MainPage).Assembly.GetType("Rallato.Program").GetField("MainPageInstance").SetValue(null, page);
+            return page;
         }
 
         public static TestDatabase Create(string name = "test.sdf")

@@ -29,6 +29,9 @@ namespace Rallato
             this.Menu_File_SelectDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Archive = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_ExportExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_ExportLIPS = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_ExportCSV = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Print = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Separator3 = new System.Windows.Forms.ToolStripSeparator();
             this.Menu_File_Exit = new System.Windows.Forms.ToolStripMenuItem();
@@ -87,6 +90,27 @@ namespace Rallato
             this.Menu_File_Archive.Tag = "1003";
             this.Menu_File_Archive.Click += new System.EventHandler(this.Menu_File_Archive_Click);
             // 
+            // Menu_File_ExportExcel
+            // 
+            this.Menu_File_ExportExcel.Name = "Menu_File_ExportExcel";
+            this.Menu_File_ExportExcel.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_ExportExcel.Tag = "1005";
+            this.Menu_File_ExportExcel.Click += new System.EventHandler(this.Menu_File_Export_Click);
+            // 
+            // Menu_File_ExportLIPS
+            // 
+            this.Menu_File_ExportLIPS.Name = "Menu_File_ExportLIPS";
+            this.Menu_File_ExportLIPS.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_ExportLIPS.Tag = "1006";
+            this.Menu_File_ExportLIPS.Click += new System.EventHandler(this.Menu_File_Export_Click);
+            // 
+            // Menu_File_ExportCSV
+            // 
+            this.Menu_File_ExportCSV.Name = "Menu_File_ExportCSV";
+            this.Menu_File_ExportCSV.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_ExportCSV.Tag = "1007";
+            this.Menu_File_ExportCSV.Click += new System.EventHandler(this.Menu_File_Export_Click);
+            // 
             // Menu_File_Print
             // 
             this.Menu_File_Print.Name = "Menu_File_Print";
@@ -107,6 +131,9 @@ namespace Rallato
             this.Menu_File_SelectDatabase,
             this.Menu_File_SaveAs,
             this.Menu_File_Archive,
+            this.Menu_File_ExportExcel,
+            this.Menu_File_ExportLIPS,
+            this.Menu_File_ExportCSV,
             this.Menu_File_Print,
             this.Menu_File_Separator3,
             this.Menu_File_Exit});
@@ -304,6 +331,9 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SelectDatabase;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SaveAs;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Archive;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportExcel;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportLIPS;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportCSV;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Print;
         private System.Windows.Forms.ToolStripSeparator Menu_File_Separator3;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Exit;

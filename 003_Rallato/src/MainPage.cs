@@ -323,6 +323,42 @@ namespace Rallato
             }
         }
 
+        /// <summary>The export menu items: Excel, LIPS or CSV, to a file the user picks.</summary>
+        private void Menu_File_Export_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            EXCEL_EXPORT_OPTION Option = sender == Menu_File_ExportLIPS ? EXCEL_EXPORT_OPTION.EXPORT_TO_LIPS
+                                       : sender == Menu_File_ExportCSV ? EXCEL_EXPORT_OPTION.EXPORT_TO_CVS : EXCEL_EXPORT_OPTION.EXPORT_TO_EXCEL;
+            using (SaveFileDialog Dialog = new SaveFileDialog())
+            {
+                Dialog.Title = Language.GetLanguageString((int)LANG_DEFINES.DB_EXPORT_DATA_FILE_SELECT);
+                Dialog.Filter = Language.GetLanguageString((int)LANG_DEFINES.MAIN_SELECT_EXCEL_FILTER) + " (*.xls)|*.xls";
+                if (Dialog.ShowDialog(this) == DialogResult.OK)
+                    ExportDatabase(Dialog.FileName, Option);
+            }
+        }
+
+        /// <summary>
+        /// Exports every result of the database, from its first to its last date, and tells whether
+        /// it went well; a database without results has nothing to export.
+        /// </summary>
+        public bool ExportDatabase(string FileName, EXCEL_EXPORT_OPTION Option)
+        {
+            if (DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() == null)
+            {
+                MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.MAIN_ERR_EXPORT_NO_RECORDS),
+                                Language.GetLanguageString((int)LANG_DEFINES.MAIN_ERR_EXPORT_TITLE), MessageBoxButtons.OK);
+                return false;
+            }
+            DatabaseFuncs.DB_EXCEL_EXPORT_ERROR Result = DB_Funcs.ExportToExcel(FileName, Option,
+                (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate(), (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate());
+            bool Exported = Result == DatabaseFuncs.DB_EXCEL_EXPORT_ERROR.NO_ERROR;
+            MessageBox.Show(Language.GetLanguageString((int)(Exported ? LANG_DEFINES.DB_EXPORT_TO_EXCEL_SUCCESS : LANG_DEFINES.DB_EXPORT_TO_EXCEL_FAILED)),
+                            Language.GetLanguageString((int)LANG_DEFINES.DB_EXPORT_TO_EXCEL), MessageBoxButtons.OK);
+            return Exported;
+        }
+
         private void Menu_File_Archive_Click(object sender, EventArgs e)
         {
             if (!IsDatabaseOpen())
