@@ -76,7 +76,7 @@ namespace Rallato
 		private System.Windows.Forms.Button Btn_SaveNewSamplePlan;
 		private System.Windows.Forms.Button Btn_CancelNewSamplePlan;
 		private System.Windows.Forms.Label Lbl_SamplePlanNameTitle;
-		private System.Windows.Forms.TextBox Txt_NewSamplePlanName;
+		public System.Windows.Forms.TextBox Txt_NewSamplePlanName;
 
 		#region system
 

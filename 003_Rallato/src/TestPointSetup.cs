@@ -5,7 +5,8 @@ namespace Rallato
 {
     /// <summary>
     /// Test point setup page (MainPage.pTestPointSetup): the grid of the current test point
-    /// definitions, one row per test point, in the columns that DatabaseFuncs reads by number.
+    /// definitions, one row per test point, in the columns that DatabaseFuncs reads by number, with
+    /// the edits of test points, sampling plans and MVP collections that DatabaseFuncs carries out.
     /// </summary>
     public partial class TestPointSetup : UserControl
     {
@@ -70,6 +71,10 @@ namespace Rallato
             for (int i = 0; i < GridHeader.Length; i++)
                 if (GridHeader[i] != 0)
                     Grid_ATPSetup.Columns[i].HeaderText = Language.GetLanguageString((int)GridHeader[i]);
+            List_TestPointType.Items.Clear();
+            for (int Type = (int)TEST_POINT_SETUP_E.SETUP_ATP; Type <= (int)TEST_POINT_SETUP_E.SETUP_CONDUCTIVITY; Type++)
+                List_TestPointType.Items.Add(Language.GetLanguageString((int)LANG_DEFINES.TP_TYPE_ATP + Type));
+            List_TestPointType.SelectedIndex = 0;
         }
 
         /// <summary>Reloads the grid from the current database's test point definitions.</summary>
@@ -87,6 +92,171 @@ namespace Rallato
                     Cells[i] = Definition[GridSource[i]];
                 Grid_ATPSetup.Rows.Add(Cells);
             }
+            LoadNames(List_SamplingPlans, MainPage.DB_Funcs.db_SamplingPlanDefAdaptor.GetDataBy_GetSamplingPlanNames());
+            LoadNames(List_MVPCollections, MainPage.DB_Funcs.db_MVPCollectionsAdaptor.GetDataBy_GetMVPCollectionNames());
         }
+
+        /// <summary>Names containing "$Sys" are internal, as in the report setups, and are not offered to the user.</summary>
+        private static void LoadNames(ListBox List, System.Data.DataTable Names)
+        {
+            List.Items.Clear();
+            foreach (System.Data.DataRow Name in Names.Rows)
+                if (!Name["Name"].ToString().Contains("$Sys"))
+                    List.Items.Add(Name["Name"].ToString());
+        }
+
+        #region Test points
+        /// <summary>Adds a test point of the chosen type under the next free number.</summary>
+        private void Btn_AddTestPoint_Click(object sender, EventArgs e)
+        {
+            int Type = List_TestPointType.SelectedIndex;
+            MainPage.DB_Funcs.AddNewTestPointDefinition(MainPage.DB_Funcs.GetMaxTestpointNumber((byte)Type) + 1, Type);
+            UpdateDatabase();
+        }
+
+        /// <summary>Stores the selected rows as edited in the grid and grades their results again against the new limits.</summary>
+        private void Btn_SaveTestPoints_Click(object sender, EventArgs e)
+        {
+            Grid_ATPSetup.EndEdit();
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+            {
+                int Num = Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value);
+                byte Type = Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value);
+                float Low = Convert.ToSingle(Row.Cells[(int)GRID_COLUMN.LOW_SETPT].Value);
+                float High = Convert.ToSingle(Row.Cells[(int)GRID_COLUMN.HIGH_SETPT].Value);
+                MainPage.DB_Funcs.ModifyTestPointDefinition(Num, Row.Index, Type, Num, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.CONC_STANDARD].Value));
+                if (Type == (byte)TEST_POINT_SETUP_E.SETUP_ATP)
+                    MainPage.DB_Funcs.UpdatePWF_ATPOnly(Num, Low, High);
+                else
+                    MainPage.DB_Funcs.UpdatePWF_NonATP(Num, Low, High, Type);
+            }
+            UpdateDatabase();
+        }
+
+        /// <summary>Deletes the selected test point, with its places in plans and collections, once the user agrees.</summary>
+        private void Btn_DeleteTestPoint_Click(object sender, EventArgs e)
+        {
+            if (Grid_ATPSetup.CurrentRow == null || MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.TS_DELETE_WARNING),
+                    Language.GetLanguageString((int)LANG_DEFINES.TS_DELETE_WARNING_TITLE), MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            int Num = Convert.ToInt32(Grid_ATPSetup.CurrentRow.Cells[(int)GRID_COLUMN.NUM].Value);
+            byte Type = Convert.ToByte(Grid_ATPSetup.CurrentRow.Cells[(int)GRID_COLUMN.TYPE].Value);
+            MainPage.DB_Funcs.DeleteTestPointDefinition(Num, Type);
+            MainPage.DB_Funcs.DeleteSamplingPlanTestPointFromAllSamplePlans(Num, Type);
+            MainPage.DB_Funcs.DeleteMVPTestPointFromMVPCollections(Num, Type);
+            UpdateDatabase();
+        }
+        #endregion
+
+        #region Sampling plans and MVP collections
+        /// <summary>
+        /// Asks for a plan or collection name through Dlg_NewSamplingPlan; an empty name or one
+        /// already in use (Count above 0) is refused with its message, and null returned.
+        /// </summary>
+        private string AskName(LANG_DEFINES Title, string Name, Func<string, int> Count, LANG_DEFINES ExistsMessage)
+        {
+            using (Dlg_NewSamplingPlan Dialog = new Dlg_NewSamplingPlan())
+            {
+                Language.SetFormObjectsWithLanguage(Dialog);
+                Dialog.Text = Language.GetLanguageString((int)Title);
+                Dialog.Txt_NewSamplePlanName.Text = Name;
+                if (Dialog.ShowDialog(this) != DialogResult.OK)
+                    return null;
+                Name = Dialog.Txt_NewSamplePlanName.Text.Trim();
+            }
+            LANG_DEFINES Error = Name.Length == 0 ? LANG_DEFINES.TS_SP_ERR_INVALID_RENAME : ExistsMessage;
+            if (Name.Length > 0 && Count(Name) == 0)
+                return Name;
+            MessageBox.Show(Language.GetLanguageString((int)Error), Language.GetLanguageString((int)LANG_DEFINES.TS_ERROR), MessageBoxButtons.OK);
+            return null;
+        }
+
+        private string SelectedName(ListBox List)
+        {
+            return List.SelectedItem == null ? null : List.SelectedItem.ToString();
+        }
+
+        private void Btn_NewSamplingPlan_Click(object sender, EventArgs e)
+        {
+            string Name = AskName(LANG_DEFINES.TS_SP_TITLE_CREATE_SP, "", MainPage.DB_Funcs.GetSamplingPlanCount, LANG_DEFINES.TS_SP_ERR_ALREADY_EXISTS);
+            if (Name != null)
+                MainPage.DB_Funcs.AddNewSamplingPlan(Name);
+            UpdateDatabase();
+        }
+
+        /// <summary>Renames the selected plan, in the results too.</summary>
+        private void Btn_RenameSamplingPlan_Click(object sender, EventArgs e)
+        {
+            string OldName = SelectedName(List_SamplingPlans);
+            string Name = OldName == null ? null : AskName(LANG_DEFINES.TS_SP_TITLE_RENAME_SP, OldName, MainPage.DB_Funcs.GetSamplingPlanCount, LANG_DEFINES.TS_SP_ERR_ALREADY_EXISTS);
+            if (Name != null)
+                MainPage.DB_Funcs.ModifySamplingPlan(OldName, Name, true);
+            UpdateDatabase();
+        }
+
+        private void Btn_DeleteSamplingPlan_Click(object sender, EventArgs e)
+        {
+            if (SelectedName(List_SamplingPlans) != null)
+                MainPage.DB_Funcs.DeleteSamplingPlan(SelectedName(List_SamplingPlans));
+            UpdateDatabase();
+        }
+
+        /// <summary>Adds the selected test points to the selected plan.</summary>
+        private void Btn_AddToSamplingPlan_Click(object sender, EventArgs e)
+        {
+            string Plan = SelectedName(List_SamplingPlans);
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+                if (Plan != null)
+                    MainPage.DB_Funcs.AddNewSamplingPlanTestPoint(Plan, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Convert.ToUInt16(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+        }
+
+        private void Btn_RemoveFromSamplingPlan_Click(object sender, EventArgs e)
+        {
+            string Plan = SelectedName(List_SamplingPlans);
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+                if (Plan != null)
+                    MainPage.DB_Funcs.DeleteSamplePlanTestPoint(Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Plan, Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+        }
+
+        private void Btn_NewMVPCollection_Click(object sender, EventArgs e)
+        {
+            string Name = AskName(LANG_DEFINES.TS_MVP_TITLE_CREATE_MVP, "", MainPage.DB_Funcs.GetMVPCollectionCount, LANG_DEFINES.TS_MVP_ERR_ALREADY_EXISTS);
+            if (Name != null)
+                MainPage.DB_Funcs.AddNewMVPCollection(Name);
+            UpdateDatabase();
+        }
+
+        private void Btn_RenameMVPCollection_Click(object sender, EventArgs e)
+        {
+            string OldName = SelectedName(List_MVPCollections);
+            string Name = OldName == null ? null : AskName(LANG_DEFINES.TS_SP_RENAME, OldName, MainPage.DB_Funcs.GetMVPCollectionCount, LANG_DEFINES.TS_MVP_ERR_ALREADY_EXISTS);
+            if (Name != null)
+                MainPage.DB_Funcs.ModifyMVPCollection(OldName, Name);
+            UpdateDatabase();
+        }
+
+        private void Btn_DeleteMVPCollection_Click(object sender, EventArgs e)
+        {
+            if (SelectedName(List_MVPCollections) != null)
+                MainPage.DB_Funcs.DeleteMVPCollection(SelectedName(List_MVPCollections));
+            UpdateDatabase();
+        }
+
+        private void Btn_AddToMVPCollection_Click(object sender, EventArgs e)
+        {
+            string Collection = SelectedName(List_MVPCollections);
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+                if (Collection != null)
+                    MainPage.DB_Funcs.AddNewMVPTestPoint(Collection, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Convert.ToUInt16(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+        }
+
+        private void Btn_RemoveFromMVPCollection_Click(object sender, EventArgs e)
+        {
+            string Collection = SelectedName(List_MVPCollections);
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+                if (Collection != null)
+                    MainPage.DB_Funcs.DeleteMVPCollectionTestPoint(Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Collection, Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+        }
+        #endregion
     }
 }

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Rallato.Tests
+{
+    /// <summary>Edits on the test point setup page as the main window shows it, read back from the database.</summary>
+    [Collection("Dashboard")]
+    public class TestPointSetupTests
+    {
+        private static TestPointSetup ShowPage()
+        {
+            MainPage page = TestDatabase.MainWindow();
+            Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "setup.sdf")));
+            typeof(MainPage).GetMethod("Btn_TestPointSetup_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            return MainPage.pTestPointSetup;
+        }
+
+        private static void Click(TestPointSetup setup, string button)
+        {
+            typeof(TestPointSetup).GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { setup, EventArgs.Empty });
+        }
+
+        private static T Control<T>(TestPointSetup setup, string name) where T : Control
+        {
+            return (T)setup.Controls.Find(name, true).Single();
+        }
+
+        private static void Select(TestPointSetup setup, int row)
+        {
+            setup.Grid_ATPSetup.ClearSelection();
+            setup.Grid_ATPSetup.CurrentCell = setup.Grid_ATPSetup[0, row];
+            setup.Grid_ATPSetup.Rows[row].Selected = true;
+        }
+
+        private static string[] Definitions()
+        {
+            return MainPage.DB_Funcs.db_TestPointDefAdaptor.GetAllActiveTestPointDefinitions().Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["Num"] + ":" + r["Type"] + ":" + r["LowSetPt"] + "-" + r["HighSetPt"]).OrderBy(d => d).ToArray();
+        }
+
+        [Fact]
+        public void Test_points_are_added_by_type_have_their_limits_saved_and_are_deleted()
+        {
+            TestPointSetup setup = ShowPage();
+            Click(setup, "Btn_AddTestPoint");
+            Click(setup, "Btn_AddTestPoint");
+            Control<ComboBox>(setup, "List_TestPointType").SelectedIndex = 1;
+            Click(setup, "Btn_AddTestPoint");
+            Assert.Equal(new[] { "1:0:2.5-3", "1:1:0-0", "2:0:2.5-3" }, Definitions());
+
+            int ph = setup.Grid_ATPSetup.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[1].Value) == 1).Index;
+            setup.Grid_ATPSetup[4, ph].Value = "6.5";
+            setup.Grid_ATPSetup[5, ph].Value = "8";
+            Select(setup, ph);
+            Click(setup, "Btn_SaveTestPoints");
+            Assert.Equal(new[] { "1:0:2.5-3", "1:1:6.5-8", "2:0:2.5-3" }, Definitions());
+
+            Select(setup, 0);
+            Harness.AnswerDialogs("Yes");
+            Click(setup, "Btn_DeleteTestPoint");
+            Assert.Equal(2, Definitions().Length);
+            Assert.Equal(2, setup.Grid_ATPSetup.Rows.Count);
+        }
+
+        [Fact]
+        public void A_sampling_plan_is_made_filled_renamed_and_deleted_and_a_name_in_use_is_refused()
+        {
+            TestPointSetup setup = ShowPage();
+            Click(setup, "Btn_AddTestPoint");
+            Click(setup, "Btn_AddTestPoint");
+            ListBox plans = Control<ListBox>(setup, "List_SamplingPlans");
+
+            Harness.AnswerDialogs("Txt_NewSamplePlanName=Line 1;Btn_SaveNewSamplePlan", "Txt_NewSamplePlanName=Line 1;Btn_SaveNewSamplePlan", "OK");
+            Click(setup, "Btn_NewSamplingPlan");
+            Click(setup, "Btn_NewSamplingPlan");
+            Assert.Equal(new[] { "Line 1" }, plans.Items.Cast<string>());
+
+            plans.SelectedIndex = 0;
+            setup.Grid_ATPSetup.SelectAll();
+            Click(setup, "Btn_AddToSamplingPlan");
+            Assert.Equal(2, MainPage.DB_Funcs.GetSamplingPlanCount("Line 1") - 1);
+            Select(setup, 0);
+            Click(setup, "Btn_RemoveFromSamplingPlan");
+            Assert.Equal(1, MainPage.DB_Funcs.GetSamplingPlanCount("Line 1") - 1);
+
+            Harness.AnswerDialogs("Txt_NewSamplePlanName=Line 2;Btn_SaveNewSamplePlan");
+            Click(setup, "Btn_RenameSamplingPlan");
+            Assert.Equal(new[] { "Line 2" }, plans.Items.Cast<string>());
+            Assert.Equal(2, MainPage.DB_Funcs.GetSamplingPlanCount("Line 2"));
+
+            plans.SelectedIndex = 0;
+            Click(setup, "Btn_DeleteSamplingPlan");
+            Assert.Empty(plans.Items);
+        }
+
+        [Fact]
+        public void An_MVP_collection_is_made_filled_and_deleted_and_an_empty_name_is_refused()
+        {
+            TestPointSetup setup = ShowPage();
+            Click(setup, "Btn_AddTestPoint");
+            ListBox collections = Control<ListBox>(setup, "List_MVPCollections");
+
+            Harness.AnswerDialogs("Txt_NewSamplePlanName= ;Btn_SaveNewSamplePlan", "OK", "Txt_NewSamplePlanName=Morning;Btn_SaveNewSamplePlan");
+            Click(setup, "Btn_NewMVPCollection");
+            Assert.Empty(collections.Items);
+            Click(setup, "Btn_NewMVPCollection");
+            Assert.Equal(new[] { "Morning" }, collections.Items.Cast<string>());
+
+            collections.SelectedIndex = 0;
+            Select(setup, 0);
+            Click(setup, "Btn_AddToMVPCollection");
+            Assert.Equal(new[] { "Morning" }, MainPage.DB_Funcs.db_MVPCollectionsAdaptor.GetMVPNamesByType(0).Rows.Cast<System.Data.DataRow>().Select(r => r["Name"].ToString()));
+
+            Click(setup, "Btn_DeleteMVPCollection");
+            Assert.Empty(collections.Items);
+        }
+    }
+}
