@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,12 +32,7 @@ namespace Rallato.Tests
         /// <summary>Clicks the main window's action reports button.</summary>
         internal static void ShowActionReports(MainPage page)
         {
-            typeof(MainPage).GetMethod("Btn_ActionReports_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            TestDatabase.Click(page, "Btn_ActionReports_Click");
         }
 
         [Fact]
@@ -48,7 +42,7 @@ namespace Rallato.Tests
             Harness.AnswerDialogs("TB_TestPointSelect=1-2;Btn_OK");
             ActionReportTests.ShowActionReports(page);
 
-            DataGridView grid = Field<DataGridView>(MainPage.pActionReports, "ReportActionDataGrid");
+            DataGridView grid = TestDatabase.Field<DataGridView>(MainPage.pActionReports, "ReportActionDataGrid");
             var rows = grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => Convert.ToString(r.Cells["Cell_Num"].Value));
             Assert.Equal(new[] { "1", "2" }, rows.Keys.OrderBy(k => k));
             Assert.Equal("1", Convert.ToString(rows["1"].Cells["Cell_NumFail"].Value));
@@ -65,7 +59,7 @@ namespace Rallato.Tests
             ActionReportTests.ShowActionReports(page);
 
             Assert.Equal(1, MainPage.DB_Funcs.db_ReportSettingAdaptor.IsReportExist("Morning", 1));
-            DataGridView grid = Field<DataGridView>(MainPage.pActionReports, "ReportActionDataGrid");
+            DataGridView grid = TestDatabase.Field<DataGridView>(MainPage.pActionReports, "ReportActionDataGrid");
             Assert.Equal(new[] { "2", "3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Cell_Num"].Value)).OrderBy(n => n));
         }
     }

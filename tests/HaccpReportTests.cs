@@ -33,7 +33,7 @@ namespace Rallato.Tests
 
         internal static void ShowHaccpReports(MainPage page)
         {
-            typeof(MainPage).GetMethod("Btn_HACCPReports_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            TestDatabase.Click(page, "Btn_HACCPReports_Click");
         }
 
         private static DataGridView Frequency(string answers)
@@ -41,7 +41,7 @@ namespace Rallato.Tests
             MainPage page = WithResults();
             Harness.AnswerDialogs(answers);
             ShowHaccpReports(page);
-            return (DataGridView)typeof(Report_HACCP).GetField("Grid_TPFrequency", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainPage.pHaccpReports);
+            return TestDatabase.Field<DataGridView>(MainPage.pHaccpReports, "Grid_TPFrequency");
         }
 
         private static string Row(DataGridViewRow row)

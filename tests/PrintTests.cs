@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 
 namespace Rallato.Tests
@@ -18,7 +17,7 @@ namespace Rallato.Tests
             Environment.CurrentDirectory = folder;
             try
             {
-                typeof(MainPage).GetMethod("Menu_File_Print_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+                TestDatabase.Click(page, "Menu_File_Print_Click");
             }
             finally
             {

@@ -59,6 +59,18 @@ namespace Rallato.Tests
             return page;
         }
 
+        /// <summary>Runs the event handler of that name of a window, page or dialog, as its control would.</summary>
+        internal static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        /// <summary>A private field of a window or page, such as one of its controls.</summary>
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public static TestDatabase Create(string name = "test.sdf")
         {
             LoadLanguage();

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,13 +14,13 @@ namespace Rallato.Tests
         {
             MainPage page = TestDatabase.MainWindow();
             Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "setup.sdf")));
-            typeof(MainPage).GetMethod("Btn_TestPointSetup_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            TestDatabase.Click(page, "Btn_TestPointSetup_Click");
             return MainPage.pTestPointSetup;
         }
 
         private static void Click(TestPointSetup setup, string button)
         {
-            typeof(TestPointSetup).GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { setup, EventArgs.Empty });
+            TestDatabase.Click(setup, button + "_Click");
         }
 
         private static T Control<T>(TestPointSetup setup, string name) where T : Control

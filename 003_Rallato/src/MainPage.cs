@@ -345,14 +345,15 @@ namespace Rallato
         /// </summary>
         public bool ExportDatabase(string FileName, EXCEL_EXPORT_OPTION Option)
         {
-            if (DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() == null)
+            DateTime? FirstDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate();
+            if (FirstDate == null)
             {
                 MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.MAIN_ERR_EXPORT_NO_RECORDS),
                                 Language.GetLanguageString((int)LANG_DEFINES.MAIN_ERR_EXPORT_TITLE), MessageBoxButtons.OK);
                 return false;
             }
             DatabaseFuncs.DB_EXCEL_EXPORT_ERROR Result = DB_Funcs.ExportToExcel(FileName, Option,
-                (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate(), (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate());
+                FirstDate.Value, (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate());
             bool Exported = Result == DatabaseFuncs.DB_EXCEL_EXPORT_ERROR.NO_ERROR;
             MessageBox.Show(Language.GetLanguageString((int)(Exported ? LANG_DEFINES.DB_EXPORT_TO_EXCEL_SUCCESS : LANG_DEFINES.DB_EXPORT_TO_EXCEL_FAILED)),
                             Language.GetLanguageString((int)LANG_DEFINES.DB_EXPORT_TO_EXCEL), MessageBoxButtons.OK);

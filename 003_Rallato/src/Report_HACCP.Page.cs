@@ -205,14 +205,17 @@ namespace Rallato
             else
             {
                 bool ByPeriod = GroupDataFlag || (HACCPReportType == TypeOfHACCPReport.TYPE_ATP_SWAB_USAGE);
-                bool FirstPeriod = true;
+                int PeriodYear = -1, PeriodValue = -1;
                 AnyData = false;
                 for (DateTime Day = StartDate.Date; Success && Day <= EndDate; Day = Day.AddDays(1))
                 {
-                    int PeriodValue = PeriodValueOf(Day);
                     // Each period is queried once, on the first day of the range that falls in it.
-                    if (Day != StartDate.Date && PeriodValueOf(Day.AddDays(-1)) == PeriodValue && Day.AddDays(-1).Year == Day.Year)
+                    int DayPeriodValue = PeriodValueOf(Day);
+                    if (Day.Year == PeriodYear && DayPeriodValue == PeriodValue)
                         continue;
+                    bool FirstPeriod = PeriodYear < 0;
+                    PeriodYear = Day.Year;
+                    PeriodValue = DayPeriodValue;
                     string Period = PeriodLabel(Day.Year, PeriodValue, Day);
                     if (HACCPReportType == TypeOfHACCPReport.TYPE_SAMPLE_PLAN_SUMMARY)
                     {
@@ -224,7 +227,6 @@ namespace Rallato
                     AnyData = AnyData || (Success && ReportHACCPDataTable.Rows.Count > 0);
                     if (Success && ByPeriod)
                         LoadDataGridGroup(Period);
-                    FirstPeriod = false;
                 }
                 if (Success && !ByPeriod)
                 {

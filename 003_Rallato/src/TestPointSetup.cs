@@ -176,6 +176,16 @@ namespace Rallato
             return List.SelectedItem == null ? null : List.SelectedItem.ToString();
         }
 
+        /// <summary>Hands the name selected in the list, with the number and type of each test point selected in the grid, to Edit.</summary>
+        private void ForSelectedTestPoints(ListBox List, Action<string, int, byte> Edit)
+        {
+            string Name = SelectedName(List);
+            if (Name == null)
+                return;
+            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
+                Edit(Name, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+        }
+
         private void Btn_NewSamplingPlan_Click(object sender, EventArgs e)
         {
             string Name = AskName(LANG_DEFINES.TS_SP_TITLE_CREATE_SP, "", MainPage.DB_Funcs.GetSamplingPlanCount, LANG_DEFINES.TS_SP_ERR_ALREADY_EXISTS);
@@ -204,18 +214,12 @@ namespace Rallato
         /// <summary>Adds the selected test points to the selected plan.</summary>
         private void Btn_AddToSamplingPlan_Click(object sender, EventArgs e)
         {
-            string Plan = SelectedName(List_SamplingPlans);
-            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
-                if (Plan != null)
-                    MainPage.DB_Funcs.AddNewSamplingPlanTestPoint(Plan, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Convert.ToUInt16(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+            ForSelectedTestPoints(List_SamplingPlans, (Plan, Num, Type) => MainPage.DB_Funcs.AddNewSamplingPlanTestPoint(Plan, Num, Type));
         }
 
         private void Btn_RemoveFromSamplingPlan_Click(object sender, EventArgs e)
         {
-            string Plan = SelectedName(List_SamplingPlans);
-            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
-                if (Plan != null)
-                    MainPage.DB_Funcs.DeleteSamplePlanTestPoint(Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Plan, Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+            ForSelectedTestPoints(List_SamplingPlans, (Plan, Num, Type) => MainPage.DB_Funcs.DeleteSamplePlanTestPoint(Num, Plan, Type));
         }
 
         private void Btn_NewMVPCollection_Click(object sender, EventArgs e)
@@ -244,18 +248,12 @@ namespace Rallato
 
         private void Btn_AddToMVPCollection_Click(object sender, EventArgs e)
         {
-            string Collection = SelectedName(List_MVPCollections);
-            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
-                if (Collection != null)
-                    MainPage.DB_Funcs.AddNewMVPTestPoint(Collection, Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Convert.ToUInt16(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+            ForSelectedTestPoints(List_MVPCollections, (Collection, Num, Type) => MainPage.DB_Funcs.AddNewMVPTestPoint(Collection, Num, Type));
         }
 
         private void Btn_RemoveFromMVPCollection_Click(object sender, EventArgs e)
         {
-            string Collection = SelectedName(List_MVPCollections);
-            foreach (DataGridViewRow Row in Grid_ATPSetup.SelectedRows)
-                if (Collection != null)
-                    MainPage.DB_Funcs.DeleteMVPCollectionTestPoint(Convert.ToInt32(Row.Cells[(int)GRID_COLUMN.NUM].Value), Collection, Convert.ToByte(Row.Cells[(int)GRID_COLUMN.TYPE].Value));
+            ForSelectedTestPoints(List_MVPCollections, (Collection, Num, Type) => MainPage.DB_Funcs.DeleteMVPCollectionTestPoint(Num, Collection, Type));
         }
         #endregion
     }
