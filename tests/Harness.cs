@@ -131,7 +131,7 @@ namespace Rallato.Tests
             else if (control is RadioButton)
                 ((RadioButton)control).PerformClick();
             else if (control is CheckBox)
-                ((CheckBox)control).Checked = !((CheckBox)control).Checked;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             else
                 form.Controls.OfType<MenuStrip>().SelectMany(m => MenuItems(m.Items)).Single(i => i.Name == name).PerformClick();
         }

@@ -31,6 +31,7 @@ namespace Rallato
         public static TestPointSetup pTestPointSetup;
         public static Report_Action pActionReports;
         public static Report_HACCP pHaccpReports;
+        public static Dashboard.DashboardPage pDashboard;
         /// <summary>Set while the device firmware is being programmed; device changes are ignored then.</summary>
         public static bool PerformingFWUpdate = false;
         /// <summary>The dashboard's swab target (DashboardSettings.SwabsUsedTarget) of the open database.</summary>
@@ -49,6 +50,7 @@ namespace Rallato
             pTestPointSetup = new TestPointSetup();
             pActionReports = new Report_Action(ref DB_Funcs);
             pHaccpReports = new Report_HACCP(ref DB_Funcs);
+            pDashboard = new Dashboard.DashboardPage(DB_Funcs);
 
             SetLanguage();
             USBComportNotification = new RegisterFindUSBComport();
@@ -65,6 +67,7 @@ namespace Rallato
             Language.SetFormObjectsWithLanguage(this);
             pActionReports.ReportActionSetLanguage();
             pHaccpReports.ReportHACCPSetLanguage();
+            pDashboard.DashboardSetLanguage();
             foreach (ToolStripMenuItem Menu in Menu_Main.Items)
                 Language.SetToolStripWithLanguage(Menu);
             ShowDatabaseName();
@@ -99,7 +102,8 @@ namespace Rallato
         {
             if (!IsDatabaseOpen())
                 return;
-            Pnl_Page.Controls.Clear();
+            ShowPage(pDashboard);
+            pDashboard.UpdateDashboard();
         }
 
         /// <summary>Shows the action report page, which opens its setup dialog.</summary>
