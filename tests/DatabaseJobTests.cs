@@ -93,6 +93,33 @@ namespace Rallato.Tests
         }
 
         [Fact]
+        public void Database_information_keeps_the_company_and_the_About_box_shows_the_database()
+        {
+            var page = TestDatabase.MainWindow();
+            Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "info.sdf")));
+            DatabaseFuncs funcs = MainPage.DB_Funcs;
+            Harness.AnswerDialogs("TB_CompanyName=Acme Foods;TB_Description=Line 2;Btn_Update");
+            TestDatabase.Click(page, "Menu_File_DatabaseInfo_Click");
+            DateTime? latest = funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType(1) as DateTime?;
+            Assert.Equal("Acme Foods Line 2", funcs.db_InformationTableAdaptor.GetCompanyName(latest) + " " + funcs.db_InformationTableAdaptor.GetDescription(latest));
+
+            TextWriter console = Console.Out;
+            var shown = new StringWriter();
+            Console.SetOut(shown);
+            try
+            {
+                Harness.AnswerDialogs("Btn_OK");
+                TestDatabase.Click(page, "Menu_Help_About_Click");
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("Control|Lbl_DbId_Data|" + funcs.GetDBGUID(), shown.ToString());
+            Assert.Contains("Control|Lbl_TestPtDefVersion_Result|" + funcs.db_InformationTableAdaptor.Get_Version_TestPointDefinitions() + ".0", shown.ToString());
+        }
+
+        [Fact]
         public void Opening_repairs_plan_names_serial_numbers_duplicates_and_orphans()
         {
             var page = TestDatabase.MainWindow();

@@ -58,5 +58,18 @@ namespace Rallato.Tests
             Assert.Contains("haccp", text);
             Assert.Contains("1 2 0 1 1 100.0 2 1 1 0 0 0.0 10 2 0 0 0 0.0", text);
         }
-    }
+    
+        [Fact]
+        public void A_trend_report_prints_its_title_and_table()
+        {
+            MainPage page = HaccpReportTests.WithResults();
+            Harness.AnswerDialogs("List_PeriodType=Month;TB_CreatedBy=Sanitation;Btn_OK");
+            TrendReportTests.ShowTrendReports(page);
+
+            string text = PrintedText(page);
+            Assert.Contains("PWF Trending", text);
+            Assert.Contains("Sanitation", text);
+            Assert.Contains("01/2014 1 Point 1 2 50.0 0.0 50.0 03/2014 2 Point 2 1 0.0 100.0 0.0", text);
+        }
+}
 }

@@ -29,6 +29,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Archive = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_DatabaseInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_ExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_ExportLIPS = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_ExportCSV = new System.Windows.Forms.ToolStripMenuItem();
@@ -47,6 +48,7 @@ namespace Rallato
             this.Btn_TestPointSetup = new System.Windows.Forms.Button();
             this.Btn_ActionReports = new System.Windows.Forms.Button();
             this.Btn_HACCPReports = new System.Windows.Forms.Button();
+            this.Btn_TrendingReports = new System.Windows.Forms.Button();
             this.Pnl_Buttons = new System.Windows.Forms.Panel();
             this.Pnl_Page = new System.Windows.Forms.Panel();
             this.Pnl_Status = new System.Windows.Forms.Panel();
@@ -75,6 +77,13 @@ namespace Rallato
             this.Menu_File_SelectDatabase.Size = new System.Drawing.Size(220, 22);
             this.Menu_File_SelectDatabase.Tag = "1002";
             this.Menu_File_SelectDatabase.Click += new System.EventHandler(this.Menu_File_SelectDatabase_Click);
+            // 
+            // Menu_File_DatabaseInfo
+            // 
+            this.Menu_File_DatabaseInfo.Name = "Menu_File_DatabaseInfo";
+            this.Menu_File_DatabaseInfo.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_DatabaseInfo.Tag = "1010";
+            this.Menu_File_DatabaseInfo.Click += new System.EventHandler(this.Menu_File_DatabaseInfo_Click);
             // 
             // Menu_File_SaveAs
             // 
@@ -131,6 +140,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase,
             this.Menu_File_SaveAs,
             this.Menu_File_Archive,
+            this.Menu_File_DatabaseInfo,
             this.Menu_File_ExportExcel,
             this.Menu_File_ExportLIPS,
             this.Menu_File_ExportCSV,
@@ -200,6 +210,7 @@ namespace Rallato
             this.Pnl_Buttons.Controls.Add(this.Btn_Synch);
             this.Pnl_Buttons.Controls.Add(this.Btn_TestPointSetup);
             this.Pnl_Buttons.Controls.Add(this.Btn_ActionReports);
+            this.Pnl_Buttons.Controls.Add(this.Btn_TrendingReports);
             this.Pnl_Buttons.Controls.Add(this.Btn_HACCPReports);
             this.Pnl_Buttons.Dock = System.Windows.Forms.DockStyle.Left;
             this.Pnl_Buttons.Location = new System.Drawing.Point(0, 24);
@@ -255,14 +266,26 @@ namespace Rallato
             this.Btn_ActionReports.UseVisualStyleBackColor = true;
             this.Btn_ActionReports.Click += new System.EventHandler(this.Btn_ActionReports_Click);
             // 
+            // Btn_TrendingReports
+            // 
+            this.Btn_TrendingReports.BackgroundImage = global::Rallato.Properties.Resources.Side_buttons;
+            this.Btn_TrendingReports.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Btn_TrendingReports.Location = new System.Drawing.Point(8, 200);
+            this.Btn_TrendingReports.Name = "Btn_TrendingReports";
+            this.Btn_TrendingReports.Size = new System.Drawing.Size(160, 40);
+            this.Btn_TrendingReports.TabIndex = 4;
+            this.Btn_TrendingReports.Tag = "1037";
+            this.Btn_TrendingReports.UseVisualStyleBackColor = true;
+            this.Btn_TrendingReports.Click += new System.EventHandler(this.Btn_TrendingReports_Click);
+            // 
             // Btn_HACCPReports
             // 
             this.Btn_HACCPReports.BackgroundImage = global::Rallato.Properties.Resources.Side_buttons;
             this.Btn_HACCPReports.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.Btn_HACCPReports.Location = new System.Drawing.Point(8, 200);
+            this.Btn_HACCPReports.Location = new System.Drawing.Point(8, 248);
             this.Btn_HACCPReports.Name = "Btn_HACCPReports";
             this.Btn_HACCPReports.Size = new System.Drawing.Size(160, 40);
-            this.Btn_HACCPReports.TabIndex = 4;
+            this.Btn_HACCPReports.TabIndex = 5;
             this.Btn_HACCPReports.Tag = "1038";
             this.Btn_HACCPReports.UseVisualStyleBackColor = true;
             this.Btn_HACCPReports.Click += new System.EventHandler(this.Btn_HACCPReports_Click);
@@ -330,6 +353,7 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_File;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SelectDatabase;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SaveAs;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_DatabaseInfo;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Archive;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportExcel;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportLIPS;
@@ -349,6 +373,7 @@ namespace Rallato
         private System.Windows.Forms.Button Btn_TestPointSetup;
         private System.Windows.Forms.Button Btn_ActionReports;
         private System.Windows.Forms.Button Btn_HACCPReports;
+        private System.Windows.Forms.Button Btn_TrendingReports;
         private System.Windows.Forms.Panel Pnl_Buttons;
         private System.Windows.Forms.Panel Pnl_Page;
         private System.Windows.Forms.Panel Pnl_Status;

@@ -31,6 +31,7 @@ namespace Rallato
         public static TestPointSetup pTestPointSetup;
         public static Report_Action pActionReports;
         public static Report_HACCP pHaccpReports;
+        public static Report_Trend pTrendingReports;
         public static Dashboard.DashboardPage pDashboard;
         /// <summary>Set while the device firmware is being programmed; device changes are ignored then.</summary>
         public static bool PerformingFWUpdate = false;
@@ -50,6 +51,7 @@ namespace Rallato
             pTestPointSetup = new TestPointSetup();
             pActionReports = new Report_Action(ref DB_Funcs);
             pHaccpReports = new Report_HACCP(ref DB_Funcs);
+            pTrendingReports = new Report_Trend(ref DB_Funcs);
             pDashboard = new Dashboard.DashboardPage(DB_Funcs);
 
             SetLanguage();
@@ -67,6 +69,7 @@ namespace Rallato
             Language.SetFormObjectsWithLanguage(this);
             pActionReports.ReportActionSetLanguage();
             pHaccpReports.ReportHACCPSetLanguage();
+            pTrendingReports.ReportTrendSetLanguage();
             pDashboard.DashboardSetLanguage();
             foreach (ToolStripMenuItem Menu in Menu_Main.Items)
                 Language.SetToolStripWithLanguage(Menu);
@@ -83,6 +86,8 @@ namespace Rallato
                 pActionReports.ViewPanel(false);
             if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pHaccpReports)
                 pHaccpReports.ViewPanel(false);
+            if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pTrendingReports)
+                pTrendingReports.ViewPanel(false);
             Pnl_Page.Controls.Clear();
             Page.Dock = DockStyle.Fill;
             Pnl_Page.Controls.Add(Page);
@@ -113,6 +118,15 @@ namespace Rallato
                 return;
             ShowPage(pActionReports);
             pActionReports.ViewPanel(true);
+        }
+
+        /// <summary>Shows the trend report page, which opens its setup dialog.</summary>
+        private void Btn_TrendingReports_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            ShowPage(pTrendingReports);
+            pTrendingReports.ViewPanel(true);
         }
 
         /// <summary>Shows the HACCP report page, which opens its setup dialog.</summary>
@@ -438,6 +452,15 @@ namespace Rallato
                 AboutBox.ShowDialog(this);
         }
 
+        /// <summary>The company name, description and logo of the open database (DatabaseInfo).</summary>
+        private void Menu_File_DatabaseInfo_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            using (DatabaseInfo Info = new DatabaseInfo(DB_Funcs))
+                Info.ShowDialog(this);
+        }
+
         /// <summary>Prints the report page on show to a PDF file, which the PDF viewer opens.</summary>
         private void Menu_File_Print_Click(object sender, EventArgs e)
         {
@@ -445,6 +468,8 @@ namespace Rallato
                 pActionReports.PrintReport();
             else if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pHaccpReports)
                 pHaccpReports.PrintReport();
+            else if (Pnl_Page.Controls.Count == 1 && Pnl_Page.Controls[0] == pTrendingReports)
+                pTrendingReports.PrintReport();
         }
 
         private void Menu_File_Exit_Click(object sender, EventArgs e)

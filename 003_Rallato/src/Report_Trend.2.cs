@@ -12,7 +12,6 @@ using System.Management;
 
 using System.Data.SqlServerCe;
 using Gios.Pdf;
-using Report_Audit_Navigator;
 
 namespace Rallato
 {
@@ -72,7 +71,7 @@ namespace Rallato
 
 
           // Autotaper template scale
-          if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT && Properties.Settings.Default.ATPScale == 1)
+          if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP && Properties.Settings.Default.ATPScale == 1)
           {
               units = Language.GetLanguageString(1543);
           }
@@ -146,7 +145,7 @@ namespace Rallato
 					  plotGrpData[1] = 0;
                       // Only ATP test points have a warn value. For other types it stays 0 and
                       // Series[1] gets no points.
-                      if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT)
+                      if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP)
                       {
                           plotGrpData[1] = float.Parse(ReportTrendDataGrid[add_data, yi].Value.ToString());
                       }
@@ -206,7 +205,7 @@ namespace Rallato
                               ReportChartArray[(int)TrendChartType].Series[0].Points.AddXY("-", 0);
                               // Series[1] only gets a separator when it also gets data points, so
                               // all used series keep the same point count per x label.
-                              if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT)
+                              if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP)
                               {
                                   ReportChartArray[(int)TrendChartType].Series[1].Points.AddXY("-", 0);
                               }
@@ -222,7 +221,7 @@ namespace Rallato
                       // The remainder goes onto the pass series so the three values of a row add
                       // up to 100. For example pass 60 becomes 65 next to warn 25 and fail 10.
                       ReportChartArray[(int)TrendChartType].Series[0].Points.AddXY(look_ahead_st, plotGrpData[0] + totalNotPWF);
-                      if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT)
+                      if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP)
                       {
                           ReportChartArray[(int)TrendChartType].Series[1].Points.AddXY(look_ahead_st, plotGrpData[1]);
                       }
@@ -250,7 +249,7 @@ namespace Rallato
 
                   // The default ATP scale has a fixed 0..5 axis with 0.5 steps. Other types
                   // autoscale.
-                  if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT && Properties.Settings.Default.ATPScale == 0)
+                  if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP && Properties.Settings.Default.ATPScale == 0)
                   {
                       ReportChartArray[(int)TrendChartType].ChartAreas[0].AxisY.Maximum = 5;
                       ReportChartArray[(int)TrendChartType].ChartAreas[0].AxisY.MajorGrid.Interval = 0.5;
@@ -576,7 +575,7 @@ namespace Rallato
 					ReportChartArray[(int)TrendChartType].ChartAreas[0].AxisY.LabelStyle.Format = prec_str;
 
 
-                    if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_AT && Properties.Settings.Default.ATPScale == 0)
+                    if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP && Properties.Settings.Default.ATPScale == 0)
                     {
                         ReportChartArray[(int)TrendChartType].ChartAreas[0].AxisY.Maximum = 5;
                         ReportChartArray[(int)TrendChartType].ChartAreas[0].AxisY.MajorGrid.Interval = 0.5;

@@ -1,4 +1,3 @@
-using MVP_Data;
 using System;
 using System.Data;
 using System.Drawing;
@@ -6,8 +5,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using TechLibWeb;
-using Rallato.XLCHART;
 using Gios.Pdf;
 namespace Rallato
 {
@@ -288,7 +285,7 @@ namespace Rallato
         // PrintReport reads this format string to decide how many decimals to print: N0 by
         // default, N1 for analog and temperature, N2 for pH.
         string format = "N0";
-        if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ANALOG ||
+        if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP ||
              TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP)
             format = "N1";
         else if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_PH)
@@ -428,7 +425,7 @@ namespace Rallato
         if (ReportTrendDataGrid.Rows.Count > 0)
         {
             string format = "N0";
-            if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ANALOG ||
+            if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP ||
                  TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP)
                 format = "N1";
             else if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_PH)
@@ -483,7 +480,7 @@ namespace Rallato
         if (ReportTrendDataGrid.Rows.Count > 0)
         {
             string format = "N0";
-            if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ANALOG ||
+            if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP ||
                  TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP)
                 format = "N1";
             else if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_PH)
@@ -501,7 +498,7 @@ namespace Rallato
          // Are there any rows of data
          if (ReportTrendDataGrid.Rows.Count == 0)
          {
-            MessageBox.Show(Language.GetLanguageString((int)iconLanguage.en_No_Data_In_Report), Language.GetLanguageString((int)iconLanguage.en_No_Printing), MessageBoxButtons.OK);
+            MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.RPT_NO_DATA), Language.GetLanguageString((int)LANG_DEFINES.RPT_NO_DATA_TITLE), MessageBoxButtons.OK);
             return;
          }
 
@@ -519,7 +516,7 @@ namespace Rallato
       string CompanyLogoJpegFile = Printing.GetCompanyLogoJpegFilePath(false);
 
 
-      string titlestr = Language.GetLanguageString((int)iconLanguage.en_Trend_Report) + " " + Lbl_Title.Text;
+      string titlestr = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_TITLE) + " " + Lbl_Title.Text;
 
       // ==================== create the pdf document and build it ============
 
@@ -672,9 +669,9 @@ namespace Rallato
                     DateTime dt;
                     string CompanyNameStr;
                     // The company name is printed only when a company-name record exists.
-                    if (DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)iconInformationType.I_COMPANY_NAME) != null)
+                    if (DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DatabaseFuncs.DbInfoType.CONFIG_VALUE) != null)
                     {
-                        dt = (DateTime)DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)iconInformationType.I_COMPANY_NAME);
+                        dt = (DateTime)DB_Funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType((short)DatabaseFuncs.DbInfoType.CONFIG_VALUE);
                         CompanyNameStr = DB_Funcs.db_InformationTableAdaptor.GetCompanyName(dt);
                         if (CompanyNameStr != null)
                         {

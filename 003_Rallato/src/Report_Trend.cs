@@ -86,7 +86,7 @@ namespace Rallato
         /// Indexed as [value / 8, value % 8] of ComputedDataType, so each row holds eight entries.
         /// Value 10 reads [1,2].
         /// </summary>
-        public static string[,] ComputedDataStrings;
+        public static string[,] ComputedDataStrings = new string[4, 8];
         /// <summary>
         /// While true, UpdateReport returns at once without touching the display.
         /// </summary>
@@ -100,9 +100,9 @@ namespace Rallato
         /// The report settings are static, so they are shared by every instance and persist between
         /// reports. They are set before UpdateReport runs.
         /// </summary>
-        public static TypeOfTrendReport TrendReportType = TypeOfTrendReport.REPORT_MINTOMAX_ZONE;
+        public static TypeOfTrendReport TrendReportType = TypeOfTrendReport.TYPE_PWF_SUMMARY;
         public static TestPointSelection TrendReportTPSelection = TestPointSelection.SELECT_BY_TESTPOINT;
-        public static TestPointSetup.TEST_POINT_SETUP_E TestPointType = TestPointSetup.TEST_POINT_SETUP_E.ALL_TEST_POINTS;
+        public static TestPointSetup.TEST_POINT_SETUP_E TestPointType = TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP;
         public static DateTime StartDate = new DateTime();
         public static DateTime EndDate = new DateTime();
         public static REPORT_PERIOD_TYPES PeriodType = REPORT_PERIOD_TYPES.PERIOD_WEEK;
@@ -120,24 +120,6 @@ namespace Rallato
         public static SORT_METHOD_TYPES SortByPeriod = SORT_METHOD_TYPES.SORT_BY_TEST_POINT;
         public static REPORT_CHART_TYPES TrendChartType = REPORT_CHART_TYPES.CHART_BAR;
 
-        public static string[] ReportTrendTitle =
-        {
-            Language.GetLanguageString(1866),
-            Language.GetLanguageString(1889),
-            Language.GetLanguageString(1888),
-            Language.GetLanguageString(2322)
-        };
-        //Period Types for Report
-        public static string[] PeriodTypeStrings =
-        {
-            Language.GetLanguageString(636),
-            Language.GetLanguageString(781),
-            Language.GetLanguageString(859),
-            Language.GetLanguageString(24),
-            Language.GetLanguageString(737),
-            Language.GetLanguageString(395),
-            Language.GetLanguageString(2313)
-        };
 
         /// <summary>
         /// Indexed by PeriodType. Each entry is the highest period value in one year. Day and hour
@@ -146,39 +128,10 @@ namespace Rallato
         public static int[] PeriodMultiplier = { 1, 4, 12, 52, 365, 365, 365 };
         public static string[] PeriodQuarter = { "Q1", "Q2", "Q3", "Q4" };
         public static string[] PeriodMonth = { "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
-        public static string GroupEnableStr = Language.GetLanguageString(1882);
-        public static string ShowZeroDataStr = Language.GetLanguageString(1883);
-        public static string[] TestpointTypeStr =
-        {
-            Language.GetLanguageString(1060),
-            Language.GetLanguageString(662),
-            Language.GetLanguageString(664),
-            Language.GetLanguageString(663)
-        };
 
-        //Variables used for Updating Display
-        //Windows Controls
-        Panel Pnl_TrendReports;
-        Label Lbl_Title;
-        Label Lbl_ReportDate;
-        Label Lbl_TestPointSelection;
-        DataGridView ReportTrendDataGrid;
-        Label Lbl_DateRangeData;
-        Label Lbl_CreatedByData;
-        Label Lbl_DescriptionData;
-        DataGridViewTextBoxColumn Cell_Name;
-        Chart[] ReportChartArray = new Chart[(int)REPORT_CHART_TYPES.NUM_CHARTS];
 
         //data holder for Report Generation
         DataTable ReportTrendDataTable = new DataTable();
-        /// <summary>
-        /// Indexed by IDColSelectedIndex, which must stay within 0 to 2.
-        /// </summary>
-        string[] IDColumnName = { "Column1", "Column2", "Column3" };
-        /// <summary>
-        /// Indexed by PeriodType. These are the DatePart codes inserted into DatePeriodCommand.
-        /// </summary>
-        string[] PeriodStrings = { "yyyy", "Q", "m", "ww", "y", "hh", "mi" };
 
         // Random Number generator to create chart colors
         private Random r = new Random();
@@ -221,7 +174,7 @@ namespace Rallato
                         Lbl_TestPointSelection.Text = Language.GetLanguageString(1426) + " " + SelectionString;
                         break;
                     }
-                case TestPointSelection.SELECT_BY_MVP_COLLECTION:
+                case TestPointSelection.SELECT_BY_BRADADEX_COLLECTION:
                     {
                         Lbl_TestPointSelection.Text = Language.GetLanguageString(1427) + " " + SelectionString;
                         break;
@@ -627,7 +580,7 @@ namespace Rallato
                         TestPointDataTable = DB_Funcs.db_TestPointDataAdaptor.GetTPListByPlanByNameByType(TPData, (short)TPType);
                         break;
                     }
-                case TestPointSelection.SELECT_BY_MVP_COLLECTION:
+                case TestPointSelection.SELECT_BY_BRADADEX_COLLECTION:
                     {
                         TestPointDataTable = DB_Funcs.db_MVPCollectionsAdaptor.GetTPListByCollectionByType(TPData, (short)TPType);
                         break;
@@ -720,7 +673,7 @@ namespace Rallato
                         TempQueryString = TempQueryString.Replace("@IDColName", IDColumnName[IDColSelectedIndex]);
                         break;
                     }
-                case TestPointSelection.SELECT_BY_MVP_COLLECTION:
+                case TestPointSelection.SELECT_BY_BRADADEX_COLLECTION:
                     {
                         TempQueryString = TempQueryString.Replace("@SelectList", "");
                         TempQueryString = TempQueryString.Replace("@SPlan", "");
@@ -736,7 +689,7 @@ namespace Rallato
 
             // Readings come from the Zone column for all test points when the ATPScale setting is
             // 0, and from the Sample column otherwise.
-            if ((TestPointType == TestPointSetup.TEST_POINT_SETUP_E.ALL_TEST_POINTS) && (Properties.Settings.Default.ATPScale == 0))
+            if ((TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP) && (Properties.Settings.Default.ATPScale == 0))
             {
                 TempQueryString = TempQueryString.Replace("@Sample", "Zone");
             }
@@ -782,7 +735,7 @@ namespace Rallato
                 case TestPointSelection.SELECT_BY_ID_COLUMN:
                     RallatoCommand.Parameters.AddWithValue("@IdString", IDColString ?? "");
                     break;
-                case TestPointSelection.SELECT_BY_MVP_COLLECTION:
+                case TestPointSelection.SELECT_BY_BRADADEX_COLLECTION:
                     RallatoCommand.Parameters.AddWithValue("@MVPCollection", SelectionString ?? "");
                     break;
             }
@@ -813,7 +766,7 @@ namespace Rallato
         private string GetPrecisionString()
         {
             string PrecisionString = "N0";
-            if ((TestPointType == TestPointSetup.TEST_POINT_SETUP_E.ALL_TEST_POINTS) || (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP))
+            if ((TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP) || (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP))
             {
                 PrecisionString = "N1";
             }

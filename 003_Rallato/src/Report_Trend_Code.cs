@@ -15,73 +15,6 @@ namespace Rallato
     {
         private const int NUM_CHARTS = 7;
 
-        private const string TestPointGroupCommand = "AND (NUM IN (@ParsedList))";
-        private const string SamplePlanCommand = "AND (SamplePlan = @SPNAME) AND (SamplePlan <> '')";
-        private const string MVPPlanCommand = "AND (NUM IN (SELECT DISTINCT Num FROM MVPCollections WHERE (Name = @MVPCollection) AND (Num <> '0') AND (Status = '0') AND (Type = @TPType)))";
-        private const string IDColumnCommand = "AND (NUM IN (SELECT DISTINCT Num FROM TestPointDefinitions WHERE (@IDColName = @IdString) AND (@IDColName <> '') AND (Num <> '0') AND (Status = '0') AND (Type = @TPType)))";
-        private const string DatePeriodCommand = "AND DatePart(@PeriodStr,DateTime) >= @FromPeriodValue AND DatePart(yy,DateTime) >= @FromYear AND DatePart(@PeriodStr,DateTime) <= @ToPeriodValue  AND DatePart(yy,DateTime) <= @ToYear";
-        private const string TimePeriodCommand = "AND DatePart(hh,DateTime) = @Hour";
-
-        private const string ReportTrendQueryString =
-            @"
-        SELECT 
-        s1.NUM
-        ,s2.TPNAME
-        ,s1.TOTNUM
-        ,s3.TOTFAILS
-        ,s4.TOTWARNS
-        ,s5.TOTRetests
-        ,s6.TOTPASS
-        ,s7.MinZone
-        ,s8.MaxZone
-        ,s9.AvgZone
-        FROM 
-        (SELECT NUM, COUNT(NUM) as TOTNUM FROM TestPointData WHERE (Type = @TPType @DatePeriodCommand AND Num < 50000 @SelectList @SPlan @MPlan @IDColumn) GROUP BY NUM) as s1
-        LEFT JOIN
-        (SELECT NUM, NAME as TPNAME FROM TestPointDefinitions WHERE (Type=@TPType AND Status=0 )) as s2
-        ON s1.NUM = s2.NUM 
-        LEFT JOIN
-        (SELECT NUM, COUNT(NUM) as TOTFAILS FROM TestPointData WHERE (Type=@TPType AND PWF=1 @DatePeriodCommand @SelectList @SPlan @MPlan @IDColumn ) GROUP BY NUM) as s3
-        ON s1.NUM=s3.NUM 
-        LEFT JOIN
-        (SELECT NUM, COUNT(NUM) as TOTWARNS FROM TestPointData WHERE (Type=@TPType AND PWF=0 @DatePeriodCommand  @SelectList @SPlan @MPlan @IDColumn) GROUP BY NUM) as s4
-        ON s1.NUM = s4.NUM 
-        LEFT JOIN
-        (SELECT NUM, COUNT(NUM) as TOTRetests FROM TestPointData WHERE (Type=@TPType AND IsReTest=1 @DatePeriodCommand  @SelectList @SPlan @MPlan @IDColumn) GROUP BY NUM) as s5
-        ON s1.NUM = s5.NUM 
-        LEFT JOIN
-        (SELECT NUM, COUNT(NUM) as TOTPASS FROM TestPointData WHERE (Type=@TPType AND PWF=-1 @DatePeriodCommand  @SelectList @SPlan  @MPlan @IDColumn) GROUP BY NUM) as s6
-        ON s1.NUM = s6.NUM 
-        LEFT JOIN
-        (SELECT NUM, MIN(@Sample) as MinZone FROM TestPointData WHERE (@Sample >= 0 AND Type=@TPType  @DatePeriodCommand  @SelectList @SPlan @MPlan @IDColumn) GROUP BY NUM) as s7
-        ON s1.NUM = s7.NUM 
-        LEFT JOIN
-        (SELECT NUM, MAX(@Sample) as MaxZone FROM TestPointData WHERE (@Sample >= 0 AND Type=@TPType  @DatePeriodCommand  @SelectList @SPlan  @MPlan @IDColumn) GROUP BY NUM) as s8
-        ON s1.NUM = s8.NUM 
-        LEFT JOIN
-        (SELECT NUM, AVG(@Sample) as AvgZone FROM TestPointData WHERE (@Sample >= 0 AND Type=@TPType @DatePeriodCommand  @SelectList @SPlan @MPlan @IDColumn) GROUP BY NUM) as s9
-        ON s1.NUM = s9.NUM 
-        ORDER BY s1.Num ASC";
-
-
-        /// <summary>
-        /// Returns one row per reading rather than one per test point, and also takes the hour
-        /// filter. Rows are ordered by test point only, not by time.
-        /// </summary>
-        private const string ReportTrendScatterQueryString =
-            @"
-        SELECT 
-        s1.Num
-        ,s2.TPNAME
-        ,s1.DateTime
-        ,s1.Data
-        FROM 
-        (SELECT Num, DateTime, @Sample as Data FROM TestPointData WHERE (Type = @TPType @DatePeriodCommand @TimePeriodCommand @SelectList @SPlan @MPlan @IDColumn))  as s1
-        LEFT JOIN
-        (SELECT NUM, NAME as TPNAME FROM TestPointDefinitions WHERE (Type=@TPType AND Status=0 )) as s2
-        ON s1.NUM = s2.NUM 
-        ORDER BY s1.Num ASC";
-
         private BindingSource testPointDataRowBindingSource;
 
         private System.ComponentModel.IContainer components;
@@ -130,46 +63,48 @@ namespace Rallato
         private DataGridViewTextBoxColumn Cell_PercentRetests_2;
 
         public static string[] DateAxisLableStyle;
-        public static string[,] ComputedDataStrings; 
-        public static string[,] TypeofChartStrings;
+        public static string[,] TypeofChartStrings = new string[4, 3];
 
-        public static REPORT_CHART_TYPES[,] TypeOfChart;
+        /// <summary>The charts each report type offers, in the order of the setup's chart list.</summary>
+        public static REPORT_CHART_TYPES[,] TypeOfChart = {
+            { REPORT_CHART_TYPES.CHART_BAR, REPORT_CHART_TYPES.CHART_LINE_CHART, REPORT_CHART_TYPES.NONE },
+            { REPORT_CHART_TYPES.CHART_COLUMN, REPORT_CHART_TYPES.CHART_MIN_MAX_AVG, REPORT_CHART_TYPES.CHART_LINE_CHART },
+            { REPORT_CHART_TYPES.CHART_SCATTER, REPORT_CHART_TYPES.NONE, REPORT_CHART_TYPES.NONE },
+            { REPORT_CHART_TYPES.CHART_COLUMN, REPORT_CHART_TYPES.CHART_LINE_CHART, REPORT_CHART_TYPES.NONE } };
+        /// <summary>The name of each chart of REPORT_CHART_TYPES.</summary>
+        private static readonly LANG_DEFINES[] ChartNames = { LANG_DEFINES.RPT_CHART_STACKED_COL, LANG_DEFINES.RPT_CHART_COLUMN,
+            LANG_DEFINES.RPT_CHART_LINE_CHART, LANG_DEFINES.RPT_CHART_MIN_MAX_AVG, LANG_DEFINES.RPT_CHART_SCATTER };
         private static int ChartIndex;
-        public static bool[,] ReportDataGridColView;
-        public static int[] ReportDataGridNameIndex;
+        /// <summary>
+        /// The grid columns each report type shows before SetColumns adjusts them: the period,
+        /// test point and name, then the PWF counts, the min/max/avg, the reading with its date,
+        /// or the samples of the re-test summary.
+        /// </summary>
+        public static bool[,] ReportDataGridColView = {
+            { true, false, true, false, true, true, true, true, true, true, false, false, true, true, false, false, false, false, false, false, false },
+            { true, false, true, false, true, true, false, false, false, false, false, false, false, false, false, false, true, true, true, false, false },
+            { true, false, true, true, true, false, false, false, false, false, false, false, false, false, false, false, false, false, true, false, false },
+            { true, false, true, false, true, true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false } };
+        /// <summary>The header of each grid column.</summary>
+        public static int[] ReportDataGridNameIndex = {
+            (int)LANG_DEFINES.RPT_TREND_COL_PERIOD, (int)LANG_DEFINES.RPT_TREND_COL_SP, (int)LANG_DEFINES.RPT_TREND_COL_NUM,
+            (int)LANG_DEFINES.RPT_TREND_COL_DATE, (int)LANG_DEFINES.RPT_TREND_COL_NAME, (int)LANG_DEFINES.RPT_TREND_COL_TOTAL_SAMPLES,
+            (int)LANG_DEFINES.RPT_TREND_COL_NUM_FAIL, (int)LANG_DEFINES.RPT_TREND_COL_PER_FAIL, (int)LANG_DEFINES.RPT_TREND_COL_NUM_WARN,
+            (int)LANG_DEFINES.RPT_TREND_COL_PER_WARN, (int)LANG_DEFINES.RPT_TREND_COL_NUM_RETEST, (int)LANG_DEFINES.RPT_TREND_COL_PER_RETEST,
+            (int)LANG_DEFINES.RPT_TREND_COL_NUM_PASS, (int)LANG_DEFINES.RPT_TREND_COL_PER_PASS, (int)LANG_DEFINES.RPT_TREND_COL_NUM_WARN_FAILS,
+            (int)LANG_DEFINES.RPT_TREND_COL_PER_WARN_FAILS, (int)LANG_DEFINES.RPT_TREND_COL_MIN_ZONE, (int)LANG_DEFINES.RPT_TREND_COL_MAX_ZONE,
+            (int)LANG_DEFINES.RPT_TREND_COL_MAX_AVG, (int)LANG_DEFINES.RPT_TREND_COL_NUM_RETEST, (int)LANG_DEFINES.RPT_TREND_COL_PER_RETEST };
         public static COMPARE_TYPES[] ReportDataGridCompareTypes;                 
-        public static bool FirstTimeUse;
 
         /// <summary>
         /// Sized for seven charts, but the constructor assigns only five, so the last two slots
         /// stay null.
         /// </summary>
         private System.Windows.Forms.DataVisualization.Charting.Chart[] ReportChartArray = new System.Windows.Forms.DataVisualization.Charting.Chart[NUM_CHARTS];
-        private DatabaseFuncs       DB_Funcs;
-        public static string        Description;
-        public static string        CreatedBy;
-        public static TypeOfTrendReport TrendReportType;
-        public static TestPointSelection TrendReportTPSelection;
-        public static TestPointSetup.TEST_POINT_SETUP_E TestPointType;
-        public static DateTime      StartDate;
-        public static DateTime      EndDate;
-        public static REPORT_PERIOD_TYPES PeriodType;
-        public static int PeriodYearFrom;
-        public static int PeriodYearTo;
-        public static int PeriodValueFrom;
-        public static int PeriodValueTo;      
         public static int NumberOfPeriods;
         public static int NumberOfDataPointsPerPeriod;
-        public static string SelectionString;
-        public static string IDColString;
-        public static int IDColSelectedIndex;   
-        public static bool GroupDataFlag;
-        public static bool ShowZeroDataFlag;
  
 
-        public static ComputedDataType ComputedData;
-        public static string ParsedList;
-        public static SORT_METHOD_TYPES SortByPeriod;     
         public static bool ShowLegend;
 
 
@@ -180,18 +115,10 @@ namespace Rallato
 
         static PrintPreviewControl PrintGrid;
 
-        public static REPORT_CHART_TYPES TrendChartType;
 
-        public static string[] ReportTrendTitle;
+        public static string[] ReportTrendTitle = new string[4];
         public static string[] PeriodTypeStrings = new string[]{ "", "", "", "", "", "" };
-        /// <summary>
-        /// Periods per full year for each period type, in enum order. The year slot is never read,
-        /// because ComputeNumberOfPeriods returns early for years.
-        /// </summary>
-        public static int[] PeriodMultiplier = new int[] { 0, 4, 12, 52, 366, 366 };
         public static int[] QuarterMonthLookup = new int[] {1, 1, 1, 2, 2, 2, 3, 3, 3, 4, 4, 4 };
-        public static string[] PeriodQuarter = new string[] { "1", "2", "3", "4"};
-        public static string[] PeriodMonth = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12" };
 
 
 
@@ -200,7 +127,6 @@ namespace Rallato
         public static string[] TestpointTypeStr = new string[5];
 
         private static TrendReportSetup SetupMenu;
-        private Random r = new Random();
 
         private string[] IDColumnName = { "Product", "Plant", "Note" };
         /// <summary>
@@ -209,7 +135,6 @@ namespace Rallato
         /// </summary>
         private string[] PeriodStrings = new string[] { "yy", "qq", "mm", "ww", "dy", "dy" };
 
-        DataTable ReportTrendDataTable = new DataTable();
 
         bool TrackBarUpdate;
 
@@ -266,83 +191,50 @@ namespace Rallato
 
         public void ReportTrendSetLanguage()
         {
-            // ReportTrendTitle, ComputedDataStrings and TypeofChartStrings are filled here but not
-            // created, so they must be allocated before this runs. Null entries mark combinations
-            // that have no label.
+            // ReportTrendTitle, ComputedDataStrings and TypeofChartStrings are filled here. Null
+            // entries mark combinations that have no label.
             Language.SetFormObjectsWithLanguage(this);
 
-            ReportTrendTitle[(int)TypeOfTrendReport.TR_WEEKLY_SUMMARY] = Language.GetLanguageString((int)LANGUAGE_MENU_NAME_E.STR_WEEKLY_SUMMARY);
-            ReportTrendTitle[(int)TypeOfTrendReport.TR_WEEKLY_DETAIL] = Language.GetLanguageString((int)LANGUAGE_MENU_NAME_E.STR_WEEKLY_DETAIL);
-            ReportTrendTitle[(int)TypeOfTrendReport.TR_EXCEPTION] = Language.GetLanguageString((int)LANGUAGE_MENU_NAME_E.STR_EXCEPION);
-            ReportTrendTitle[(int)TypeOfTrendReport.TR_CUSTOM] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_CUSTOM);
+            ReportTrendTitle[(int)TypeOfTrendReport.TYPE_PWF_SUMMARY] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_TITLE_PWF);
+            ReportTrendTitle[(int)TypeOfTrendReport.TYPE_TP_SUMMARY_BY_PERIOD] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_TITLE_AVG_TP);
+            ReportTrendTitle[(int)TypeOfTrendReport.TYPE_TP_RESULTS] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_TITLE_TP_RESULTS);
+            ReportTrendTitle[(int)TypeOfTrendReport.TYPE_TP_RETEST_SUMMARY_BY_PERIOD] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_TITLE_RETEST_SUMM);
 
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_YEAR] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_YEAR);
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_QUARTER] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_QUARTER);
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_MONTH] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_MONTH);
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_WEEK] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_WEEK);
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_DAY] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_DAY);
-            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_HOUR] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_HOUR);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_YEAR] = Language.GetLanguageString((int)LANG_DEFINES.RPT_YEAR);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_QUARTER] = Language.GetLanguageString((int)LANG_DEFINES.RPT_QUARTER);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_MONTH] = Language.GetLanguageString((int)LANG_DEFINES.RPT_MONTH);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_WEEK] = Language.GetLanguageString((int)LANG_DEFINES.RPT_WEEK);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_DAY] = Language.GetLanguageString((int)LANG_DEFINES.RPT_DAY);
+            PeriodTypeStrings[(int)REPORT_PERIOD_TYPES.PERIOD_HOUR] = Language.GetLanguageString((int)LANG_DEFINES.RPT_HOUR);
 
-            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.TP_VIB] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINT_VIB);
-            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.TP_PROC] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINT_PROCESS);
-            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.TP_ELECTRICAL] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINT_ELEC);
-            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.TP_ULTRASONIC] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINT_ULTRASONIC);
-            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.TP_OTHER] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINT_OTHER);
+            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_ATP);
+            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_PH] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_PH);
+            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_TEMP);
+            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_CONDUCTIVITY] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_COND);
+            TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_CONCENTRATION] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_CONC);
 
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_NUM_PASS_WARN_FAIL);
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.COMBINED] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_NUM_COMBINED_PASS_WARN_FAIL);
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_PERIOD] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_NUM_PASS_WARN_FAIL_BY_PERIOD);
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_UNIT] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_PASS_WARN_FAIL_BY_UNIT);
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_TEST_POINT] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_MAX_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_MIN_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_PWF, (int)SelectPeriodType.BY_AVG_SAMPLE] = null;
+            // Each report type's computed data, in the order of the setup's list: the value of a
+            // ComputedDataType is its report type * 8 + its index.
+            LANG_DEFINES[] ComputedDataTags = {
+                LANG_DEFINES.RPT_TREND_COMPUTED_PER_PWF, LANG_DEFINES.RPT_TREND_COMPUTED_PER_PWF_GRP,
+                LANG_DEFINES.RPT_TREND_COMPUTED_NUM_PWF, LANG_DEFINES.RPT_TREND_COMPUTED_NUM_PWF_GRP, 0, 0, 0, 0,
+                LANG_DEFINES.RPT_TREND_COMPUTED_TP_BY_ZONE, LANG_DEFINES.RPT_TREND_COMPUTED_TP_BY_ZONE_GRP, 0, 0, 0, 0, 0, 0,
+                LANG_DEFINES.RPT_TREND_COMPUTED_RESULT_ZONE, 0, 0, 0, 0, 0, 0, 0,
+                LANG_DEFINES.RPT_TREND_COMPUTED_NUM_FAILS, LANG_DEFINES.RPT_TREND_COMPUTED_NUM_FAILS_GRP,
+                LANG_DEFINES.RPT_TREND_COMPUTED_NUM_WARNFAILS, LANG_DEFINES.RPT_TREND_COMPUTED_NUM_WARNFAILS_GRP,
+                LANG_DEFINES.RPT_TREND_COMPUTED_PER_FAILS, LANG_DEFINES.RPT_TREND_COMPUTED_PER_FAILS_GRP,
+                LANG_DEFINES.RPT_TREND_COMPUTED_PER_WARNFAILS, LANG_DEFINES.RPT_TREND_COMPUTED_PER_WARNFAILS_GRP };
+            for (int i = 0; i < ComputedDataTags.Length; i++)
+                ComputedDataStrings[i / 8, i % 8] = ComputedDataTags[i] == 0 ? null : Language.GetLanguageString((int)ComputedDataTags[i]);
 
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_PERCENT_PASS_WARN_FAIL);
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.COMBINED] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_PERCENT_COMBINED_PASS_WARN_FAIL);
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_PERIOD] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_UNIT] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_TEST_POINT] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_MAX_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_MIN_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_PERCENT_PWF, (int)SelectPeriodType.BY_AVG_SAMPLE] = null;
+            // The chart names of each report type, beside the charts of TypeOfChart.
+            for (int Type = 0; Type < TypeOfChart.GetLength(0); Type++)
+                for (int Index = 0; Index < TypeOfChart.GetLength(1); Index++)
+                    TypeofChartStrings[Type, Index] = TypeOfChart[Type, Index] == REPORT_CHART_TYPES.NONE ? null :
+                        Language.GetLanguageString((int)ChartNames[(int)TypeOfChart[Type, Index]]);
 
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_NUM_COMBINED_PASS_WARN_FAIL);
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.COMBINED] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_PERIOD] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_UNIT] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_TEST_POINT] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_MAX_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_MIN_SAMPLE] = null;
-            ComputedDataStrings[(int)ComputedDataType.PC_NUM_COMBINED_PWF, (int)SelectPeriodType.BY_AVG_SAMPLE] = null;
-
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_READING_LIST);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.COMBINED] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_COMBINED_TEST_READING_LIST);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_PERIOD] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_READINGS_BY_PERIOD);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_UNIT] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_READINGS_BY_UNIT);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_TEST_POINT] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_READINGS_BY_TEST_POINT);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_MAX_SAMPLE] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_MAX_READ_SAMPLE);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_MIN_SAMPLE] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_MIN_READ_SAMPLE);
-            ComputedDataStrings[(int)ComputedDataType.TR_BY_PERIOD, (int)SelectPeriodType.BY_AVG_SAMPLE] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_AVG_READ_SAMPLE);
-
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_BAR_CHART, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_VERTICAL_BAR_CHART);
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_BAR_CHART, (int)SelectPeriodType.COMBINED] = null;
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_BAR_CHART, (int)SelectPeriodType.BY_PERIOD] = null;
-
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_COLUMN_CHART, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_STACKED_COLUMN_CHART); ;
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_COLUMN_CHART, (int)SelectPeriodType.COMBINED] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_COMBINED_COLUMN_CHART);
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_COLUMN_CHART, (int)SelectPeriodType.BY_PERIOD] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_COLUMN_CHART_BY_PERIOD);
-
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_LINE_CHART, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_LINE_CHART);
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_LINE_CHART, (int)SelectPeriodType.COMBINED] = null;
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_LINE_CHART, (int)SelectPeriodType.BY_PERIOD] = null;
-
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_MIN_MAX_AVG, (int)SelectPeriodType.ALL_PERIODS] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_STACKED_COLUMN_CHART);
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_MIN_MAX_AVG, (int)SelectPeriodType.COMBINED] = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_COMBINED_COLUMN_CHART);
-            TypeofChartStrings[(int)REPORT_CHART_TYPES.CHART_MIN_MAX_AVG, (int)SelectPeriodType.BY_PERIOD] = null;
-
-            GroupEnableStr = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_GROUP_TP);
-            ShowZeroDataStr = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_SHOW_ZERO_DATA);
+            GroupEnableStr = Language.GetLanguageString((int)LANG_DEFINES.RPT_GROUP_DATA);
+            ShowZeroDataStr = Language.GetLanguageString((int)LANG_DEFINES.RPT_SHOW_ZERO);
 
             // Runs only after the shared tables above are filled.
             SetupMenu.LoadLanguage();
@@ -590,7 +482,7 @@ namespace Rallato
                 ReportTrendDataGrid.Columns[i].HeaderText = Language.GetLanguageString(ReportDataGridNameIndex[i]);
                 ReportTrendDataGrid.Columns[i].Visible = ReportDataGridColView[(int)TrendReportType, i];
              }
-            ReportTrendDataGrid.Columns[(int)TypeCol.VALUE_COL].HeaderText = Language.GetLanguageString((int)LANGUAGE_NAME1_E.STR_TEST_POINTS);
+            ReportTrendDataGrid.Columns[(int)TypeCol.VALUE_COL].HeaderText = Language.GetLanguageString((int)LANG_DEFINES.RPT_TREND_COL_MAX_AVG);
            
             
             switch (ComputedData)
@@ -651,7 +543,7 @@ namespace Rallato
                     break;
             }
         
-            if (TestPointType != TestPointSetup.TEST_POINT_SETUP_E.TP_VIB)
+            if (TestPointType != TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP)
             {
                 ReportTrendDataGrid.Columns[(int)TypeCol.NUM_WARN_COL].Visible = false;
                 ReportTrendDataGrid.Columns[(int)TypeCol.PERCENT_WARN_COL].Visible = false;

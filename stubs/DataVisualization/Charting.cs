@@ -350,6 +350,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Font Font { get; set; } = new Font("Arial", 8);
         public int BorderWidth { get; set; } = 1;
         public Color BorderColor { get; set; } = Color.Empty;
+        public ChartDashStyle BorderDashStyle { get; set; } = ChartDashStyle.Solid;
         public int MarkerSize { get; set; } = 5;
         public MarkerStyle MarkerStyle { get; set; }
         public Color MarkerColor { get; set; } = Color.Empty;
