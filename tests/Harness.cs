@@ -61,8 +61,10 @@ namespace Rallato.Tests
                 }
                 else if (answers.Count > 0 && !forms.Any(f => f.Modal || IsMessageBox(f)))
                 {
+                    // A window is answered only with steps it can take, so that an answer meant
+                    // for a dialog still to come waits while the window is busy.
                     Form window = forms.FirstOrDefault();
-                    if (window != null)
+                    if (window != null && CanTake(window, answers.Peek()))
                     {
                         window.BeginInvoke((Action)(() => Answer(window, false, answers)));
                         timer.Stop();
@@ -72,12 +74,31 @@ namespace Rallato.Tests
             timer.Start();
         }
 
+        private static bool CanTake(Form window, string answer)
+        {
+            return answer == "Close" || answer.Split(';').All(step => window.Controls.Find(step.Split('=')[0], true).Length > 0 ||
+                window.Controls.OfType<MenuStrip>().SelectMany(m => MenuItems(m.Items)).Any(i => i.Name == step));
+        }
+
         private static bool IsMessageBox(Form form)
         {
             return form.GetType().Name.StartsWith("MessageBox");
         }
 
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
+        {
+            try
+            {
+                AnswerSteps(form, messageBox, answers);
+            }
+            catch (Exception e)
+            {
+                Print("Exception|" + e);
+                throw;
+            }
+        }
+
+        private static void AnswerSteps(Form form, bool messageBox, Queue<string> answers)
         {
             timer.Start();
             if (messageBox)

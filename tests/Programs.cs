@@ -52,14 +52,14 @@ namespace Rallato.Tests
             using (Process process = Process.Start(start))
             {
                 var error = process.StandardError.ReadToEndAsync();
-                string output = process.StandardOutput.ReadToEnd();
+                var output = process.StandardOutput.ReadToEndAsync();
                 if (!process.WaitForExit(120000))
                 {
                     process.Kill();
-                    throw new TimeoutException("mono " + arguments + " did not end");
+                    throw new TimeoutException("mono " + arguments + " did not end:\n" + output.Result + error.Result);
                 }
                 exitCode = process.ExitCode;
-                return output + error.Result;
+                return output.Result + error.Result;
             }
         }
 

@@ -149,14 +149,14 @@ namespace Rallato
 
         #region Device
         /// <summary>
-        /// Synchronizes the database with the attached device through the device dialog, which shows
-        /// the progress and the result until it is closed.
+        /// Synchronizes the database with the attached device through the device dialog, which then
+        /// shows the result until it is closed. (Under Mono a form shown once without being modal
+        /// stays disabled when it is shown modal, so the dialog is shown only for the result.)
         /// </summary>
         public void Btn_Synch_Click(object sender, EventArgs e)
         {
             if (!IsDatabaseOpen())
                 return;
-            DeviceConnectDlg.Show(this);
             MVPComm.CommErrorState Result = DeviceConnectDlg.FindMVPDevice();
             if (Result == MVPComm.CommErrorState.NO_ERROR)
                 Result = DeviceConnectDlg.PerformDeviceComm();
@@ -164,7 +164,6 @@ namespace Rallato
                 DeviceConnectDlg.UpdateDlgStatus(Language.GetLanguageString((int)LanguageCommands.IDS_DEVICE_NOT_FOUND));
             DeviceSynced = Result == MVPComm.CommErrorState.NO_ERROR;
             MVPComm.CloseComPort();
-            DeviceConnectDlg.Hide();
             DeviceConnectDlg.ShowDialog(this);
             ShowDatabaseName();
         }
@@ -419,10 +418,19 @@ namespace Rallato
         #endregion
 
         #region Options and dialogs
+        /// <summary>
+        /// The device's preferences and the erasing of its results, through its port, which its
+        /// status read opens here and which stays open while the dialog is shown.
+        /// </summary>
         private void Menu_Device_Preferences_Click(object sender, EventArgs e)
         {
+            if (!IsDatabaseOpen())
+                return;
+            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
+                DeviceConnectDlg.GetMVPDBStatus(false);
             using (DLG_Preferences Preferences = new DLG_Preferences(ref DB_Funcs))
                 Preferences.ShowDialog(this);
+            MVPComm.CloseComPort();
         }
 
         private void Menu_Device_FactorySetup_Click(object sender, EventArgs e)

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Rallato.Tests
+{
+    /// <summary>
+    /// The device stand-in (bin/DeviceStandIn.exe) on one end of a socat pseudo-terminal pair whose
+    /// other end is the link COM7 in the dashboard's working folder, announced to the WMI stand-in.
+    /// </summary>
+    public sealed class AttachedDevice : IDisposable
+    {
+        public readonly string Folder = Programs.NewFolder();
+        public readonly string StateFile;
+        public readonly string PnPFile;
+        private readonly Process socat;
+        private readonly Process device;
+
+        public AttachedDevice(params string[] state)
+        {
+            StateFile = Path.Combine(Folder, "device.txt");
+            PnPFile = Path.Combine(Folder, "pnp.txt");
+            File.WriteAllLines(StateFile, state);
+            socat = Start("socat", "pty,raw,echo=0,link=COM7 pty,raw,echo=0,link=DEVICE");
+            WaitFor(Path.Combine(Folder, "DEVICE"));
+            device = Start("sh", "-c 'exec mono \"" + Path.Combine(Programs.Bin, "DeviceStandIn.exe") + "\" DEVICE device.txt pnp.txt COM7 2> device.log'");
+            WaitFor(PnPFile);
+        }
+
+        /// <summary>What the dashboard's process needs to find and open the device.</summary>
+        public Dictionary<string, string> Environment
+        {
+            get
+            {
+                return new Dictionary<string, string> {
+                    { "LD_PRELOAD", Path.Combine(Programs.Bin, "libptyioctl.so") }, { "WMI_STUB_PNP", PnPFile }, { "XDG_DATA_HOME", Folder } };
+            }
+        }
+
+        /// <summary>The values of a name in the stand-in's state file.</summary>
+        public string[] State(string name)
+        {
+            return File.ReadAllLines(StateFile).Where(l => l.StartsWith(name + "=")).Select(l => l.Substring(name.Length + 1)).ToArray();
+        }
+
+        /// <summary>A stored result as the device keeps it: test point, device type (1 ATP, 2 pH, 3 temperature), date, raw value and limits.</summary>
+        public static string Result(int num, int type, DateTime taken, int sample, int low, int high)
+        {
+            var record = new byte[38];
+            Put(record, 0, num);
+            record[2] = (byte)(type | 0x80);
+            Put(record, 4, (taken.Year - 2000) << 9 | taken.Month << 5 | taken.Day);
+            Put(record, 6, taken.Hour << 11 | taken.Minute << 5 | taken.Second / 2);
+            Put(record, 8, sample);
+            Put(record, type == 3 ? 28 : 20, low);
+            Put(record, type == 3 ? 32 : 24, high);
+            return "result=" + string.Concat(record.Select(b => b.ToString("X2")));
+        }
+
+        private static void Put(byte[] record, int offset, int value)
+        {
+            for (int i = 0; i < (offset == 0 || offset == 4 || offset == 6 ? 2 : 4); i++)
+                record[offset + i] = (byte)(value >> (8 * i));
+        }
+
+        private Process Start(string program, string arguments)
+        {
+            return Process.Start(new ProcessStartInfo(program, arguments) { WorkingDirectory = Folder, UseShellExecute = false });
+        }
+
+        private static void WaitFor(string file)
+        {
+            for (int i = 0; i < 100 && !File.Exists(file); i++)
+                Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            foreach (Process process in new[] { device, socat })
+                if (!process.HasExited)
+                    process.Kill();
+        }
+    }
+
+    /// <summary>The device jobs of the main window, run in a process of their own with the device stand-in attached.</summary>
+    [Collection("Dashboard")]
+    public class DeviceTests
+    {
+        private static readonly string Dashboard = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRADADEX ICON Dashboard Software.exe");
+
+        /// <summary>A database with ATP point 1, pH point 2 and temperature point 3, closed for the dashboard to open.</summary>
+        private static string Database(out string guid)
+        {
+            MainPage page = TestDatabase.MainWindow();
+            string file = Path.Combine(Programs.NewFolder(), "plant.sdf");
+            Assert.True(page.NewDatabase(file));
+            DatabaseFuncs funcs = MainPage.DB_Funcs;
+            funcs.AddTestPointDefinition(1, "Sink", "", "", "", 150, 300, 0, 1, false, 0, 0, 0, 0, 0, 0);
+            funcs.AddTestPointDefinition(2, "Rinse", "", "", "", 6.5f, 8, 1, 1, false, 0, 0, 0, 0, 0, 0);
+            funcs.AddTestPointDefinition(3, "Cooler", "", "", "", 20, 25, 2, 1, false, 0, 0, 0, 0, 0, 0);
+            guid = funcs.GetDBGUID();
+            funcs.CurrentRallatoDatabase.Close();
+            return file;
+        }
+
+        private static string Run(AttachedDevice device, string database, params string[] answers)
+        {
+            int exitCode;
+            string output = Programs.Mono(device.Folder, "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rallato.Tests.exe") + "\" \"" + Dashboard + "\" Btn_OK " +
+                string.Join(" ", answers.Select(a => "\"" + a + "\"")) + " -- \"" + database + "\"", device.Environment, out exitCode);
+            Assert.True(exitCode == 0, output);
+            return output;
+        }
+
+        private static DataTable Query(string database, string sql)
+        {
+            var funcs = new DatabaseFuncs();
+            MainPage.DB_Funcs = funcs;
+            Assert.Equal(DatabaseFuncs.DB_VALIDATION_ERROR.NO_ERROR, funcs.OpenExistingDatabase(database));
+            var table = new DataTable();
+            table.Load(new System.Data.SqlServerCe.SqlCeCommand(sql, funcs.CurrentRallatoDatabase).ExecuteReader());
+            funcs.CurrentRallatoDatabase.Close();
+            return table;
+        }
+
+        [Fact]
+        public void Sync_stores_the_device_results_and_uploads_the_definitions()
+        {
+            string guid;
+            string database = Database(out guid);
+            DateTime taken = new DateTime(2024, 5, 6, 9, 30, 0);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "preferences=0000000000000000000000000C0C0C",
+                AttachedDevice.Result(2, 2, taken, 725, 650, 800), AttachedDevice.Result(3, 3, taken.AddHours(1), 3000, 2000, 2500)))
+            {
+                string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Close");
+
+                DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF FROM TestPointData ORDER BY Num");
+                Assert.Equal(new[] { "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                Assert.Equal(3, device.State("testpoint").Length);
+            }
+        }
+    
+        [Fact]
+        public void Preferences_are_read_written_and_a_date_range_of_results_erased()
+        {
+            string guid;
+            string database = Database(out guid);
+            DateTime taken = new DateTime(2024, 5, 6, 9, 30, 0);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "preferences=00000000341200000000000C0C0C",
+                AttachedDevice.Result(2, 2, taken, 725, 650, 800)))
+            {
+                string output = Run(device, database, "Menu_Device_Preferences", "Num_SecondsToDim=30;CB_DeleteBox;Btn_Sync", "OK", "Close");
+
+                Assert.Contains("Control|Num_SecondsToOff|60", output);
+                Assert.Contains("Control|TB_QTPW|1234", output);
+                Assert.Contains("MessageBox|Delete Results|Delete successful", output);
+                Assert.Equal(new[] { "0000000034120000000000060C0C" }, device.State("preferences"));
+                Assert.Empty(device.State("result"));
+                Assert.Equal(1, Query(database, "SELECT * FROM DeviceConnection WHERE RecordType = 8").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Without_a_device_the_preferences_say_it_is_not_connected()
+        {
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice())
+            {
+                File.Delete(device.PnPFile);
+                string output = Run(device, database, "Menu_Device_Preferences", "OK", "Btn_Cancel", "Close");
+
+                Assert.Contains("MessageBox|Communications Error|The device is not connected to the software.", output);
+            }
+        }
+}
+}
