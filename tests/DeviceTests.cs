@@ -178,5 +178,28 @@ namespace Rallato.Tests
                 Assert.Contains("MessageBox|Communications Error|The device is not connected to the software.", output);
             }
         }
+
+        [Fact]
+        public void Factory_setup_shows_the_device_build_and_writes_it_back()
+        {
+            string guid;
+            string database = Database(out guid);
+            var build = new byte[36];
+            System.Text.Encoding.ASCII.GetBytes("1000000007").CopyTo(build, 0);
+            build[12] = 2;
+            build[20] = 0xE8;
+            build[21] = 0x03;
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "factory=" + BitConverter.ToString(build).Replace("-", "")))
+            {
+                string output = Run(device, database, "Menu_Device_FactorySetup", "TB_SerialNumber=1000000099;Btn_Sync;Btn_Cancel", "Close");
+
+                Assert.Contains("Control|NB_HV_Target|1000", output);
+                Assert.Contains("Control|NB_HW_Major_Rev|2", output);
+                Assert.Equal(new[] { "1000000099" }, device.State("serial"));
+                // The serial number typed, with the build values read from the device.
+                Assert.Equal("0200", device.State("factory")[0].Substring(24, 4));
+                Assert.Equal("E8030000", device.State("factory")[0].Substring(40, 8));
+            }
+        }
 }
 }

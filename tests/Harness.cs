@@ -44,6 +44,7 @@ namespace Rallato.Tests
         {
             var answers = new Queue<string>(steps);
             var answered = new HashSet<Form>();
+            var seen = new HashSet<Form>();
             if (timer != null)
                 timer.Dispose();
             timer = new Timer { Interval = 100 };
@@ -53,6 +54,10 @@ namespace Rallato.Tests
                 Form dialog = forms.FirstOrDefault(f => (f.Modal || IsMessageBox(f)) && !answered.Contains(f));
                 // The answer runs after this tick, so that a dialog it opens runs its own message
                 // loop outside the timer, which then ticks again to answer that dialog.
+                // A dialog is answered at the tick after the one that first sees it, once the
+                // device reads of its Load have had their time.
+                if (dialog != null && seen.Add(dialog))
+                    return;
                 if (dialog != null)
                 {
                     answered.Add(dialog);

@@ -433,10 +433,14 @@ namespace Rallato
             MVPComm.CloseComPort();
         }
 
+        /// <summary>The device's factory build setup, through its port, opened here as for the preferences.</summary>
         private void Menu_Device_FactorySetup_Click(object sender, EventArgs e)
         {
+            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
+                DeviceConnectDlg.GetMVPDBStatus(false);
             using (MVPBuildSetup BuildSetup = new MVPBuildSetup())
                 BuildSetup.ShowDialog(this);
+            MVPComm.CloseComPort();
         }
 
         private void Menu_Options_LanguageTimeDate_Click(object sender, EventArgs e)
