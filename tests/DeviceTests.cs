@@ -201,5 +201,34 @@ namespace Rallato.Tests
                 Assert.Equal("E8030000", device.State("factory")[0].Substring(40, 8));
             }
         }
+
+        [Fact]
+        public void Plugging_and_unplugging_the_device_turns_the_sync_button_on_and_off()
+        {
+            string announcement = Path.Combine(Programs.NewFolder(), "pnp.txt");
+            Environment.SetEnvironmentVariable("WMI_STUB_PNP", announcement);
+            try
+            {
+                MainPage page = TestDatabase.MainWindow();
+                var sync = TestDatabase.Field<System.Windows.Forms.Button>(page, "Btn_Synch");
+                Assert.False(sync.Enabled);
+
+                File.WriteAllText(announcement, "USB\\VID_04D8&PID_F738\\1|USB\\VID_04D8&PID_F738\\1|Device (COM7)|Microchip|Device (COM7)\n");
+                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.ForceDeviceState);
+                Assert.True(sync.Enabled);
+                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.DeviceRemoved);
+                Assert.False(sync.Enabled);
+                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.DeviceArrived);
+                Assert.True(sync.Enabled);
+
+                File.Delete(announcement);
+                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.ForceDeviceState);
+                Assert.False(sync.Enabled);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WMI_STUB_PNP", null);
+            }
+        }
 }
 }
