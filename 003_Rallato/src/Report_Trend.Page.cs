@@ -126,17 +126,25 @@ namespace Rallato
             E_DATE_TIME = 3,
         }
 
-        /// <summary>By test point number (column 2), then by period.</summary>
-        private class RowComparerByNum : IComparer
+        /// <summary>The grid's row order, ascending or descending.</summary>
+        private abstract class RowComparer : IComparer
         {
-            private readonly int sortOrderModifier;
+            protected readonly int sortOrderModifier;
 
-            public RowComparerByNum(SortOrder sortOrder)
+            protected RowComparer(SortOrder sortOrder)
             {
                 sortOrderModifier = sortOrder == SortOrder.Descending ? -1 : 1;
             }
 
-            public int Compare(object x, object y)
+            public abstract int Compare(object x, object y);
+        }
+
+        /// <summary>By test point number (column 2), then by period.</summary>
+        private class RowComparerByNum : RowComparer
+        {
+            public RowComparerByNum(SortOrder sortOrder) : base(sortOrder) { }
+
+            public override int Compare(object x, object y)
             {
                 int CompareResult = ((int)((DataGridViewRow)x).Cells[2].Value).CompareTo((int)((DataGridViewRow)y).Cells[2].Value);
                 if (CompareResult == 0)
@@ -146,14 +154,9 @@ namespace Rallato
         }
 
         /// <summary>By period (column 0, as ConvertPeriodStrToDate reads it), then by test point number.</summary>
-        private class RowComparerByGroup : IComparer
+        private class RowComparerByGroup : RowComparer
         {
-            private readonly int sortOrderModifier;
-
-            public RowComparerByGroup(SortOrder sortOrder)
-            {
-                sortOrderModifier = sortOrder == SortOrder.Descending ? -1 : 1;
-            }
+            public RowComparerByGroup(SortOrder sortOrder) : base(sortOrder) { }
 
             public int ComparePeriods(object x, object y)
             {
@@ -165,7 +168,7 @@ namespace Rallato
                 return CompareResult != 0 || PeriodType != REPORT_PERIOD_TYPES.PERIOD_HOUR ? CompareResult : string.CompareOrdinal(PeriodX, PeriodY);
             }
 
-            public int Compare(object x, object y)
+            public override int Compare(object x, object y)
             {
                 int CompareResult = ComparePeriods(x, y);
                 object NumX = ((DataGridViewRow)x).Cells[2].Value;
@@ -177,16 +180,11 @@ namespace Rallato
         }
 
         /// <summary>By the clicked column (SortSelectedcol): numbers as numbers, other values as text.</summary>
-        private class RowComparerByAny : IComparer
+        private class RowComparerByAny : RowComparer
         {
-            private readonly int sortOrderModifier;
+            public RowComparerByAny(SortOrder sortOrder) : base(sortOrder) { }
 
-            public RowComparerByAny(SortOrder sortOrder)
-            {
-                sortOrderModifier = sortOrder == SortOrder.Descending ? -1 : 1;
-            }
-
-            public int Compare(object x, object y)
+            public override int Compare(object x, object y)
             {
                 object ValueX = ((DataGridViewRow)x).Cells[SortSelectedcol].Value;
                 object ValueY = ((DataGridViewRow)y).Cells[SortSelectedcol].Value;
