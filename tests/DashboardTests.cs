@@ -117,7 +117,13 @@ namespace Rallato.Tests
 
             Harness.AnswerDialogs("TB_Target=50;CB_Annually_ATPSwabs;CB_IncludeWarnings;Btn_Ok");
             TestDatabase.Click(MainPage.pDashboard, "Btn_WidgetSettings_Click");
-            MainPage.DeviceConnectDlg.DeviceExcludeFromCalWidget("1000000001");
+            using (var exclusions = new DeviceExlusionList())
+            {
+                var devices = TestDatabase.Field<CheckedListBox>(exclusions, "ChkList_DeviceList");
+                Assert.Equal(new[] { "1000000001", "1000000002" }, devices.Items.Cast<string>());
+                devices.SetItemChecked(0, true);
+                TestDatabase.Click(exclusions, "Btn_OK_Click");
+            }
             page.Btn_Dashboard_Click(page, EventArgs.Empty);
             Assert.Equal(new[] { "9", "50", "2 (100.0%)", "1000000002" },
                 new[] { Data("Lbl_SwabsUsedData"), Data("Lbl_SwabsTargetData"), Data("Lbl_ReTestsData"), Data("Lbl_CalDeviceData") });
