@@ -230,5 +230,23 @@ namespace Rallato.Tests
                 Environment.SetEnvironmentVariable("WMI_STUB_PNP", null);
             }
         }
+
+        [Fact]
+        public void A_device_of_another_database_is_erased_and_given_this_one()
+        {
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=another-database",
+                AttachedDevice.Result(2, 2, new DateTime(2024, 5, 6, 9, 30, 0), 725, 650, 800)))
+            {
+                string output = Run(device, database, "Btn_Synch", "Yes", "Btn_Cancel", "Close");
+
+                Assert.Contains("MessageBox|Dashboard Database|The database and the device do not match.", output);
+                Assert.Empty(device.State("result"));
+                Assert.Equal(3, device.State("testpoint").Length);
+                Assert.Equal(new[] { guid.Substring(0, 31) }, device.State("guid"));
+                Assert.Equal(1, Query(database, "SELECT * FROM DeviceConnection WHERE RecordType = 4").Rows.Count);
+            }
+        }
 }
 }
