@@ -117,5 +117,27 @@ namespace Rallato.Tests
             Click(setup, "Btn_DeleteMVPCollection");
             Assert.Empty(collections.Items);
         }
+
+        [Fact]
+        public void A_quick_test_gives_its_results_to_the_test_point_picked_and_they_are_graded_by_its_limits()
+        {
+            TestPointSetup setup = ShowPage();
+            Click(setup, "Btn_AddTestPoint");
+            DatabaseFuncs db = MainPage.DB_Funcs;
+            // As a sync stores a quick test: a blank definition and its result, a zone of 3.5 against the new point's 2.5-3.
+            db.AddTestPointDefinition(50001, "", "", "", "", 0, 0, 0, 1, false, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(DatabaseFuncs.DB_TP_DATA_STATUS.DB_TP_NO_ERROR, db.AddDataSample("S1", 50001, 0, 0, DateTime.Now, 0, 900, 3.5f, 20, 0,
+                -1, 0, 0, 0, 0, DateTime.Now, 1, 1, DateTime.Now, false));
+            setup.UpdateDatabase();
+            Assert.Equal(50001, Convert.ToInt32(setup.Grid_ATPSetup[0, 1].Value));
+
+            Select(setup, 1);
+            Harness.AnswerDialogs("Btn_OK");
+            Click(setup, "Btn_QuickTestRename");
+            var results = new System.Data.DataTable();
+            results.Load(new System.Data.SqlServerCe.SqlCeCommand("SELECT Num, Name, LowSetPt, PWF FROM TestPointData", db.CurrentRallatoDatabase).ExecuteReader());
+            Assert.Equal("1|" + setup.Grid_ATPSetup[2, 0].Value + "|2.5|1", string.Join("|", results.Rows[0].ItemArray));
+            Assert.Equal(1, setup.Grid_ATPSetup.Rows.Count);
+        }
     }
 }

@@ -77,14 +77,14 @@ namespace Rallato
             List_TestPointType.SelectedIndex = 0;
         }
 
-        /// <summary>Reloads the grid from the current database's test point definitions.</summary>
+        /// <summary>Reloads the grid from the current database's test point definitions, quick tests (50000 and up) last.</summary>
         public void UpdateDatabase()
         {
             Grid_ATPSetup.Rows.Clear();
             if (MainPage.DB_Funcs == null || MainPage.DB_Funcs.CurrentRallatoDatabase == null)
                 return;
             RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable Definitions =
-                MainPage.DB_Funcs.db_TestPointDefAdaptor.GetAllActiveTestPointDefinitions();
+                MainPage.DB_Funcs.db_TestPointDefAdaptor.GetAllActiveTestPointDefinitionsWithQuickTests();
             foreach (System.Data.DataRow Definition in Definitions.Rows)
             {
                 object[] Cells = new object[GridSource.Length];
@@ -144,6 +144,43 @@ namespace Rallato
             MainPage.DB_Funcs.DeleteTestPointDefinition(Num, Type);
             MainPage.DB_Funcs.DeleteSamplingPlanTestPointFromAllSamplePlans(Num, Type);
             MainPage.DB_Funcs.DeleteMVPTestPointFromMVPCollections(Num, Type);
+            UpdateDatabase();
+        }
+
+        /// <summary>
+        /// Gives the results of the quick test selected in the grid (50000 to 50999) to the test point
+        /// of its type picked in QuickTestRename, grades them against that point's limits and
+        /// deletes the quick test's definition.
+        /// </summary>
+        private void Btn_QuickTestRename_Click(object sender, EventArgs e)
+        {
+            if (Grid_ATPSetup.CurrentRow == null)
+                return;
+            int QuickTestNum = Convert.ToInt32(Grid_ATPSetup.CurrentRow.Cells[(int)GRID_COLUMN.NUM].Value);
+            byte Type = Convert.ToByte(Grid_ATPSetup.CurrentRow.Cells[(int)GRID_COLUMN.TYPE].Value);
+            if ((QuickTestNum < 50000) || (QuickTestNum >= 51000))
+                return;
+            int Num;
+            using (QuickTestRename Dialog = new QuickTestRename(ref MainPage.DB_Funcs, (TEST_POINT_SETUP_E)Type))
+            {
+                if (Dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                Num = Dialog.GetSelectedTestPointNum();
+            }
+            DatabaseFuncs DB = MainPage.DB_Funcs;
+            System.Data.DataRow Definition = DB.db_TestPointDefAdaptor.GetDataBy_GetCurrentRecord(Num, Type).Rows[0];
+            float Low = DB.ToSingle(Definition["LowSetPt"]);
+            float High = DB.ToSingle(Definition["HighSetPt"]);
+            string Standard = (Type == (byte)TEST_POINT_SETUP_E.SETUP_CONCENTRATION) ?
+                DB.GetStandardStringName((uint)Num, DB.ToUInt32(Definition["ConcStandard"]), DateTime.Now) : "";
+            DB.db_TestPointDataAdaptor.UpdateQuickTestResults(Num, Definition["Name"].ToString(), 0, Low, High,
+                DB.ToByte(Definition["IsTempRequired"]), DB.ToSingle(Definition["TempLowSetPt"]), DB.ToSingle(Definition["TempHighSetPt"]),
+                Standard, Definition["Product"].ToString(), Definition["Plant"].ToString(), Definition["Note"].ToString(), QuickTestNum, Type);
+            if (Type == (byte)TEST_POINT_SETUP_E.SETUP_ATP)
+                DB.UpdatePWF_ATPOnly(Num, Low, High);
+            else
+                DB.UpdatePWF_NonATP(Num, Low, High, Type);
+            DB.DeleteTestPointDefinition(QuickTestNum, Type);
             UpdateDatabase();
         }
         #endregion

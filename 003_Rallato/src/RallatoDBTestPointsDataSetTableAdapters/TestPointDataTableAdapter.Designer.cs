@@ -716,6 +716,29 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public virtual int UpdateQuickTestResults(int NewNum, string NewName, short ComputedPWF, float NewLowSetPt, float NewHighSetPt, byte TP_IsTempRequired, float TP_TempLow, float TempHigh, string TP_ConcStadard, string Cust1, string Cust2, string Cust3, int OldNum, short TP_Type) {
+            global::System.Data.SqlServerCe.SqlCeCommand command = this.CommandCollection[49];
+            object[] values = new object[] { NewNum, NewName, ComputedPWF, NewLowSetPt, NewHighSetPt, TP_IsTempRequired, TP_TempLow, TempHigh, TP_ConcStadard, Cust1, Cust2, Cust3, OldNum, TP_Type };
+            for (int i = 0; i < values.Length; i++) {
+                command.Parameters[i].Value = values[i] ?? global::System.DBNull.Value;
+            }
+            global::System.Data.ConnectionState previousConnectionState = command.Connection.State;
+            if (((command.Connection.State & global::System.Data.ConnectionState.Open) 
+                        != global::System.Data.ConnectionState.Open)) {
+                command.Connection.Open();
+            }
+            try {
+                return command.ExecuteNonQuery();
+            }
+            finally {
+                if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
+                    command.Connection.Close();
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public virtual int UpdateResultSamplePlanName(string NewSamplePlanName, string OldSamplePlanName) {
             global::System.Data.SqlServerCe.SqlCeCommand command = this.CommandCollection[51];
             if ((NewSamplePlanName == null)) {

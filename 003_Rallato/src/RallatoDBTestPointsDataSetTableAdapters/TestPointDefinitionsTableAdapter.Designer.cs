@@ -210,6 +210,15 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        public virtual RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable GetAllActiveTestPointDefinitionsWithQuickTests() {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable dataTable = new RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public virtual RallatoDBTestPointsDataSet.TestPointDefinitionsDataTable GetClosestConcentrationRecWithNonZeroStandard(global::System.Nullable<int> TPNum, global::System.Nullable<global::System.DateTime> DBDownloadDate) {
             this.Adapter.SelectCommand = this.CommandCollection[5];
             if ((TPNum.HasValue == true)) {
