@@ -248,5 +248,45 @@ namespace Rallato.Tests
                 Assert.Equal(1, Query(database, "SELECT * FROM DeviceConnection WHERE RecordType = 4").Rows.Count);
             }
         }
+
+        /// <summary>An Intel HEX file holding the firmware version record that GetHexFileVersion reads, one data record and the end.</summary>
+        private static string HexFile(byte major, byte minor, byte patch)
+        {
+            Func<byte[], string> record = bytes => ":" + string.Concat(bytes.Select(b => b.ToString("X2"))) + ((byte)-bytes.Sum(b => b)).ToString("X2");
+            string file = Path.Combine(Programs.NewFolder(), "firmware.hex");
+            File.WriteAllLines(file, new[] { record(new byte[] { 6, 0, 0, 4, 0, 0, major, minor, patch, 0 }),
+                record(new byte[] { 4, 0, 0x10, 0, 1, 2, 3, 4 }), record(new byte[] { 0, 0, 0, 1 }) });
+            return file;
+        }
+
+        [Fact]
+        public void A_newer_firmware_is_programmed_through_the_download_utility_as_the_device_is_unplugged_and_plugged_back()
+        {
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "firmware=010000"))
+            {
+                string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Menu_Options_LanguageTimeDate", "Btn_UpdateFirmware;btn_OptionsLanguageCancel",
+                    "OK;Unplug", "OK;Plug", HexFile(1, 2, 3), "OK;Unplug", "OK;Plug", "OK", "Close");
+
+                Assert.Contains("MessageBox|Firmware Update|Firmware update complete", output);
+                Assert.Equal(new[] { "010203" }, device.State("firmware"));
+            }
+        }
+
+        [Fact]
+        public void An_older_firmware_needs_the_service_password_and_three_wrong_ones_cancel_the_update()
+        {
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "firmware=020000"))
+            {
+                string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Menu_Options_LanguageTimeDate", "Btn_UpdateFirmware",
+                    "OK;Unplug", "OK;Plug", HexFile(1, 2, 3), "TB_Password=1;Btn_OK;TB_Password=2;Btn_OK;TB_Password=3;Btn_OK", "OK", "Close");
+
+                Assert.Contains("Dialog|PasswordEntry|", output);
+                Assert.Equal(new[] { "020000" }, device.State("firmware"));
+            }
+        }
 }
 }

@@ -9,7 +9,8 @@ namespace Rallato.Tests
     /// <summary>
     /// Test helper: "mono Rallato.Tests.exe program.exe [answer ...] [-- program arguments]" runs the
     /// program's Main in this process and answers each dialog it shows in turn. A message box is
-    /// printed as "MessageBox|caption|text" and answered with a DialogResult name; another modal form
+    /// printed as "MessageBox|caption|text" and answered with a DialogResult name, after which
+    /// ";Unplug" or ";Plug" may follow (see Plug); a file dialog is answered with the file's path; another modal form
     /// is printed as "Dialog|type|text", with its controls, and answered by steps separated by ';':
     /// "name=text" sets a control's text, "name" clicks the button of that name. A window that is not
     /// modal is printed as "Window|type|text" and answered the same way (a menu item is clicked by its
@@ -131,7 +132,17 @@ namespace Rallato.Tests
             }
             string answer = answers.Dequeue();
             if (messageBox)
-                form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answer);
+            {
+                foreach (string step in answer.Split(';').Skip(1))
+                    Plug(step == "Plug");
+                form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answer.Split(';')[0]);
+            }
+            else if (form.GetType().Name == "DialogForm")
+            {
+                // A file dialog: its file name box is the second combo box, beside the file type box.
+                form.Controls.OfType<ComboBox>().ElementAt(1).Text = answer;
+                form.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }
             else if (answer == "Close")
             {
                 PrintControls(form);
@@ -146,6 +157,19 @@ namespace Rallato.Tests
                     else
                         Click(form, step);
                 }
+        }
+
+        /// <summary>
+        /// Unplugs or plugs back the device stand-in, by moving aside or back the file of announced
+        /// devices that the WMI stand-in reads (WMI_STUB_PNP).
+        /// </summary>
+        private static void Plug(bool plug)
+        {
+            string announced = Environment.GetEnvironmentVariable("WMI_STUB_PNP");
+            if (plug)
+                System.IO.File.Move(announced + ".unplugged", announced);
+            else
+                System.IO.File.Move(announced, announced + ".unplugged");
         }
 
         /// <summary>Clicks the button, radio button, check box or menu item of that name.</summary>

@@ -21,7 +21,8 @@ namespace DeviceStandIn
         private const byte FWVERSION = 0x10, DBSTATUS = 0x11, BEGINNEWDB = 0x12, ENDOFDATA = 0x13, WRITETESTPOINT = 0x14,
             WRITETESTPLAN = 0x15, WRITESTRINGS = 0x16, ERASERESULTS = 0x17, ERASEFLEX = 0x18, ERASEALL = 0x19, READCAL = 0x1B,
             WRITECAL = 0x1C, READRESULTS = 0x1D, READPREF = 0x1F, WRITEPREF = 0x20, READFACTORY = 0x31, WRITEFACTORY = 0x32,
-            READTESTPOINTS = 0x33, READTESTPLANS = 0x34, READSTRINGS = 0x35, RECALSCREEN = 0x38, ACK = 0x7D, NAK = 0x7E;
+            READTESTPOINTS = 0x33, READTESTPLANS = 0x34, READSTRINGS = 0x35, RECALSCREEN = 0x38, ACK = 0x7D, NAK = 0x7E,
+            PROGRAM = 0x03;
         private const int PacketSize = 32, PlanHeaderSize = 32;
 
         private static readonly ushort[] CrcTable = Enumerable.Range(0, 16).Select(i => (ushort)(i * 0x1021)).ToArray();
@@ -29,6 +30,8 @@ namespace DeviceStandIn
         private static string stateFile;
         /// <summary>The frames of a read still to be sent, one for each ACK.</summary>
         private static readonly Queue<byte[]> Pending = new Queue<byte[]>();
+        /// <summary>The version of the firmware being programmed, taken once its end-of-file record arrives.</summary>
+        private static byte[] programmedVersion;
 
         public static int Main(string[] args)
         {
@@ -58,7 +61,7 @@ namespace DeviceStandIn
             return 0;
         }
 
-        private static ushort Crc(IEnumerable<byte> data)
+        internal static ushort Crc(IEnumerable<byte> data)
         {
             ushort crc = 0;
             foreach (byte b in data)
@@ -70,7 +73,7 @@ namespace DeviceStandIn
         }
 
         /// <summary>The command and data of the next frame whose CRC is right, or null at the end of the stream.</summary>
-        private static byte[] ReadFrame(Stream port)
+        internal static byte[] ReadFrame(Stream port)
         {
             while (true)
             {
@@ -90,7 +93,7 @@ namespace DeviceStandIn
             }
         }
 
-        private static void WriteFrame(Stream port, byte[] commandAndData)
+        internal static void WriteFrame(Stream port, byte[] commandAndData)
         {
             ushort crc = Crc(commandAndData);
             var frame = new List<byte> { SOF };
@@ -151,6 +154,14 @@ namespace DeviceStandIn
                     State.RemoveAll(p => p.Key == "result" || p.Key == "calibration" || p.Key == "testpoint" || p.Key == "plans" || p.Key == "strings");
                     break;
                 case RECALSCREEN: Set("screencalibrated", DateTime.Now.ToString("s")); return null;
+                case PROGRAM:
+                    // A record of a hex file from the firmware download stand-in (PIC32UBL.cs).
+                    if (data[3] == 4 && data[0] == 6)
+                        programmedVersion = data.Skip(6).Take(3).ToArray();
+                    else if (data[3] == 1 && programmedVersion != null)
+                        Set("firmware", ToHex(programmedVersion));
+                    Save();
+                    return Reply(PROGRAM, null);
                 case ENDOFDATA: break;
                 default: return Reply(NAK, null);
             }
