@@ -134,7 +134,9 @@ namespace Rallato.Tests
             string guid;
             string database = Database(out guid);
             DateTime taken = new DateTime(2024, 5, 6, 9, 30, 0);
-            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "preferences=0000000000000000000000000C0C0C",
+            // A temperature compensation calibration (type 1) of 1 May 2024 at 10:00, date and time codes at bytes 6 and 8.
+            string calibration = "calibration=010000000000A1300050" + new string('0', 32);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "preferences=0000000000000000000000000C0C0C", calibration,
                 AttachedDevice.Result(2, 2, taken, 725, 650, 800), AttachedDevice.Result(3, 3, taken.AddHours(1), 3000, 2000, 2500)))
             {
                 string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Close");
@@ -142,6 +144,24 @@ namespace Rallato.Tests
                 DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF FROM TestPointData ORDER BY Num");
                 Assert.Equal(new[] { "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(3, device.State("testpoint").Length);
+                Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Query(database, "SELECT DateRange_Start FROM DeviceConnection WHERE RecordType = 6").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void The_device_calibrates_its_screen_and_without_a_device_the_command_is_reported_unsupported()
+        {
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid))
+            {
+                string output = Run(device, database, "Menu_Device_CalibrateScreen", "Close");
+                Assert.DoesNotContain("MessageBox|", output);
+                Assert.Single(device.State("screencalibrated"));
+
+                File.Delete(device.PnPFile);
+                output = Run(device, database, "Menu_Device_CalibrateScreen", "OK", "Close");
+                Assert.Contains("MessageBox|Device Calibration Results|The device firmware does not support this feature", output);
             }
         }
     
@@ -177,6 +197,18 @@ namespace Rallato.Tests
 
                 Assert.Contains("MessageBox|Communications Error|The device is not connected to the software.", output);
             }
+        }
+
+        [Fact]
+        public void Without_a_device_sync_says_it_was_not_found()
+        {
+            MainPage page = TestDatabase.MainWindow();
+            Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "plant.sdf")));
+            Harness.AnswerDialogs("Btn_Cancel");
+            page.Btn_Synch_Click(page, EventArgs.Empty);
+
+            Assert.Equal("Device not found", TestDatabase.Field<System.Windows.Forms.Label>(MainPage.DeviceConnectDlg, "Lbl_Status_Txt").Text);
+            Assert.False(page.HasDeviceSynced());
         }
 
         [Fact]

@@ -35,6 +35,7 @@ namespace Rallato.Tests
         }
 
         private static Timer timer;
+        private static int answering;
         private static bool exitWhenUnanswered;
 
         /// <summary>
@@ -65,10 +66,11 @@ namespace Rallato.Tests
                     dialog.BeginInvoke((Action)(() => Answer(dialog, IsMessageBox(dialog), answers)));
                     timer.Stop();
                 }
-                else if (answers.Count > 0 && !forms.Any(f => f.Modal || IsMessageBox(f)))
+                else if (answering == 0 && answers.Count > 0 && !forms.Any(f => f.Modal || IsMessageBox(f)))
                 {
                     // A window is answered only with steps it can take, so that an answer meant
-                    // for a dialog still to come waits while the window is busy.
+                    // for a dialog still to come waits while the window is busy, and not while an
+                    // answer still runs (its handler may let the timer tick through DoEvents).
                     Form window = forms.FirstOrDefault();
                     if (window != null && CanTake(window, answers.Peek()))
                     {
@@ -93,6 +95,7 @@ namespace Rallato.Tests
 
         private static void Answer(Form form, bool messageBox, Queue<string> answers)
         {
+            answering++;
             try
             {
                 AnswerSteps(form, messageBox, answers);
@@ -101,6 +104,10 @@ namespace Rallato.Tests
             {
                 Print("Exception|" + e);
                 throw;
+            }
+            finally
+            {
+                answering--;
             }
         }
 

@@ -39,6 +39,7 @@ namespace Rallato
             this.Menu_Device = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Device_Preferences = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Device_FactorySetup = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_Device_CalibrateScreen = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_Help_About = new System.Windows.Forms.ToolStripMenuItem();
@@ -165,11 +166,19 @@ namespace Rallato
             this.Menu_Device_FactorySetup.Tag = "1013";
             this.Menu_Device_FactorySetup.Click += new System.EventHandler(this.Menu_Device_FactorySetup_Click);
             // 
+            // Menu_Device_CalibrateScreen
+            // 
+            this.Menu_Device_CalibrateScreen.Name = "Menu_Device_CalibrateScreen";
+            this.Menu_Device_CalibrateScreen.Size = new System.Drawing.Size(220, 22);
+            this.Menu_Device_CalibrateScreen.Tag = "1695";
+            this.Menu_Device_CalibrateScreen.Click += new System.EventHandler(this.Menu_Device_CalibrateScreen_Click);
+            // 
             // Menu_Device
             // 
             this.Menu_Device.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Menu_Device_Preferences,
-            this.Menu_Device_FactorySetup});
+            this.Menu_Device_FactorySetup,
+            this.Menu_Device_CalibrateScreen});
             this.Menu_Device.Name = "Menu_Device";
             this.Menu_Device.Size = new System.Drawing.Size(60, 20);
             this.Menu_Device.Tag = "1011";
@@ -364,6 +373,7 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_Device;
         private System.Windows.Forms.ToolStripMenuItem Menu_Device_Preferences;
         private System.Windows.Forms.ToolStripMenuItem Menu_Device_FactorySetup;
+        private System.Windows.Forms.ToolStripMenuItem Menu_Device_CalibrateScreen;
         private System.Windows.Forms.ToolStripMenuItem Menu_Options;
         private System.Windows.Forms.ToolStripMenuItem Menu_Help;
         private System.Windows.Forms.ToolStripMenuItem Menu_Help_About;

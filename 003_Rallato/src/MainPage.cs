@@ -443,6 +443,17 @@ namespace Rallato
             MVPComm.CloseComPort();
         }
 
+        /// <summary>Has the device calibrate its screen; a device that does not acknowledge the command is reported.</summary>
+        private void Menu_Device_CalibrateScreen_Click(object sender, EventArgs e)
+        {
+            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
+                DeviceConnectDlg.GetMVPDBStatus(false);
+            if (!DeviceConnectDlg.DeviceScreenCalibrate())
+                MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.COMM_CAL_SUPPORTED),
+                    Language.GetLanguageString((int)LANG_DEFINES.COMM_CAL_SCREEN_TITLE), MessageBoxButtons.OK);
+            MVPComm.CloseComPort();
+        }
+
         private void Menu_Options_LanguageTimeDate_Click(object sender, EventArgs e)
         {
             using (DLG_OptionsLanguageTimeDate Options = new DLG_OptionsLanguageTimeDate())

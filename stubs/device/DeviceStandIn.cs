@@ -153,7 +153,7 @@ namespace DeviceStandIn
                 case ERASEFLEX:
                     State.RemoveAll(p => p.Key == "result" || p.Key == "calibration" || p.Key == "testpoint" || p.Key == "plans" || p.Key == "strings");
                     break;
-                case RECALSCREEN: Set("screencalibrated", DateTime.Now.ToString("s")); return null;
+                case RECALSCREEN: Set("screencalibrated", DateTime.Now.ToString("s")); break;
                 case PROGRAM:
                     // A record of a hex file from the firmware download stand-in (PIC32UBL.cs).
                     if (data[3] == 4 && data[0] == 6)
