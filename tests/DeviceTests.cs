@@ -137,12 +137,13 @@ namespace Rallato.Tests
             // A temperature compensation calibration (type 1) of 1 May 2024 at 10:00, date and time codes at bytes 6 and 8.
             string calibration = "calibration=010000000000A1300050" + new string('0', 32);
             using (var device = new AttachedDevice("serial=1000000007", "guid=" + guid, "preferences=0000000000000000000000000C0C0C", calibration,
-                AttachedDevice.Result(2, 2, taken, 725, 650, 800), AttachedDevice.Result(3, 3, taken.AddHours(1), 3000, 2000, 2500)))
+                AttachedDevice.Result(2, 2, taken, 725, 650, 800), AttachedDevice.Result(3, 3, taken.AddHours(1), 3000, 2000, 2500),
+                AttachedDevice.Result(1, 1, taken.AddHours(2), 200, 150, 300)))
             {
                 string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Close");
 
                 DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF FROM TestPointData ORDER BY Num");
-                Assert.Equal(new[] { "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                Assert.Equal(new[] { "1 0 1000000007 6.599904 -1", "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(3, device.State("testpoint").Length);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Query(database, "SELECT DateRange_Start FROM DeviceConnection WHERE RecordType = 6").Rows[0][0]);
             }
