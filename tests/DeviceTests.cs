@@ -93,7 +93,7 @@ namespace Rallato.Tests
     {
         private static readonly string Dashboard = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRADADEX ICON Dashboard Software.exe");
 
-        /// <summary>A database with ATP point 1, pH point 2 and temperature point 3, closed for the dashboard to open.</summary>
+        /// <summary>A database with ATP point 1, pH point 2 and temperature point 3, and plan "Line 1" of the first two, closed for the dashboard to open.</summary>
         private static string Database(out string guid)
         {
             MainPage page = TestDatabase.MainWindow();
@@ -103,6 +103,9 @@ namespace Rallato.Tests
             funcs.AddTestPointDefinition(1, "Sink", "", "", "", 150, 300, 0, 1, false, 0, 0, 0, 0, 0, 0);
             funcs.AddTestPointDefinition(2, "Rinse", "", "", "", 6.5f, 8, 1, 1, false, 0, 0, 0, 0, 0, 0);
             funcs.AddTestPointDefinition(3, "Cooler", "", "", "", 20, 25, 2, 1, false, 0, 0, 0, 0, 0, 0);
+            funcs.AddNewSamplingPlan("Line 1");
+            funcs.AddNewSamplingPlanTestPoint("Line 1", 1, 0);
+            funcs.AddNewSamplingPlanTestPoint("Line 1", 2, 1);
             guid = funcs.GetDBGUID();
             funcs.CurrentRallatoDatabase.Close();
             return file;
@@ -145,6 +148,7 @@ namespace Rallato.Tests
                 DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF FROM TestPointData ORDER BY Num");
                 Assert.Equal(new[] { "1 0 1000000007 6.599904 -1", "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(3, device.State("testpoint").Length);
+                Assert.Contains("4C696E652031", device.State("plans")[0]);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Query(database, "SELECT DateRange_Start FROM DeviceConnection WHERE RecordType = 6").Rows[0][0]);
             }
         }
