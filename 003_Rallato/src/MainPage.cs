@@ -418,6 +418,13 @@ namespace Rallato
         #endregion
 
         #region Options and dialogs
+        /// <summary>Opens the attached device's port through its status read; the caller closes it.</summary>
+        private void OpenDevicePort()
+        {
+            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
+                DeviceConnectDlg.GetMVPDBStatus(false);
+        }
+
         /// <summary>
         /// The device's preferences and the erasing of its results, through its port, which its
         /// status read opens here and which stays open while the dialog is shown.
@@ -426,18 +433,16 @@ namespace Rallato
         {
             if (!IsDatabaseOpen())
                 return;
-            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
-                DeviceConnectDlg.GetMVPDBStatus(false);
+            OpenDevicePort();
             using (DLG_Preferences Preferences = new DLG_Preferences(ref DB_Funcs))
                 Preferences.ShowDialog(this);
             MVPComm.CloseComPort();
         }
 
-        /// <summary>The device's factory build setup, through its port, opened here as for the preferences.</summary>
+        /// <summary>The device's factory build setup, through its port, which stays open while the dialog is shown.</summary>
         private void Menu_Device_FactorySetup_Click(object sender, EventArgs e)
         {
-            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
-                DeviceConnectDlg.GetMVPDBStatus(false);
+            OpenDevicePort();
             using (MVPBuildSetup BuildSetup = new MVPBuildSetup())
                 BuildSetup.ShowDialog(this);
             MVPComm.CloseComPort();
@@ -446,8 +451,7 @@ namespace Rallato
         /// <summary>Has the device calibrate its screen; a device that does not acknowledge the command is reported.</summary>
         private void Menu_Device_CalibrateScreen_Click(object sender, EventArgs e)
         {
-            if (DeviceConnectDlg.FindMVPDevice() == MVPComm.CommErrorState.NO_ERROR)
-                DeviceConnectDlg.GetMVPDBStatus(false);
+            OpenDevicePort();
             if (!DeviceConnectDlg.DeviceScreenCalibrate())
                 MessageBox.Show(Language.GetLanguageString((int)LANG_DEFINES.COMM_CAL_SUPPORTED),
                     Language.GetLanguageString((int)LANG_DEFINES.COMM_CAL_SCREEN_TITLE), MessageBoxButtons.OK);
