@@ -159,8 +159,10 @@ namespace DeviceStandIn
                     if (data[3] == 4 && data[0] == 6)
                         programmedVersion = data.Skip(6).Take(3).ToArray();
                     else if (data[3] == 1 && programmedVersion != null)
+                    {
                         Set("firmware", ToHex(programmedVersion));
-                    Save();
+                        Save();
+                    }
                     return Reply(PROGRAM, null);
                 case ENDOFDATA: break;
                 default: return Reply(NAK, null);
