@@ -103,20 +103,13 @@ namespace Rallato.Tests
             DateTime? latest = funcs.db_InformationTableAdaptor.GetLatestDateOfRecordType(1) as DateTime?;
             Assert.Equal("Acme Foods Line 2", funcs.db_InformationTableAdaptor.GetCompanyName(latest) + " " + funcs.db_InformationTableAdaptor.GetDescription(latest));
 
-            TextWriter console = Console.Out;
-            var shown = new StringWriter();
-            Console.SetOut(shown);
-            try
+            string shown = TestDatabase.Shown(() =>
             {
                 Harness.AnswerDialogs("Btn_OK");
                 TestDatabase.Click(page, "Menu_Help_About_Click");
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Contains("Control|Lbl_DbId_Data|" + funcs.GetDBGUID(), shown.ToString());
-            Assert.Contains("Control|Lbl_TestPtDefVersion_Result|" + funcs.db_InformationTableAdaptor.Get_Version_TestPointDefinitions() + ".0", shown.ToString());
+            });
+            Assert.Contains("Control|Lbl_DbId_Data|" + funcs.GetDBGUID(), shown);
+            Assert.Contains("Control|Lbl_TestPtDefVersion_Result|" + funcs.db_InformationTableAdaptor.Get_Version_TestPointDefinitions() + ".0", shown);
         }
 
         [Fact]

@@ -148,7 +148,7 @@ namespace Rallato.Tests
             {
                 // A file dialog: its file name box is the second combo box, beside the file type box.
                 form.Controls.OfType<ComboBox>().ElementAt(1).Text = answer;
-                form.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                form.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             }
             else if (answer == "Close")
             {

@@ -65,6 +65,23 @@ namespace Rallato.Tests
             owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
         }
 
+        /// <summary>What the harness prints of the dialogs that action shows and it answers.</summary>
+        internal static string Shown(Action action)
+        {
+            TextWriter console = Console.Out;
+            var shown = new StringWriter();
+            Console.SetOut(shown);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return shown.ToString();
+        }
+
         /// <summary>A private field of a window or page, such as one of its controls.</summary>
         internal static T Field<T>(object owner, string name)
         {

@@ -113,7 +113,7 @@ namespace Rallato
         {
             DatabaseFuncs.DB_EXCEL_EXPORT_ERROR no_error = DatabaseFuncs.DB_EXCEL_EXPORT_ERROR.NO_ERROR;
             RallatoDBTestPointsDataSet.TestPointDataDataTable table = this.db_TestPointDataAdaptor.GetDataBy_JoinCreateCompleteTestPointRecordByTypeByDate(new short?(4), new DateTime?(StartDate), new DateTime?(EndDate));
-            if (table.Rows.Count <= 0)
+            if ((table.Rows.Count <= 0) && (this.LastConductivityRow <= 2))
             {
                 return no_error;
             }

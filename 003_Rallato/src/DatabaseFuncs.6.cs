@@ -1004,10 +1004,10 @@ namespace Rallato
                     excel.Quit();
 
                     //This will close Excel
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excel.Workbooks);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel.Workbooks)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excel.Workbooks);
                     // The process can exit only after the application and workbook wrappers are
                     // fully released.
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excel);
 
                     // Clean up memory
                     System.GC.Collect();

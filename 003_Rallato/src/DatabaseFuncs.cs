@@ -82,6 +82,7 @@ namespace Rallato
             // block never deletes files from a previous run. Slots 0, 1 and 2 are filled by the
             // ATP, pH and temperature exports.
             Array.Clear(CSVFilesToDelete, 0, 4);
+            LastConductivityRow = 2;
 
             //////////////////////////////////////////////////////////////////////////
             // Make sure Excel is closed
@@ -278,13 +279,13 @@ namespace Rallato
                 // Close the workbook
                 RallatoExcelApp.Close(Type.Missing, Type.Missing, Type.Missing);
                 // FinalReleaseComObject drops every reference this runtime holds to the workbook,
-                // and the same is done for the application after Quit.
-                Marshal.FinalReleaseComObject(RallatoExcelApp);
+                // and the same is done for the application after Quit; only a COM object has them.
+                if (Marshal.IsComObject(RallatoExcelApp)) Marshal.FinalReleaseComObject(RallatoExcelApp);
 
                 //////////////////////////////////////////////////////////////////////////
                 // Release the excel object
                 ExcelObj.Quit();
-                Marshal.FinalReleaseComObject(ExcelObj);
+                if (Marshal.IsComObject(ExcelObj)) Marshal.FinalReleaseComObject(ExcelObj);
             }
             catch(System.Exception)
             {
