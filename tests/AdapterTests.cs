@@ -118,7 +118,7 @@ namespace Rallato.Tests
             adapter.CreateNewDeviceRecord("1000000001", 6, 0, 0, 0, DateTime.Now, first.AddMonths(1), DateTime.Now, 0, 0, 0);
             Assert.Equal(1, (int)adapter.ExistCalRecord("1000000001", first));
             Assert.Equal(first.AddMonths(1), adapter.GetLastCalDate("1000000001"));
-            Assert.Equal(first.AddMonths(1), adapter.GetNextCalDate("1000000001", first));
+            Assert.Equal(first, adapter.GetNextCalDate("1000000001", first.AddMonths(1)));
             Assert.Equal(2, adapter.GetDeviceNumCalRecords("1000000001"));
             Assert.Equal("1000000001", adapter.GetFirstDeviceSerialNum());
             Assert.Equal("1000000002", adapter.GetNextDeviceSerialNum("1000000001"));

@@ -52,16 +52,46 @@ namespace Rallato.Tests
         [Fact]
         public void Test_point_frequency_sums_the_periods_per_test_point_in_number_order()
         {
-            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_PeriodType=Month;Btn_OK");
+            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_TestPointType=ATP;List_PeriodType=Month;Btn_OK");
 
             // Period, test point, tests, warnings, fails, re-tests.
             Assert.Equal(new[] {" 1 2 0 1 1", " 2 1 1 0 0", " 10 2 0 0 0" }, grid.Rows.Cast<DataGridViewRow>().Select(Row));
         }
 
         [Fact]
+        public void The_test_point_type_chosen_picks_the_test_points_of_that_type()
+        {
+            MainPage page = WithResults();
+            var taken = new DateTime(2014, 1, 8, 9, 0, 0);
+            MainPage.DB_Funcs.AddTestPointDefinition(20, "Rinse pH", "", "", "", 6, 8, 1, 1, false, 0, 0, 0, 0, 0, 0);
+            MainPage.DB_Funcs.AddDataSample("1000000001", 20, 0, 1, taken, 1, 7, 0, 0, 0, -1, 6, 8, 0, 0, taken, 1, 1, taken, false);
+            Harness.AnswerDialogs("List_TypeHaccpReport=Test point frequency;List_TestPointType=pH;List_PeriodType=Month;Btn_OK");
+            ShowHaccpReports(page);
+
+            DataGridView grid = TestDatabase.Field<DataGridView>(MainPage.pHaccpReports, "Grid_TPFrequency");
+            Assert.Equal(new[] { " 20 1 0 0 0" }, grid.Rows.Cast<DataGridViewRow>().Select(Row));
+        }
+
+        [Fact]
+        public void Verification_lists_every_calibration_of_the_device_from_the_last()
+        {
+            MainPage page = WithResults();
+            DatabaseFuncs funcs = MainPage.DB_Funcs;
+            var calibrations = new[] { new DateTime(2014, 1, 10), new DateTime(2014, 2, 20) };
+            foreach (DateTime calibrated in calibrations)
+                funcs.db_DeviceConnectionAdaptor.CreateNewDeviceRecord("1000000001", (short)MVPCommDlg.MVP_CONNECTION_REC.MVP_CAL_RECORD, 0, 0, 0,
+                    DateTime.Now, calibrated, calibrated, 0, 0, 0);
+            Harness.AnswerDialogs("List_TypeHaccpReport=System verification results;Btn_OK");
+            ShowHaccpReports(page);
+
+            DataGridView dates = TestDatabase.Field<DataGridView>(MainPage.pHaccpReports, "Grid_DeviceCalDates");
+            Assert.Equal(calibrations.Reverse().Select(funcs.ToShortDateString), dates.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+        }
+
+        [Fact]
         public void Grouped_data_gives_a_row_per_month_in_date_order()
         {
-            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_PeriodType=Month;CB_GroupData;Btn_OK");
+            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_TestPointType=ATP;List_PeriodType=Month;CB_GroupData;Btn_OK");
 
             Assert.Equal(new[] {"01/2014  3 0 1 1", "02/2014  0 0 0 0", "03/2014  2 1 0 0" }, grid.Rows.Cast<DataGridViewRow>().Select(Row));
         }
@@ -69,7 +99,7 @@ namespace Rallato.Tests
         [Fact]
         public void Sorting_by_number_compares_test_point_numbers_as_integers()
         {
-            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_PeriodType=Month;Btn_OK");
+            DataGridView grid = Frequency("List_TypeHaccpReport=Test point frequency;List_TestPointType=ATP;List_PeriodType=Month;Btn_OK");
             Type comparer = typeof(Report_HACCP).GetNestedType("RowComparerByNum", BindingFlags.NonPublic);
 
             grid.Sort((System.Collections.IComparer)Activator.CreateInstance(comparer, SortOrder.Descending));

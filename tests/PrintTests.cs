@@ -48,7 +48,7 @@ namespace Rallato.Tests
         public void A_HACCP_report_prints_its_title_and_table()
         {
             MainPage page = HaccpReportTests.WithResults();
-            Harness.AnswerDialogs("List_TypeHaccpReport=Test point frequency;List_PeriodType=Month;TB_CreatedBy=Hygiene;Btn_OK");
+            Harness.AnswerDialogs("List_TypeHaccpReport=Test point frequency;List_TestPointType=ATP;List_PeriodType=Month;TB_CreatedBy=Hygiene;Btn_OK");
             HaccpReportTests.ShowHaccpReports(page);
 
             string text = PrintedText(page);

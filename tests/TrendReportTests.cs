@@ -18,7 +18,11 @@ namespace Rallato.Tests
         /// <summary>The shown rows: period, test point, samples, then the PWF columns on show.</summary>
         private static string[] Rows(string answers)
         {
-            MainPage page = HaccpReportTests.WithResults();
+            return Rows(HaccpReportTests.WithResults(), answers);
+        }
+
+        private static string[] Rows(MainPage page, string answers)
+        {
             Harness.AnswerDialogs(answers);
             ShowTrendReports(page);
             DataGridView grid = TestDatabase.Field<DataGridView>(MainPage.pTrendingReports, "ReportTrendDataGrid");
@@ -43,6 +47,17 @@ namespace Rallato.Tests
             Assert.Equal(new[] { "Q1-2014 1 2 1 0 1", "Q1-2014 2 1 0 1 0", "Q1-2014 10 2 0 0 2" },
                          Rows("List_PeriodType=Quarter;List_ComputedData=# PWF;Btn_OK"));
             Assert.Equal("01/05/2014 1 2 50 0 50", Rows("List_PeriodType=Week;Btn_OK")[0]);
+        }
+
+        [Fact]
+        public void The_quarter_trend_sorts_its_rows_by_quarter_across_years()
+        {
+            MainPage page = HaccpReportTests.WithResults();
+            var taken = new DateTime(2013, 12, 2, 9, 0, 0);
+            MainPage.DB_Funcs.AddDataSample("1000000001", 2, 0, 0, taken, 1, 400, 2, 0, 0, 1, 150, 300, 0, 0, taken, 1, 1, taken, false);
+
+            Assert.Equal(new[] { "Q4-2013 2 1 1 0 0", "Q1-2014 1 2 1 0 1", "Q1-2014 2 1 0 1 0", "Q1-2014 10 2 0 0 2" },
+                         Rows(page, "List_PeriodType=Quarter;List_ComputedData=# PWF;CB_SortByPeriod;Btn_OK"));
         }
 
         [Fact]

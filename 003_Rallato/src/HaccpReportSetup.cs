@@ -354,12 +354,11 @@ namespace Rallato
             if (List_TypeHaccpReport.SelectedIndex != (int)ReportType)
                 List_TypeHaccpReport.SelectedIndex = (int)ReportType;
 
-            // Entry 0 is "all types". The list index is cast to TEST_POINT_SETUP_E in
-            // List_TestPointType_Select, so the order of the added entries matters.
+            // The list index is cast to TEST_POINT_SETUP_E in List_TestPointType_Select, so the
+            // type entries are added in its order; the reports without a type choice list only
+            // "all types".
             List_TestPointType.Items.Clear();
             
-            //All Types
-            List_TestPointType.Items.Add(Language.GetLanguageString((int)Language.LanguageStrings.IDS_ALL_TEST_POINT_TYPES));
             List_TestPointType.Enabled = false;
             List_PeriodType.Enabled = true;
 
@@ -374,6 +373,8 @@ namespace Rallato
             }
             else
             {
+                //All Types
+                List_TestPointType.Items.Add(Language.GetLanguageString((int)Language.LanguageStrings.IDS_ALL_TEST_POINT_TYPES));
                 List_TestPointType.SelectedIndex = 0;
                 TestPointType = TestPointSetup.TEST_POINT_SETUP_E.SETUP_ATP;
             }

@@ -92,12 +92,17 @@ namespace Rallato
         {
             int Width = Math.Max(1, (int)(WidthInches * XDpi));
             int Height = Math.Max(1, (int)(HeightInches * YDpi));
+            using (Bitmap Whole = new Bitmap(Math.Max(1, Report.Width), Math.Max(1, Report.Height)))
             using (Bitmap Image = new Bitmap(Width, Height))
             {
+                // The whole chart is drawn at its own size, then scaled into the printed size.
+                Report.DrawToBitmap(Whole, new Rectangle(0, 0, Whole.Width, Whole.Height));
                 Image.SetResolution(XDpi, YDpi);
                 using (Graphics Drawing = Graphics.FromImage(Image))
+                {
                     Drawing.Clear(Color.White);
-                Report.DrawToBitmap(Image, new Rectangle(0, 0, Width, Height));
+                    Drawing.DrawImage(Whole, new Rectangle(0, 0, Width, Height));
+                }
                 Image.Save(FileName, ImageFormat.Jpeg);
             }
         }

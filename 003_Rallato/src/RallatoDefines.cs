@@ -332,8 +332,7 @@ namespace Rallato
         RPT_TREND_COMPUTED_PER_PWF_GRP = 1529,
         RPT_TREND_COMPUTED_NUM_PWF = 1311,
         /// <summary>
-        /// A group label with one slot; for example, if {0} is filled with 3, the text reads "3
-        /// PWF".
+        /// A group label with one slot, filled with the group data text (RPT_GROUP_DATA).
         /// </summary>
         RPT_TREND_COMPUTED_NUM_PWF_GRP = 1541, //"{0} PWF",
         RPT_TREND_COMPUTED_TP_BY_ZONE = 1312,
@@ -345,8 +344,7 @@ namespace Rallato
         RPT_TREND_COMPUTED_NUM_WARNFAILS_GRP = 1570, //"{0} Warn+Fails",
         RPT_TREND_COMPUTED_PER_FAILS = 1533,
         /// <summary>
-        /// The "%" follows the slot, so the caller supplies only the number; for example, 12.5
-        /// gives "12.5% Fails".
+        /// The "%" follows the slot, which is filled with the group data text (RPT_GROUP_DATA).
         /// </summary>
         RPT_TREND_COMPUTED_PER_FAILS_GRP = 1534, //"{0}% Fails",
         RPT_TREND_COMPUTED_PER_WARNFAILS = 1571,

@@ -162,9 +162,10 @@ namespace Rallato
             {
                 string PeriodX = ((DataGridViewRow)x).Cells[0].Value.ToString();
                 string PeriodY = ((DataGridViewRow)y).Cells[0].Value.ToString();
-                // An hourly period starts with its hour, "07:00 -".
-                int CompareResult = DateTime.Compare(MainPage.pTrendingReports.ConvertPeriodStrToDate(PeriodX.Substring(PeriodX.IndexOf('-') + 1)),
-                                                     MainPage.pTrendingReports.ConvertPeriodStrToDate(PeriodY.Substring(PeriodY.IndexOf('-') + 1)));
+                // An hourly period starts with its hour, "07:00 -"; other labels are dates as they stand.
+                bool Hourly = PeriodType == REPORT_PERIOD_TYPES.PERIOD_HOUR;
+                int CompareResult = DateTime.Compare(MainPage.pTrendingReports.ConvertPeriodStrToDate(Hourly ? PeriodX.Substring(PeriodX.IndexOf('-') + 1) : PeriodX),
+                                                     MainPage.pTrendingReports.ConvertPeriodStrToDate(Hourly ? PeriodY.Substring(PeriodY.IndexOf('-') + 1) : PeriodY));
                 return CompareResult != 0 || PeriodType != REPORT_PERIOD_TYPES.PERIOD_HOUR ? CompareResult : string.CompareOrdinal(PeriodX, PeriodY);
             }
 
@@ -220,7 +221,7 @@ namespace Rallato
             this.Chart_Vertical_Bar_Stacked = NewChart("Chart_Vertical_Bar_Stacked", SeriesChartType.StackedColumn);
             this.Chart_Column = NewChart("Chart_Column", SeriesChartType.Column);
             this.Chart_Line = NewChart("Chart_Line", SeriesChartType.Line);
-            this.Chart_Min_Max_Avg = NewChart("Chart_Min_Max_Avg", SeriesChartType.Column);
+            this.Chart_Min_Max_Avg = NewChart("Chart_Min_Max_Avg", SeriesChartType.ErrorBar);
             this.Chart_Scatter = NewChart("Chart_Scatter", SeriesChartType.Point);
             this.Pnl_TrendReports.SuspendLayout();
             this.PNL_ReportTrend.SuspendLayout();
@@ -327,6 +328,8 @@ namespace Rallato
             {
                 Series NewSeries = NewGraph.Series.Add("Series" + (i + 1));
                 NewSeries.ChartType = Type;
+                // An error bar point holds three values, as the action page's min/max/average chart.
+                NewSeries.YValuesPerPoint = Type == SeriesChartType.ErrorBar ? 3 : 1;
                 NewSeries.Legend = "Legend1";
             }
             NewGraph.SelectionRangeChanged += new EventHandler<CursorEventArgs>(this.ChartRangeChanged_Event);

@@ -214,7 +214,8 @@ namespace Rallato
             TestpointTypeStr[(int)TestPointSetup.TEST_POINT_SETUP_E.SETUP_CONCENTRATION] = Language.GetLanguageString((int)LANG_DEFINES.RPT_TP_TYPE_CONC);
 
             // Each report type's computed data, in the order of the setup's list: the value of a
-            // ComputedDataType is its report type * 8 + its index.
+            // ComputedDataType is its report type * 8 + its index. The slot of a grouped entry's
+            // text names the group, as the report's selection line does (RPT_GROUP_DATA).
             LANG_DEFINES[] ComputedDataTags = {
                 LANG_DEFINES.RPT_TREND_COMPUTED_PER_PWF, LANG_DEFINES.RPT_TREND_COMPUTED_PER_PWF_GRP,
                 LANG_DEFINES.RPT_TREND_COMPUTED_NUM_PWF, LANG_DEFINES.RPT_TREND_COMPUTED_NUM_PWF_GRP, 0, 0, 0, 0,
@@ -225,7 +226,8 @@ namespace Rallato
                 LANG_DEFINES.RPT_TREND_COMPUTED_PER_FAILS, LANG_DEFINES.RPT_TREND_COMPUTED_PER_FAILS_GRP,
                 LANG_DEFINES.RPT_TREND_COMPUTED_PER_WARNFAILS, LANG_DEFINES.RPT_TREND_COMPUTED_PER_WARNFAILS_GRP };
             for (int i = 0; i < ComputedDataTags.Length; i++)
-                ComputedDataStrings[i / 8, i % 8] = ComputedDataTags[i] == 0 ? null : Language.GetLanguageString((int)ComputedDataTags[i]);
+                ComputedDataStrings[i / 8, i % 8] = ComputedDataTags[i] == 0 ? null :
+                    string.Format(Language.GetLanguageString((int)ComputedDataTags[i]), Language.GetLanguageString((int)LANG_DEFINES.RPT_GROUP_DATA));
 
             // The chart names of each report type, beside the charts of TypeOfChart.
             for (int Type = 0; Type < TypeOfChart.GetLength(0); Type++)

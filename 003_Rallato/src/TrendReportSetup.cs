@@ -200,9 +200,9 @@ namespace Rallato
 
             LoadReportList(); // Loads saved reports
 
-            if (this.GetReportRow("$Sys_DefaultActionReport") != -1)
+            if (this.GetReportRow("$Sys_DefaultTrendReport") != -1)
             {
-                LoadReport("$Sys_DefaultActionReport");
+                LoadReport("$Sys_DefaultTrendReport");
             }
             else
             {

@@ -132,7 +132,7 @@ namespace Rallato.RallatoDBTestPointsDataSetTableAdapters {
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlServerCe.SqlCeParameter("@SerialNumber", global::System.Data.SqlDbType.NVarChar, 60, global::System.Data.ParameterDirection.Input, true, 0, 0, "", global::System.Data.DataRowVersion.Current, null));
             this._commandCollection[4] = new global::System.Data.SqlServerCe.SqlCeCommand();
             this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = @"SELECT MIN(DateRange_Start) FROM DeviceConnection WHERE (SerialNumber = @SerialNumber) AND (RecordType = 6) AND (DateRange_Start > @CalDate)";
+            this._commandCollection[4].CommandText = @"SELECT MAX(DateRange_Start) FROM DeviceConnection WHERE (SerialNumber = @SerialNumber) AND (RecordType = 6) AND (DateRange_Start < @CalDate)";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlServerCe.SqlCeParameter("@SerialNumber", global::System.Data.SqlDbType.NVarChar, 60, global::System.Data.ParameterDirection.Input, true, 0, 0, "", global::System.Data.DataRowVersion.Current, null));
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlServerCe.SqlCeParameter("@CalDate", global::System.Data.SqlDbType.DateTime, 8, global::System.Data.ParameterDirection.Input, true, 0, 0, "", global::System.Data.DataRowVersion.Current, null));
