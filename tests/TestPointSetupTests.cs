@@ -12,7 +12,13 @@ namespace Rallato.Tests
     {
         private static TestPointSetup ShowPage()
         {
-            MainPage page = TestDatabase.MainWindow();
+            MainPage page;
+            return ShowPage(out page);
+        }
+
+        private static TestPointSetup ShowPage(out MainPage page)
+        {
+            page = TestDatabase.MainWindow();
             Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "setup.sdf")));
             TestDatabase.Click(page, "Btn_TestPointSetup_Click");
             return MainPage.pTestPointSetup;
@@ -35,6 +41,15 @@ namespace Rallato.Tests
             setup.Grid_ATPSetup.Rows[row].Selected = true;
         }
 
+        /// <summary>Types text into a cell of the grid, as the user does: the cell is edited, then the edit ends.</summary>
+        private static void Type(TestPointSetup setup, int column, int row, string text)
+        {
+            setup.Grid_ATPSetup.CurrentCell = setup.Grid_ATPSetup[column, row];
+            Assert.True(setup.Grid_ATPSetup.BeginEdit(true));
+            setup.Grid_ATPSetup.EditingControl.Text = text;
+            Assert.True(setup.Grid_ATPSetup.EndEdit());
+        }
+
         private static string[] Definitions()
         {
             return MainPage.DB_Funcs.db_TestPointDefAdaptor.GetAllActiveTestPointDefinitions().Rows.Cast<System.Data.DataRow>()
@@ -42,21 +57,32 @@ namespace Rallato.Tests
         }
 
         [Fact]
-        public void Test_points_are_added_by_type_have_their_limits_saved_and_are_deleted()
+        public void Test_points_are_added_by_type_edited_in_their_cells_and_deleted()
         {
-            TestPointSetup setup = ShowPage();
+            MainPage page;
+            TestPointSetup setup = ShowPage(out page);
             Click(setup, "Btn_AddTestPoint");
             Click(setup, "Btn_AddTestPoint");
             Control<ComboBox>(setup, "List_TestPointType").SelectedIndex = 1;
             Click(setup, "Btn_AddTestPoint");
             Assert.Equal(new[] { "1:0:2.5-3", "1:1:0-0", "2:0:2.5-3" }, Definitions());
+            // A pH result of 7, failed by the new point's limits of 0.
+            DateTime taken = DateTime.Now;
+            MainPage.DB_Funcs.AddDataSample("S1", 1, 0, 1, taken, 0, 7, 0, 0, 0, 1, 0, 0, 0, 0, taken, 1, 1, taken, false);
 
             int ph = setup.Grid_ATPSetup.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[1].Value) == 1).Index;
-            setup.Grid_ATPSetup[4, ph].Value = "6.5";
-            setup.Grid_ATPSetup[5, ph].Value = "8";
+            Type(setup, 2, ph, "Rinse water");
+            Type(setup, 4, ph, "6.5");
+            Type(setup, 5, ph, "8");
+            Type(setup, 12, ph, "Milk");
             Select(setup, ph);
             Click(setup, "Btn_SaveTestPoints");
             Assert.Equal(new[] { "1:0:2.5-3", "1:1:6.5-8", "2:0:2.5-3" }, Definitions());
+            Assert.Equal(-1, Convert.ToInt32(new System.Data.SqlServerCe.SqlCeCommand("SELECT PWF FROM TestPointData", MainPage.DB_Funcs.CurrentRallatoDatabase).ExecuteScalar()));
+
+            Assert.True(page.OpenDatabase(MainPage.DB_Funcs.DB_Filename));
+            DataGridViewRow saved = setup.Grid_ATPSetup.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[1].Value) == 1);
+            Assert.Equal(new[] { "Rinse water", "6.5", "8", "Milk" }, new[] { 2, 4, 5, 12 }.Select(c => Convert.ToString(saved.Cells[c].Value)));
 
             Select(setup, 0);
             Harness.AnswerDialogs("Yes");
