@@ -51,16 +51,19 @@ namespace Rallato.Tests
         }
 
         [Fact]
-        public void A_language_chosen_in_the_options_relabels_the_main_window_and_is_kept_after_a_restart()
+        public void A_language_chosen_in_the_options_relabels_the_main_window_and_its_dashboard_and_is_kept_after_a_restart()
         {
             var environment = new Dictionary<string, string> { { "XDG_DATA_HOME", Programs.NewFolder() } };
             string tests = AppDomain.CurrentDomain.BaseDirectory;
             string arguments = "\"" + Path.Combine(tests, "Rallato.Tests.exe") + "\" \"" + Path.Combine(tests, "BRADADEX ICON Dashboard Software.exe") + "\" Btn_OK ";
+            ActionReportTests.WithResults();
+            string database = " -- \"" + MainPage.DB_Funcs.DB_Filename + "\"";
             int exitCode;
-            string output = Programs.Mono(Programs.NewFolder(), arguments + "Menu_Options_LanguageTimeDate RBtn_German;btn_OptionsLanguageOK Close", environment, out exitCode);
+            string output = Programs.Mono(Programs.NewFolder(), arguments + "Menu_Options_LanguageTimeDate RBtn_German;btn_OptionsLanguageOK Close" + database, environment, out exitCode);
             Assert.Contains("Dialog|DLG_OptionsLanguageTimeDate|", output);
             Assert.Contains("Control|Btn_TestPointSetup|Prüfpunkt-Einrichtung", output);
             Assert.Contains("Control|Menu_File|Datei", output);
+            Assert.Contains("Control|Lbl_SwabsTargetData|100", output);
 
             output = Programs.Mono(Programs.NewFolder(), arguments + "Close", environment, out exitCode);
             Assert.Contains("Control|Btn_Synch|Gerät synchronisieren", output);

@@ -322,6 +322,10 @@ namespace Rallato
             TestpointTypeString[4] = Language.GetLanguageString(1255);
 
             SetupMenu.LoadLanguage();
+
+            // The page on show is drawn again in the new language, as after its setup.
+            if (Parent != null)
+                UpdateReport(true);
         }
 
         /// <summary>

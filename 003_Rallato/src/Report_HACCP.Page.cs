@@ -57,6 +57,10 @@ namespace Rallato
             GroupEnableStr = Language.GetLanguageString((int)LANG_ID_T.LID_HACCP_GROUP_ENABLE);
             ShowZeroDataStr = Language.GetLanguageString((int)LANG_ID_T.LID_HACCP_INCL_ZERO_DATA);
             SetupMenu.LoadLanguage();
+
+            // The page on show is drawn again in the new language, as after its setup.
+            if (Parent != null)
+                UpdateReport(true);
         }
 
         /// <summary>Showing the panel reloads the logo and opens the setup dialog straight away.</summary>

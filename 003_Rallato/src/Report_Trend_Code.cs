@@ -241,6 +241,9 @@ namespace Rallato
             // Runs only after the shared tables above are filled.
             SetupMenu.LoadLanguage();
 
+            // The page on show is drawn again in the new language, as after its setup.
+            if (Parent != null)
+                UpdateReport();
 
         }
 

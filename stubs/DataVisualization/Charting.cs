@@ -648,7 +648,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             Font font = new Font("Arial", 7);
             float margin = 40;
-            var plot = new RectangleF(area.X + margin, area.Y + 8, Math.Max(1, area.Width - margin - 12), Math.Max(1, area.Height - margin - 8));
+            // A value axis title stands above the plot, clear of the top value label.
+            float plotTop = string.IsNullOrEmpty(chartArea.AxisY.Title) ? 8 : 20;
+            var plot = new RectangleF(area.X + margin, area.Y + plotTop, Math.Max(1, area.Width - margin - 12), Math.Max(1, area.Height - margin - plotTop));
             using (var pen = new Pen(chartArea.AxisX.LineColor))
             {
                 graphics.DrawLine(pen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
@@ -667,6 +669,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 ? plot.Left + (float)((v - yMin) / (yMax - yMin) * plot.Width)
                 : plot.Bottom - (float)((v - yMin) / (yMax - yMin) * plot.Height);
             float slotSize = (horizontal ? plot.Height : plot.Width) / slots;
+            // The value axis' labels, at its Interval where one is set, else at five even steps.
+            double step = chartArea.AxisY.Interval > 0 ? chartArea.AxisY.Interval : (yMax - yMin) / 5;
+            using (var text = new SolidBrush(chartArea.AxisY.LabelStyle.ForeColor))
+                for (double value = yMin; value <= yMax + step / 1000; value += step)
+                    graphics.DrawString(value.ToString("G4"), font, text, horizontal ? valueAt(value) - 8 : area.X + 2, horizontal ? plot.Bottom + 2 : valueAt(value) - 6);
             var stackedBase = new Dictionary<double, double>();
             for (int s = 0; s < shown.Count; s++)
             {

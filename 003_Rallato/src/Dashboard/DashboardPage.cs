@@ -51,6 +51,20 @@ namespace Rallato.Dashboard
         public void DashboardSetLanguage()
         {
             Language.SetFormObjectsWithLanguage(this);
+            SetGraphTitles(Chart_FailRate, LANG_DEFINES.DASH_GRAPH_A_TITLE_Y);
+            SetGraphTitles(Chart_ReTestRate, LANG_DEFINES.DASH_GRAPH_B_TITLE_Y);
+            SetGraphTitles(Chart_PWFRate, LANG_DEFINES.DASH_GRAPH_C_TITLE_Y);
+            // The values, which have no tag, are drawn again on the page on show.
+            if (Parent != null && DB_Funcs.CurrentRallatoDatabase != null && DB_Funcs.CurrentRallatoDatabase.State == ConnectionState.Open)
+                UpdateDashboard();
+        }
+
+        /// <summary>A graph's title, from the graph's Tag, and its axis titles.</summary>
+        private static void SetGraphTitles(Chart Graph, LANG_DEFINES TitleY)
+        {
+            Graph.Titles[0].Text = Language.GetLanguageString((string)Graph.Tag);
+            Graph.ChartAreas[0].AxisX.Title = Language.GetLanguageString((int)LANG_DEFINES.DASH_GRAPH_TEST_POINT);
+            Graph.ChartAreas[0].AxisY.Title = Language.GetLanguageString((int)TitleY);
         }
 
         /// <summary>Reads the settings and draws the graphs and widgets again.</summary>
@@ -269,11 +283,10 @@ namespace Rallato.Dashboard
 
         private Chart NewGraph(string GraphName, int TitleTag, int X, LANG_DEFINES TitleY, SeriesChartType Type, params int[] SeriesTags)
         {
-            Chart Graph = new Chart { Name = GraphName, Location = new Point(X, 10), Size = new Size(300, 260) };
-            Graph.Titles.Add(new Title(Language.GetLanguageString(TitleTag)));
+            Chart Graph = new Chart { Name = GraphName, Tag = TitleTag.ToString(), Location = new Point(X, 10), Size = new Size(300, 260) };
+            Graph.Titles.Add(new Title());
             ChartArea Area = Graph.ChartAreas.Add("ChartArea1");
-            Area.AxisX.Title = Language.GetLanguageString((int)LANG_DEFINES.DASH_GRAPH_TEST_POINT);
-            Area.AxisY.Title = Language.GetLanguageString((int)TitleY);
+            SetGraphTitles(Graph, TitleY);
             Area.AxisY.Minimum = 0;
             Area.AxisY.Maximum = 100;
             foreach (int Tag in SeriesTags)
