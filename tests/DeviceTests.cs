@@ -19,15 +19,26 @@ namespace Rallato.Tests
         public readonly string StateFile;
         public readonly string PnPFile;
         private readonly Process socat;
-        private readonly Process device;
+        private Process device;
 
-        public AttachedDevice(params string[] state)
+        public AttachedDevice(params string[] state) : this(true, state)
+        {
+        }
+
+        /// <summary>Without attach, the stand-in starts at Attach, as a device plugged in later.</summary>
+        public AttachedDevice(bool attach, params string[] state)
         {
             StateFile = Path.Combine(Folder, "device.txt");
             PnPFile = Path.Combine(Folder, "pnp.txt");
             File.WriteAllLines(StateFile, state);
             socat = Start("socat", "pty,raw,echo=0,link=COM7 pty,raw,echo=0,link=DEVICE");
             WaitFor(Path.Combine(Folder, "DEVICE"));
+            if (attach)
+                Attach();
+        }
+
+        public void Attach()
+        {
             device = Start("sh", "-c 'exec mono \"" + Path.Combine(Programs.Bin, "DeviceStandIn.exe") + "\" DEVICE device.txt pnp.txt COM7 2> device.log'");
             WaitFor(PnPFile);
         }
@@ -82,7 +93,7 @@ namespace Rallato.Tests
         public void Dispose()
         {
             foreach (Process process in new[] { device, socat })
-                if (!process.HasExited)
+                if (process != null && !process.HasExited)
                     process.Kill();
         }
     }
@@ -113,9 +124,15 @@ namespace Rallato.Tests
 
         private static string Run(AttachedDevice device, string database, params string[] answers)
         {
+            return Run(device, database, null, answers);
+        }
+
+        /// <summary>Runs the dashboard on the database beside the device, answering in turn; onLine gets each line it prints.</summary>
+        private static string Run(AttachedDevice device, string database, Action<string> onLine, params string[] answers)
+        {
             int exitCode;
             string output = Programs.Mono(device.Folder, "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rallato.Tests.exe") + "\" \"" + Dashboard + "\" Btn_OK " +
-                string.Join(" ", answers.Select(a => "\"" + a + "\"")) + " -- \"" + database + "\"", device.Environment, out exitCode);
+                string.Join(" ", answers.Select(a => "\"" + a + "\"")) + " -- \"" + database + "\"", device.Environment, out exitCode, onLine);
             Assert.True(exitCode == 0, output);
             return output;
         }
@@ -240,31 +257,23 @@ namespace Rallato.Tests
         }
 
         [Fact]
-        public void Plugging_and_unplugging_the_device_turns_the_sync_button_on_and_off()
+        public void Plugging_unplugging_and_plugging_back_the_device_turns_sync_on_off_and_on_and_its_serial_number_goes_and_comes_back()
         {
-            string announcement = Path.Combine(Programs.NewFolder(), "pnp.txt");
-            Environment.SetEnvironmentVariable("WMI_STUB_PNP", announcement);
-            try
+            string guid;
+            string database = Database(out guid);
+            using (var device = new AttachedDevice(false, "serial=1000000007", "guid=" + guid))
             {
-                MainPage page = TestDatabase.MainWindow();
-                var sync = TestDatabase.Field<System.Windows.Forms.Button>(page, "Btn_Synch");
-                Assert.False(sync.Enabled);
+                // The device is plugged in once the main window is up without it.
+                int shown = 0;
+                string output = Run(device, database, line => { if (line.StartsWith("State|") && shown++ == 0) device.Attach(); },
+                    "Btn_Synch:Disabled", "Btn_Synch:Enabled", "Btn_Synch", "Btn_Cancel", "Lbl_DeviceSerialNumber:Enabled",
+                    "Unplug", "Btn_Synch:Disabled", "Lbl_DeviceSerialNumber:Enabled",
+                    "Plug", "Btn_Synch:Enabled", "Btn_Synch", "Btn_Cancel", "Lbl_DeviceSerialNumber:Enabled", "Close");
 
-                File.WriteAllText(announcement, "USB\\VID_04D8&PID_F738\\1|USB\\VID_04D8&PID_F738\\1|Device (COM7)|Microchip|Device (COM7)\n");
-                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.ForceDeviceState);
-                Assert.True(sync.Enabled);
-                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.DeviceRemoved);
-                Assert.False(sync.Enabled);
-                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.DeviceArrived);
-                Assert.True(sync.Enabled);
-
-                File.Delete(announcement);
-                page.ProcessUSBComportDeviceChange(MainPage.CONNECTION_STATE.ForceDeviceState);
-                Assert.False(sync.Enabled);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WMI_STUB_PNP", null);
+                Assert.Equal(new[] { "Btn_Synch|Sync device|Disabled", "Btn_Synch|Sync device|Enabled", "Lbl_DeviceSerialNumber|1000000007|Enabled",
+                    "Btn_Synch|Sync device|Disabled", "Lbl_DeviceSerialNumber||Enabled",
+                    "Btn_Synch|Sync device|Enabled", "Lbl_DeviceSerialNumber|1000000007|Enabled" },
+                    output.Split('\n').Where(l => l.StartsWith("State|")).Select(l => l.Substring(6)));
             }
         }
 

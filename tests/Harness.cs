@@ -14,7 +14,8 @@ namespace Rallato.Tests
     /// is printed as "Dialog|type|text", with its controls, and answered by steps separated by ';':
     /// "name=text" sets a control's text, "name" clicks the button of that name. A window that is not
     /// modal is printed as "Window|type|text" and answered the same way (a menu item is clicked by its
-    /// name too), or with "Close", which
+    /// name too; "name:Enabled" or "name:Disabled" waits until the control is so, then prints it as
+    /// "State|name|text|Enabled"; "Unplug" and "Plug" move the device, see Plug), or with "Close", which
     /// prints a "Control|name|text" line for each of its controls and a "Row|grid|cells" line for each
     /// row of its grids, then closes it. Copied beside the program so that its folder
     /// is the program's.
@@ -53,6 +54,9 @@ namespace Rallato.Tests
             timer.Tick += (sender, e) =>
             {
                 List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                // A dialog shown again, such as the device dialog of a second sync, is answered again.
+                answered.IntersectWith(forms);
+                seen.IntersectWith(forms);
                 Form dialog = forms.FirstOrDefault(f => (f.Modal || IsMessageBox(f)) && !answered.Contains(f));
                 // The answer runs after this tick, so that a dialog it opens runs its own message
                 // loop outside the timer, which then ticks again to answer that dialog.
@@ -84,8 +88,10 @@ namespace Rallato.Tests
 
         private static bool CanTake(Form window, string answer)
         {
-            return answer == "Close" || answer.Split(';').All(step => window.Controls.Find(step.Split('=')[0], true).Length > 0 ||
-                window.Controls.OfType<MenuStrip>().SelectMany(m => MenuItems(m.Items)).Any(i => i.Name == step));
+            return answer == "Close" || answer.Split(';').All(step => step == "Unplug" || step == "Plug" ||
+                (step.Contains(":") ? window.Controls.Find(step.Split(':')[0], true).Any(c => c.Enabled == (step.Split(':')[1] == "Enabled")) :
+                window.Controls.Find(step.Split('=')[0], true).Length > 0 ||
+                window.Controls.OfType<MenuStrip>().SelectMany(m => MenuItems(m.Items)).Any(i => i.Name == step)));
         }
 
         private static bool IsMessageBox(Form form)
@@ -161,6 +167,13 @@ namespace Rallato.Tests
                     int equals = step.IndexOf('=');
                     if (equals > 0)
                         form.Controls.Find(step.Substring(0, equals), true).Single().Text = step.Substring(equals + 1);
+                    else if (step == "Unplug" || step == "Plug")
+                        Plug(step == "Plug");
+                    else if (step.Contains(":"))
+                    {
+                        Control control = form.Controls.Find(step.Split(':')[0], true).Single();
+                        Print("State|" + control.Name + "|" + control.Text + "|" + (control.Enabled ? "Enabled" : "Disabled"));
+                    }
                     else
                         Click(form, step);
                 }

@@ -35,8 +35,11 @@ namespace Rallato.Tests
             File.Copy(harness, Path.Combine(folder, Path.GetFileName(harness)));
         }
 
-        /// <summary>Runs "mono arguments" in folder and returns its standard output; exitCode gets its exit code.</summary>
-        public static string Mono(string folder, string arguments, IDictionary<string, string> environment, out int exitCode)
+        /// <summary>
+        /// Runs "mono arguments" in folder and returns its standard output; exitCode gets its exit
+        /// code. Each line of its output is handed to onLine, when given, as it comes.
+        /// </summary>
+        public static string Mono(string folder, string arguments, IDictionary<string, string> environment, out int exitCode, Action<string> onLine = null)
         {
             var start = new ProcessStartInfo("mono", arguments)
             {
@@ -52,14 +55,25 @@ namespace Rallato.Tests
             using (Process process = Process.Start(start))
             {
                 var error = process.StandardError.ReadToEndAsync();
-                var output = process.StandardOutput.ReadToEndAsync();
+                var output = new System.Text.StringBuilder();
+                process.OutputDataReceived += (sender, line) =>
+                {
+                    if (line.Data == null)
+                        return;
+                    lock (output)
+                        output.Append(line.Data).Append('\n');
+                    if (onLine != null)
+                        onLine(line.Data);
+                };
+                process.BeginOutputReadLine();
                 if (!process.WaitForExit(120000))
                 {
                     process.Kill();
-                    throw new TimeoutException("mono " + arguments + " did not end:\n" + output.Result + error.Result);
+                    throw new TimeoutException("mono " + arguments + " did not end:\n" + output + error.Result);
                 }
+                process.WaitForExit();
                 exitCode = process.ExitCode;
-                return output.Result + error.Result;
+                return output + error.Result;
             }
         }
 

@@ -4,14 +4,18 @@
 // its COM port. Its stored results, definitions, sampling plans, strings, calibrations, preferences
 // and factory setup are lines of a plain state file ("name=hex" and a few "name=value"), read at the
 // start and written back after each change. While it runs, it announces itself as a plug and play
-// device (the line that the WMI stand-in answers Win32_PnPEntity with) in the announcement file.
+// device (the line that the WMI stand-in answers Win32_PnPEntity with) in the announcement file, and
+// tells the windows of the display that it came, went (its announcement file moved aside, or its end)
+// and came back (the file put back), as Windows sends WM_DEVICECHANGE (see DeviceChange).
 //
 //   mono DeviceStandIn.exe <pty> <state file> <announcement file> <port name, such as COM7>
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 
 namespace DeviceStandIn
 {
@@ -44,6 +48,8 @@ namespace DeviceStandIn
             }
             File.AppendAllText(args[2], "USB\\VID_04D8&PID_F738\\" + Text("serial") + "|USB\\VID_04D8&PID_F738\\" + Text("serial") +
                 "|Hand-held test device (" + args[3] + ")|Microchip|Hand-held test device (" + args[3] + ")\n");
+            DeviceChange.Send(DeviceChange.DBT_DEVICEARRIVAL);
+            new Thread(() => WatchAnnouncement(args[2])) { IsBackground = true }.Start();
             // One stream each way: a stream that both reads and writes sends back what it has read.
             using (var input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
             using (var output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
@@ -58,7 +64,22 @@ namespace DeviceStandIn
                         WriteFrame(output, reply);
                 }
             }
+            DeviceChange.Send(DeviceChange.DBT_DEVICEREMOVECOMPLETE);
             return 0;
+        }
+
+        /// <summary>The announcement moved aside unplugs the device, and put back plugs it in again.</summary>
+        private static void WatchAnnouncement(string announcement)
+        {
+            bool plugged = true;
+            while (true)
+            {
+                Thread.Sleep(100);
+                if (File.Exists(announcement) == plugged)
+                    continue;
+                plugged = !plugged;
+                DeviceChange.Send(plugged ? DeviceChange.DBT_DEVICEARRIVAL : DeviceChange.DBT_DEVICEREMOVECOMPLETE);
+            }
         }
 
         internal static ushort Crc(IEnumerable<byte> data)
@@ -272,6 +293,79 @@ namespace DeviceStandIn
         private static string ToHex(IEnumerable<byte> bytes)
         {
             return string.Concat(bytes.Select(b => b.ToString("X2")));
+        }
+    }
+
+    /// <summary>
+    /// WM_DEVICECHANGE as Windows sends it to the top-level windows, here to those of the X display
+    /// ($DISPLAY; none when it is unset): an X ClientMessage of the type that Mono's WinForms takes as
+    /// a posted message, sent to each top-level window for each of its child windows (the client
+    /// window that is a form's Handle).
+    /// </summary>
+    internal static class DeviceChange
+    {
+        internal const int DBT_DEVICEARRIVAL = 0x8000, DBT_DEVICEREMOVECOMPLETE = 0x8004;
+        private const int ClientMessage = 33, WM_DEVICECHANGE = 0x219;
+
+        /// <summary>XClientMessageEvent, in an XEvent's size.</summary>
+        [StructLayout(LayoutKind.Sequential, Size = 192)]
+        private struct XClientMessageEvent
+        {
+            public int type;
+            public IntPtr serial;
+            public int send_event;
+            public IntPtr display, window, message_type;
+            public int format;
+            public IntPtr l0, l1, l2, l3, l4;
+        }
+
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11.so.6")] private static extern int XFree(IntPtr data);
+        [DllImport("libX11.so.6")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent message);
+        [DllImport("libX11.so.6")] private static extern int XFlush(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XSetErrorHandler(ErrorHandler handler);
+
+        private delegate int ErrorHandler(IntPtr display, IntPtr error);
+
+        /// <summary>
+        /// A window that closes while it is told ends its message in an X error; Xlib's own handler
+        /// would end the stand-in, this one lets it go on.
+        /// </summary>
+        private static readonly ErrorHandler IgnoreErrors = (display, error) => 0;
+
+        internal static void Send(int wParam)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            if (display == IntPtr.Zero)
+                return;
+            XSetErrorHandler(IgnoreErrors);
+            IntPtr type = XInternAtom(display, "_SWF_PostMessageAtom", false);
+            foreach (IntPtr topLevel in Children(display, XDefaultRootWindow(display)))
+                foreach (IntPtr client in Children(display, topLevel))
+                {
+                    var message = new XClientMessageEvent { type = ClientMessage, display = display, window = topLevel, message_type = type,
+                        format = 32, l0 = client, l1 = (IntPtr)WM_DEVICECHANGE, l2 = (IntPtr)wParam };
+                    XSendEvent(display, topLevel, false, IntPtr.Zero, ref message);
+                }
+            XFlush(display);
+            XCloseDisplay(display);
+        }
+
+        private static List<IntPtr> Children(IntPtr display, IntPtr window)
+        {
+            IntPtr root, parent, children;
+            int count;
+            var windows = new List<IntPtr>();
+            if (XQueryTree(display, window, out root, out parent, out children, out count) == 0 || children == IntPtr.Zero)
+                return windows;
+            for (int i = 0; i < count; i++)
+                windows.Add(Marshal.ReadIntPtr(children, i * IntPtr.Size));
+            XFree(children);
+            return windows;
         }
     }
 }
