@@ -15,8 +15,9 @@ namespace Rallato.Tests
         private const string Success = "MessageBox|Exporting to Excel format|Excel export successful";
 
         /// <summary>
-        /// Exports the action report's ATP results and a conductivity result through the File
-        /// menu item of that name, answering its file dialog and its closing message.
+        /// Exports the action report's ATP results and a conductivity, a pH and a temperature
+        /// result, with a sampling plan and a collection, through the File menu item of that name,
+        /// answering its file dialog and its closing message.
         /// </summary>
         private static string Export(string menuItem, out string shown)
         {
@@ -25,6 +26,15 @@ namespace Rallato.Tests
             var taken = new DateTime(2013, 3, 4, 15, 0, 0);
             funcs.AddTestPointDefinition(4, "Rinse water", "", "", "", 100, 900, 3, 1, false, 0, 0, 0, 0, 0, 0);
             funcs.AddDataSample("1000000001", 4, 0, 3, taken, 1, 450, 0, 0, 0, -1, 100, 900, 0, 0, taken, 1, 1, taken, false);
+            funcs.AddTestPointDefinition(5, "Final rinse", "Milk", "", "", 6.5f, 8, 1, 1, false, 0, 0, 0, 0, 0, 0);
+            funcs.AddDataSample("1000000001", 5, 0, 1, taken.AddHours(1), 1, 9.5f, 0, 0, 0, 1, 6.5f, 8, 0, 0, taken, 1, 1, taken, false);
+            funcs.AddTestPointDefinition(6, "Cooler", "", "", "", 2, 8, 2, 1, false, 0, 0, 0, 0, 0, 0);
+            funcs.AddDataSample("1000000001", 6, 0, 2, taken.AddHours(2), 1, 4, 0, 0, 0, -1, 2, 8, 0, 0, taken, 1, 1, taken, false);
+            funcs.AddNewSamplingPlan("Line 1");
+            funcs.AddNewSamplingPlanTestPoint("Line 1", 1, 0);
+            funcs.AddNewSamplingPlanTestPoint("Line 1", 5, 1);
+            funcs.AddNewMVPCollection("Morning");
+            funcs.AddNewMVPTestPoint("Morning", 2, 0);
             string file = Path.Combine(Programs.NewFolder(), "results.xls");
             shown = TestDatabase.Shown(() =>
             {
@@ -32,6 +42,23 @@ namespace Rallato.Tests
                 TestDatabase.Field<ToolStripMenuItem>(page, menuItem).PerformClick();
             });
             return file;
+        }
+
+        /// <summary>
+        /// The open database's test points, plans, collections and results, leaving out what an
+        /// import sets itself (versions, dates of the records, the origin it marks in Zone).
+        /// </summary>
+        private static string[] Contents()
+        {
+            return new[] { "SELECT Num, Type, Name, Product, Plant, Note, LowSetPt, HighSetPt FROM TestPointDefinitions ORDER BY Type, Num",
+                "SELECT Name, Num, Type FROM SamplingPlanDefinitions ORDER BY Name, Type, Num", "SELECT Name, Num, Type FROM MVPCollections ORDER BY Name, Type, Num",
+                "SELECT DeviceSerial, Num, Type, DateTime, UserCode, Sample, IsReTest, PWF, Name, LowSetPt, HighSetPt, SamplePlan, CustomField1, CustomField2, CustomField3 FROM TestPointData ORDER BY Type, Num, DateTime" }
+                .SelectMany(query =>
+                {
+                    var table = new System.Data.DataTable();
+                    table.Load(new System.Data.SqlServerCe.SqlCeCommand(query, MainPage.DB_Funcs.CurrentRallatoDatabase).ExecuteReader());
+                    return table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray));
+                }).ToArray();
         }
 
         [Fact]
@@ -48,6 +75,22 @@ namespace Rallato.Tests
                 Assert.Equal("Product", atp.GetRow(0).GetCell(7).StringCellValue);
                 Assert.True(atp.Protect);
             }
+        }
+
+        [Fact]
+        public void An_Excel_export_imported_from_the_File_menu_into_a_new_database_gives_back_its_contents()
+        {
+            string shown;
+            string file = Export("Menu_File_ExportExcel", out shown);
+            string[] exported = Contents();
+            MainPage page = (MainPage)typeof(MainPage).Assembly.GetType("Rallato.Program").GetField("MainPageInstance").GetValue(null);
+            Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "imported.sdf")));
+
+            Harness.AnswerDialogs(file);
+            TestDatabase.Field<ToolStripMenuItem>(page, "Menu_File_ImportExcel").PerformClick();
+
+            Assert.Equal(exported, Contents());
+            Assert.Equal(6, MainPage.pTestPointSetup.Grid_ATPSetup.Rows.Count);
         }
 
         [Fact]

@@ -57,21 +57,21 @@ namespace Rallato
                     // cell empty.
                     if (num2 < 0xc350)
                     {
-                        worksheet.Cells[num + 2, 10] = this.ToInt32(table2.Rows[num][0x17]).ToString();
+                        worksheet.Cells[num + 2, 10] = this.ToInt32(table2.Rows[num][10]).ToString();
                     }
                     worksheet.Cells[num + 2, 11] = this.ToDbString(table2.Rows[num][0x19]);
                     worksheet.Cells[num + 2, 12] = this.ToDbString(table2.Rows[num][0x1a]);
                     worksheet.Cells[num + 2, 13] = this.ToDbString(table2.Rows[num][0x1b]);
-                    worksheet.Cells[num + 2, 14] = this.ToSingle(table2.Rows[num][0x10]).ToString();
-                    worksheet.Cells[num + 2, 15] = this.ToSingle(table2.Rows[num][0x11]).ToString();
-                    worksheet.Cells[num + 2, 0x11] = this.ToDbString(table2.Rows[num][15]);
-                    worksheet.Cells[num + 2, 0x12] = this.ToDbString(table2.Rows[num][14]);
-                    worksheet.Cells[num + 2, 0x15] = this.ToDbString(table2.Rows[num][0x16]);
-                    worksheet.Cells[num + 2, 0x17] = this.ToByte(table2.Rows[num][0x12]).ToString();
-                    worksheet.Cells[num + 2, 0x18] = this.ToInt32(table2.Rows[num][0x18].ToString());
+                    worksheet.Cells[num + 2, 14] = this.ToSingle(table2.Rows[num][18]).ToString();
+                    worksheet.Cells[num + 2, 15] = this.ToSingle(table2.Rows[num][19]).ToString();
+                    worksheet.Cells[num + 2, 0x11] = this.ToDbString(table2.Rows[num][17]);
+                    worksheet.Cells[num + 2, 0x12] = this.ToDbString(table2.Rows[num][13]);
+                    worksheet.Cells[num + 2, 0x15] = this.ToDbString(table2.Rows[num][24]);
+                    worksheet.Cells[num + 2, 0x17] = this.ToByte(table2.Rows[num][20]).ToString();
+                    worksheet.Cells[num + 2, 0x18] = this.ToInt32(table2.Rows[num][11].ToString());
                     worksheet.Cells[num + 2, 0x19] = this.ToSingle(table2.Rows[num][7]).ToString();
-                    worksheet.Cells[num + 2, 0x1a] = this.ToSingle(table2.Rows[num][0x13]).ToString();
-                    worksheet.Cells[num + 2, 0x1b] = this.ToSingle(table2.Rows[num][20]).ToString();
+                    worksheet.Cells[num + 2, 0x1a] = this.ToSingle(table2.Rows[num][21]).ToString();
+                    worksheet.Cells[num + 2, 0x1b] = this.ToSingle(table2.Rows[num][22]).ToString();
                     // An empty or null field 0 is written as ten zeros, so column 22 is never
                     // blank.
                     string str = "0000000000";
@@ -146,16 +146,16 @@ namespace Rallato
                     worksheet.Cells[num2 + num, 9] = this.ToSingle(table2.Rows[num2][7]).ToString();
                     if (num3 < 0xc350)
                     {
-                        worksheet.Cells[num2 + num, 10] = this.ToInt32(table2.Rows[num2][0x17]).ToString();
+                        worksheet.Cells[num2 + num, 10] = this.ToInt32(table2.Rows[num2][10]).ToString();
                     }
                     worksheet.Cells[num2 + num, 11] = this.ToDbString(table2.Rows[num2][0x19]);
                     worksheet.Cells[num2 + num, 12] = this.ToDbString(table2.Rows[num2][0x1a]);
                     worksheet.Cells[num2 + num, 13] = this.ToDbString(table2.Rows[num2][0x1b]);
-                    worksheet.Cells[num2 + num, 14] = this.ToSingle(table2.Rows[num2][0x10]).ToString();
-                    worksheet.Cells[num2 + num, 15] = this.ToSingle(table2.Rows[num2][0x11]).ToString();
-                    worksheet.Cells[num2 + num, 0x11] = this.ToDbString(table2.Rows[num2][15]);
-                    worksheet.Cells[num2 + num, 0x12] = this.ToDbString(table2.Rows[num2][14]);
-                    worksheet.Cells[num2 + num, 0x15] = this.ToDbString(table2.Rows[num2][0x16]);
+                    worksheet.Cells[num2 + num, 14] = this.ToSingle(table2.Rows[num2][18]).ToString();
+                    worksheet.Cells[num2 + num, 15] = this.ToSingle(table2.Rows[num2][19]).ToString();
+                    worksheet.Cells[num2 + num, 0x11] = this.ToDbString(table2.Rows[num2][17]);
+                    worksheet.Cells[num2 + num, 0x12] = this.ToDbString(table2.Rows[num2][13]);
+                    worksheet.Cells[num2 + num, 0x15] = this.ToDbString(table2.Rows[num2][24]);
                     int num5 = this.ToUInt16(table2.Rows[num2][0x15]);
                     string str = "";
                     // A standard name is looked up with one query per row, and only when field
@@ -165,11 +165,11 @@ namespace Rallato
                         str = this.ToDbString(this.db_TestPointDefAdaptor.Get_StandardNameByTestPointNum(num5));
                         worksheet.Cells[num2 + num, 8] = str;
                     }
-                    worksheet.Cells[num2 + num, 0x17] = this.ToByte(table2.Rows[num2][0x12]).ToString();
-                    worksheet.Cells[num2 + num, 0x18] = this.ToInt32(table2.Rows[num2][0x18]).ToString();
+                    worksheet.Cells[num2 + num, 0x17] = this.ToByte(table2.Rows[num2][20]).ToString();
+                    worksheet.Cells[num2 + num, 0x18] = this.ToInt32(table2.Rows[num2][11]).ToString();
                     worksheet.Cells[num2 + num, 0x19] = this.ToSingle(table2.Rows[num2][7]).ToString();
-                    worksheet.Cells[num2 + num, 0x1a] = this.ToSingle(table2.Rows[num2][0x13]).ToString();
-                    worksheet.Cells[num2 + num, 0x1b] = this.ToSingle(table2.Rows[num2][20]).ToString();
+                    worksheet.Cells[num2 + num, 0x1a] = this.ToSingle(table2.Rows[num2][21]).ToString();
+                    worksheet.Cells[num2 + num, 0x1b] = this.ToSingle(table2.Rows[num2][22]).ToString();
                     string str2 = "0000000000";
                     string str3 = this.ToDbString(table2.Rows[num2][0]);
                     if ((str3 != null) && (str3.Length > 0))

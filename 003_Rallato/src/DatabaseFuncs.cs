@@ -440,6 +440,14 @@ namespace Rallato
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.Slot_ID] = ToByte(RecordTable.Rows[CurrentRow][8]).ToString();
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.TBR] = ToSingle(RecordTable.Rows[CurrentRow][9]).ToString();
 
+                        // The grading, limits, name and sampling plan of the result, in the
+                        // columns that the import reads them from.
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.PWF] = ToInt16(RecordTable.Rows[CurrentRow][10]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.ATP_Warn] = ToSingle(RecordTable.Rows[CurrentRow][18]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.ATP_Fail] = ToSingle(RecordTable.Rows[CurrentRow][19]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.Name] = ToDbString(RecordTable.Rows[CurrentRow][17]);
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_ATP_COL.Sample_Plan] = ToDbString(RecordTable.Rows[CurrentRow][24]);
+
                         ///////////////////////////////////////////////////////////////////////////////////////
                         //
                         // The SBL only applies to test points with an ID less than 50,000
@@ -580,6 +588,14 @@ namespace Rallato
                         /// Slot ID and user serial number
                         /// 
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.Slot_ID]            = ToByte(RecordTable.Rows[CurrentRow][8]).ToString();
+
+                        // The grading, limits, name and sampling plan of the result, in the
+                        // columns that the import reads them from.
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.PWF] = ToInt16(RecordTable.Rows[CurrentRow][10]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.MIN_PH] = ToSingle(RecordTable.Rows[CurrentRow][18]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.MAX_PH] = ToSingle(RecordTable.Rows[CurrentRow][19]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.Name] = ToDbString(RecordTable.Rows[CurrentRow][17]);
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.Sample_Plan] = ToDbString(RecordTable.Rows[CurrentRow][24]);
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_PH_COL.User_SerialNo]      = ToSingle(RecordTable.Rows[CurrentRow][6]).ToString();
 
                         ///////////////////////////////////////////////////////////////////////////////////////
@@ -722,6 +738,14 @@ namespace Rallato
                         /// Slot ID and user serial number
                         /// 
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.Slot_ID]              = ToByte(RecordTable.Rows[CurrentRow][8]).ToString();
+
+                        // The grading, limits, name and sampling plan of the result, in the
+                        // columns that the import reads them from.
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.PWF] = ToInt16(RecordTable.Rows[CurrentRow][10]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.MIN_TEMP] = ToSingle(RecordTable.Rows[CurrentRow][18]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.MAX_TEMP] = ToSingle(RecordTable.Rows[CurrentRow][19]).ToString();
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.Name] = ToDbString(RecordTable.Rows[CurrentRow][17]);
+                        ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.Sample_Plan] = ToDbString(RecordTable.Rows[CurrentRow][24]);
                         ExcelWorkSheet.Cells[(CurrentRow + 2), (int)EXCEL_TEMP_COL.User_SerialNo]        = ToSingle(RecordTable.Rows[CurrentRow][6]).ToString();
 
                         ///////////////////////////////////////////////////////////////////////////////////////

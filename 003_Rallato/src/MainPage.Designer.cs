@@ -29,6 +29,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_SaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_Archive = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_File_ImportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_DatabaseInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_ExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.Menu_File_ExportLIPS = new System.Windows.Forms.ToolStripMenuItem();
@@ -100,6 +101,13 @@ namespace Rallato
             this.Menu_File_Archive.Tag = "1003";
             this.Menu_File_Archive.Click += new System.EventHandler(this.Menu_File_Archive_Click);
             // 
+            // Menu_File_ImportExcel
+            // 
+            this.Menu_File_ImportExcel.Name = "Menu_File_ImportExcel";
+            this.Menu_File_ImportExcel.Size = new System.Drawing.Size(220, 22);
+            this.Menu_File_ImportExcel.Tag = "1004";
+            this.Menu_File_ImportExcel.Click += new System.EventHandler(this.Menu_File_ImportExcel_Click);
+            // 
             // Menu_File_ExportExcel
             // 
             this.Menu_File_ExportExcel.Name = "Menu_File_ExportExcel";
@@ -141,6 +149,7 @@ namespace Rallato
             this.Menu_File_SelectDatabase,
             this.Menu_File_SaveAs,
             this.Menu_File_Archive,
+            this.Menu_File_ImportExcel,
             this.Menu_File_DatabaseInfo,
             this.Menu_File_ExportExcel,
             this.Menu_File_ExportLIPS,
@@ -364,6 +373,7 @@ namespace Rallato
         private System.Windows.Forms.ToolStripMenuItem Menu_File_SaveAs;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_DatabaseInfo;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_Archive;
+        private System.Windows.Forms.ToolStripMenuItem Menu_File_ImportExcel;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportExcel;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportLIPS;
         private System.Windows.Forms.ToolStripMenuItem Menu_File_ExportCSV;

@@ -340,6 +340,22 @@ namespace Rallato
             }
         }
 
+        /// <summary>Reads a workbook of the Excel export into the open database, which is then shown again as after opening it.</summary>
+        private void Menu_File_ImportExcel_Click(object sender, EventArgs e)
+        {
+            if (!IsDatabaseOpen())
+                return;
+            using (OpenFileDialog Dialog = new OpenFileDialog())
+            {
+                Dialog.Title = Language.GetLanguageString((int)LANG_DEFINES.MAIN_SELECT_IMPORT_FILE);
+                Dialog.Filter = Language.GetLanguageString((int)LANG_DEFINES.MAIN_SELECT_EXCEL_FILTER) + " (*.xls)|*.xls";
+                if (Dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                DB_Funcs.ImportExcel(Dialog.FileName);
+                DatabaseOpened();
+            }
+        }
+
         /// <summary>The export menu items: Excel, LIPS or CSV, to a file the user picks.</summary>
         private void Menu_File_Export_Click(object sender, EventArgs e)
         {
