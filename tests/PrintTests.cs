@@ -6,11 +6,11 @@ using Xunit;
 
 namespace Rallato.Tests
 {
-    /// <summary>Reports printed to PDF from the main window, read back with pdftotext (spaces collapsed).</summary>
+    /// <summary>Reports printed to PDF from the main window, read back with pdftotext -layout.</summary>
     [Collection("Dashboard")]
     public class PrintTests
     {
-        private static string PrintedText(MainPage page)
+        private static string PrintedLayout(MainPage page)
         {
             string folder = Programs.NewFolder();
             string previous = Environment.CurrentDirectory;
@@ -26,7 +26,13 @@ namespace Rallato.Tests
             string pdf = Directory.GetFiles(folder, "*.pdf", SearchOption.AllDirectories).Single();
             var start = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process process = Process.Start(start))
-                return System.Text.RegularExpressions.Regex.Replace(process.StandardOutput.ReadToEnd(), @"\s+", " ");
+                return process.StandardOutput.ReadToEnd();
+        }
+
+        /// <summary>The printed text with its spaces collapsed.</summary>
+        private static string PrintedText(MainPage page)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(PrintedLayout(page), @"\s+", " ");
         }
 
         [Fact]
@@ -36,9 +42,11 @@ namespace Rallato.Tests
             Harness.AnswerDialogs("TB_TestPointSelect=1-3;TB_CreatedBy=Quality;Btn_OK");
             ActionReportTests.ShowActionReports(page);
 
-            string text = PrintedText(page);
-            Assert.Contains("Action Report", text);
-            Assert.Contains("Effectiveness of Cleaning", text);
+            string layout = PrintedLayout(page);
+            // A text area's words stand at single spaces, not spread across its width.
+            Assert.Contains("Action Report Effectiveness of Cleaning, # Fails", layout);
+            Assert.Contains("Date Range", layout);
+            string text = System.Text.RegularExpressions.Regex.Replace(layout, @"\s+", " ");
             Assert.Contains("Quality", text);
             Assert.Contains("Point 2", text);
             Assert.Contains("plant", text);

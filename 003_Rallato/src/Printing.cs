@@ -92,17 +92,16 @@ namespace Rallato
         {
             int Width = Math.Max(1, (int)(WidthInches * XDpi));
             int Height = Math.Max(1, (int)(HeightInches * YDpi));
-            using (Bitmap Whole = new Bitmap(Math.Max(1, Report.Width), Math.Max(1, Report.Height)))
             using (Bitmap Image = new Bitmap(Width, Height))
             {
-                // The whole chart is drawn at its own size, then scaled into the printed size.
-                Report.DrawToBitmap(Whole, new Rectangle(0, 0, Whole.Width, Whole.Height));
-                Image.SetResolution(XDpi, YDpi);
+                // The chart is laid out at the printed size in pixels, so its text keeps its shape;
+                // the chart on screen keeps its own size.
                 using (Graphics Drawing = Graphics.FromImage(Image))
                 {
                     Drawing.Clear(Color.White);
-                    Drawing.DrawImage(Whole, new Rectangle(0, 0, Width, Height));
+                    Report.Printing.PrintPaint(Drawing, new Rectangle(0, 0, Width, Height));
                 }
+                Image.SetResolution(XDpi, YDpi);
                 Image.Save(FileName, ImageFormat.Jpeg);
             }
         }

@@ -507,6 +507,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Series = new ChartElementCollection<Series>(this);
             Legends = new ChartElementCollection<Legend>(this);
             Titles = new ChartElementCollection<Title>(this);
+            Printing = new PrintingManager(this);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             BackColor = Color.White;
         }
@@ -515,6 +516,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartElementCollection<Series> Series { get; }
         public ChartElementCollection<Legend> Legends { get; }
         public ChartElementCollection<Title> Titles { get; }
+        public PrintingManager Printing { get; }
         public Color BorderlineColor { get; set; } = Color.Black;
         public ChartDashStyle BorderlineDashStyle { get; set; }
         public int BorderlineWidth { get; set; } = 1;
@@ -538,9 +540,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>Draws the chart into a rectangle of the graphics.</summary>
-        private void Draw(Graphics graphics, Rectangle bounds)
+        internal void Draw(Graphics graphics, Rectangle bounds)
         {
-            graphics.Clear(BackColor);
+            using (var back = new SolidBrush(BackColor))
+                graphics.FillRectangle(back, bounds);
             RectangleF area = bounds;
             foreach (Title title in Titles.Where(t => t.Visible && !string.IsNullOrEmpty(t.Text)))
             {
@@ -648,21 +651,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             Font font = new Font("Arial", 7);
             float margin = 40;
-            // A value axis title stands above the plot, clear of the top value label.
-            float plotTop = string.IsNullOrEmpty(chartArea.AxisY.Title) ? 8 : 20;
+            // The vertical axis' title stands above the plot, clear of its top label.
+            float plotTop = string.IsNullOrEmpty((horizontal ? chartArea.AxisX : chartArea.AxisY).Title) ? 8 : 20;
             var plot = new RectangleF(area.X + margin, area.Y + plotTop, Math.Max(1, area.Width - margin - 12), Math.Max(1, area.Height - margin - plotTop));
             using (var pen = new Pen(chartArea.AxisX.LineColor))
             {
                 graphics.DrawLine(pen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
                 graphics.DrawLine(pen, plot.Left, plot.Top, plot.Left, plot.Bottom);
             }
-            using (var text = new SolidBrush(chartArea.AxisX.TitleForeColor))
-            {
-                if (!string.IsNullOrEmpty(chartArea.AxisX.Title))
-                    graphics.DrawString(chartArea.AxisX.Title, chartArea.AxisX.TitleFont, text, plot.Left + plot.Width / 2 - 20, plot.Bottom + 14);
-                if (!string.IsNullOrEmpty(chartArea.AxisY.Title))
-                    graphics.DrawString(chartArea.AxisY.Title, chartArea.AxisY.TitleFont, text, area.X + 2, area.Y + 2);
-            }
+            // The title of the horizontal axis stands under it, that of the vertical axis above it; a bar chart's X axis is the vertical one.
+            Axis lower = horizontal ? chartArea.AxisY : chartArea.AxisX, upper = horizontal ? chartArea.AxisX : chartArea.AxisY;
+            using (var text = new SolidBrush(lower.TitleForeColor))
+                if (!string.IsNullOrEmpty(lower.Title))
+                    graphics.DrawString(lower.Title, lower.TitleFont, text, plot.Left + plot.Width / 2 - 20, plot.Bottom + 14);
+            using (var text = new SolidBrush(upper.TitleForeColor))
+                if (!string.IsNullOrEmpty(upper.Title))
+                    graphics.DrawString(upper.Title, upper.TitleFont, text, area.X + 2, area.Y + 2);
 
             int slots = Math.Max(1, (int)Math.Round(xMax - xMin) + 1);
             Func<double, float> valueAt = v => horizontal
@@ -736,6 +740,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
                             graphics.DrawString(axisLabel, font, text, horizontal ? area.X + 2 : center - 8, horizontal ? center - 6 : plot.Bottom + 2);
                 }
             }
+        }
+    }
+
+    /// <summary>Draws the chart for printing.</summary>
+    public class PrintingManager
+    {
+        private readonly Chart chart;
+
+        internal PrintingManager(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        /// <summary>Draws the chart laid out at the size of position.</summary>
+        public void PrintPaint(Graphics graphics, Rectangle position)
+        {
+            chart.Draw(graphics, position);
         }
     }
 }

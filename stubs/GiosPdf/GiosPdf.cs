@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using PdfSharpCore.Drawing;
-using PdfSharpCore.Drawing.Layout;
 
 namespace Gios.Pdf
 {
@@ -285,10 +284,14 @@ namespace Gios.Pdf
             this.graphics = graphics;
         }
 
+        /// <summary>
+        /// The reports ask for Arial and other sans fonts, which fontconfig may answer with a font that
+        /// PdfSharpCore can't load; DejaVu Sans (fonts-dejavu-core) is one it loads in each style.
+        /// </summary>
         private static XFont ToXFont(Font font)
         {
             XFontStyle style = (font.Bold ? XFontStyle.Bold : XFontStyle.Regular) | (font.Italic ? XFontStyle.Italic : XFontStyle.Regular);
-            return new XFont(font.Name, font.SizeInPoints, style);
+            return new XFont("DejaVu Sans", font.SizeInPoints, style);
         }
 
         private static XStringFormat ToFormat(ContentAlignment alignment)
@@ -305,9 +308,33 @@ namespace Gios.Pdf
             XFont xfont = ToXFont(font);
             var brush = new XSolidBrush(XColor.FromArgb(color.ToArgb()));
             if (alignment == ContentAlignment.TopLeft)
-                new XTextFormatter(graphics).DrawString(text, xfont, brush, rect);
+                DrawLines(text, xfont, brush, rect);
             else
                 graphics.DrawString(text, xfont, brush, rect, ToFormat(alignment));
+        }
+
+        /// <summary>Draws text as left-aligned lines from the top of rect, its words wrapped within rect's width, as many lines as its height holds.</summary>
+        private void DrawLines(string text, XFont font, XBrush brush, XRect rect)
+        {
+            double y = rect.Y, height = font.GetHeight();
+            foreach (string paragraph in text.Replace("\r\n", "\n").Split('\n'))
+            {
+                string line = null;
+                foreach (string word in paragraph.Split(' ').Concat(new string[] { null }))
+                {
+                    string longer = line == null ? word : line + " " + word;
+                    if (word != null && (line == null || graphics.MeasureString(longer, font).Width <= rect.Width))
+                    {
+                        line = longer;
+                        continue;
+                    }
+                    if (y > rect.Y && y + height > rect.Bottom)
+                        return;
+                    graphics.DrawString(line, font, brush, rect.X, y, XStringFormats.TopLeft);
+                    y += height;
+                    line = word;
+                }
+            }
         }
 
         public void Add(PdfTextArea textArea)
