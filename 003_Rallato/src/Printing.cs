@@ -97,10 +97,7 @@ namespace Rallato
                 // The chart is laid out at the printed size in pixels, so its text keeps its shape;
                 // the chart on screen keeps its own size.
                 using (Graphics Drawing = Graphics.FromImage(Image))
-                {
-                    Drawing.Clear(Color.White);
                     Report.Printing.PrintPaint(Drawing, new Rectangle(0, 0, Width, Height));
-                }
                 Image.SetResolution(XDpi, YDpi);
                 Image.Save(FileName, ImageFormat.Jpeg);
             }

@@ -651,16 +651,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             Font font = new Font("Arial", 7);
             float margin = 40;
-            // The vertical axis' title stands above the plot, clear of its top label.
-            float plotTop = string.IsNullOrEmpty((horizontal ? chartArea.AxisX : chartArea.AxisY).Title) ? 8 : 20;
+            // The title of the horizontal axis stands under it, that of the vertical axis above the plot,
+            // clear of its top label; a bar chart's X axis is the vertical one.
+            Axis lower = horizontal ? chartArea.AxisY : chartArea.AxisX, upper = horizontal ? chartArea.AxisX : chartArea.AxisY;
+            float plotTop = string.IsNullOrEmpty(upper.Title) ? 8 : 20;
             var plot = new RectangleF(area.X + margin, area.Y + plotTop, Math.Max(1, area.Width - margin - 12), Math.Max(1, area.Height - margin - plotTop));
             using (var pen = new Pen(chartArea.AxisX.LineColor))
             {
                 graphics.DrawLine(pen, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
                 graphics.DrawLine(pen, plot.Left, plot.Top, plot.Left, plot.Bottom);
             }
-            // The title of the horizontal axis stands under it, that of the vertical axis above it; a bar chart's X axis is the vertical one.
-            Axis lower = horizontal ? chartArea.AxisY : chartArea.AxisX, upper = horizontal ? chartArea.AxisX : chartArea.AxisY;
             using (var text = new SolidBrush(lower.TitleForeColor))
                 if (!string.IsNullOrEmpty(lower.Title))
                     graphics.DrawString(lower.Title, lower.TitleFont, text, plot.Left + plot.Width / 2 - 20, plot.Bottom + 14);
