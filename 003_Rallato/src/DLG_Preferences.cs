@@ -12,6 +12,7 @@ namespace Rallato
         /// sends every other byte back unchanged from this buffer.
         /// </summary>
         private byte[] Preferences = new byte[128];
+        private bool PreferencesRead = false;
         public static DatabaseFuncs DB_Funcs;
         private System.ComponentModel.IContainer components;
 
@@ -71,6 +72,7 @@ namespace Rallato
                     // 4. Each is two bytes holding one decimal digit per nibble.
                     this.TB_DelPW.Text = GetPassword(MainPage.DeviceConnectDlg.Buff2UInt16(Preferences, (byte)6));
                     this.TB_QTPW.Text = GetPassword(MainPage.DeviceConnectDlg.Buff2UInt16(this.Preferences, (byte)4));
+                    PreferencesRead = true;
                 }
                 else
                 {
@@ -505,7 +507,7 @@ namespace Rallato
                 MainPage.DeviceConnectDlg.UInt8ToBuff(ref Preferences, (byte)12, Convert.ToByte((int)Num_SecondsToOff.Value / 5));
                 MainPage.DeviceConnectDlg.UInt8ToBuff(ref Preferences, (byte)13, Convert.ToByte((int)Num_SecondsToPowerDn.Value / 5));
 
-                if (MainPage.DeviceConnectDlg.SetPreferences(ref Preferences) != (UInt16)0)
+                if (!PreferencesRead || MainPage.DeviceConnectDlg.SetPreferences(ref Preferences) != (UInt16)0)
                 {
                     MessageBox.Show(Language.GetLanguageString(1576), Language.GetLanguageString(1577), MessageBoxButtons.OK);
                 }
