@@ -278,6 +278,8 @@ namespace Rallato
 
         private void Btn_Archive_Click(object sender, EventArgs e)
         {
+            ArchiveDbName = Txt_ArchiveDbFileName.Text;
+
             // Checked again here because a name typed into the text box never passes through the
             // browse check. The comparison ignores case.
             if (Path.GetExtension(ArchiveDbName).ToLower() != ".sdf")
@@ -326,7 +328,7 @@ namespace Rallato
 
         private void Txt_ArchiveDbFileName_Leave(object sender, EventArgs e)
         {
-            // Typed text reaches ArchiveDbName only when focus leaves the box. The browse dialog
+            // Typed text reaches ArchiveDbName when focus leaves the box or the archive starts. The browse dialog
             // sets both the box and the field directly.
             ArchiveDbName = Txt_ArchiveDbFileName.Text;
         }
