@@ -129,7 +129,7 @@ namespace Rallato
             // taken from the controls. MaxSelectionCount is 1, so SelectionStart is the whole
             // selection.
             Cal_StartDate = DateSelectStart.SelectionStart;
-            Cal_EndDate = DateSelectEnd.SelectionStart;
+            Cal_EndDate = DB_Funcs.ToEndOfDay( DateSelectEnd.SelectionStart );
             // Btn_Ok has no DialogResult of its own; setting it here is what closes the modal
             // form.
             DialogResult = System.Windows.Forms.DialogResult.OK;
