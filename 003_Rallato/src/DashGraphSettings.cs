@@ -222,7 +222,7 @@ namespace Rallato
                 TB_Effect_By_TP.Text = Language.GetLanguageString(1060);
                 // FindString picks the first item whose text starts with the name, ignoring case,
                 // and returns -1 when none does.
-                List_SamplingPlansCleanEff.SelectedIndex = List_SamplingPlansCleanEff.FindString(SamplingPlanName);
+                List_SamplingPlansCleanEff.SelectedIndex = Math.Max(0, List_SamplingPlansCleanEff.FindString(SamplingPlanName));
                 // Any non-zero stored mode is treated as sampling plan and normalised to 1, so
                 // only 0 or 1 is written back.
                 CleaningEffMode = 1;
@@ -305,7 +305,7 @@ namespace Rallato
                 CB_ReTest_1.Checked = false;
                 CB_ReTest_2.Checked = true;
                 TB_ReTest_By_TP.Text = Language.GetLanguageString(1060);
-                List_SamplingPlanReTest.SelectedIndex = List_SamplingPlanReTest.FindString(SamplingPlanName);
+                List_SamplingPlanReTest.SelectedIndex = Math.Max(0, List_SamplingPlanReTest.FindString(SamplingPlanName));
                 ReTestMode = 1;
             }
 
@@ -381,7 +381,7 @@ namespace Rallato
                 CB_PWF_1.Checked = false;
                 CB_PWF_2.Checked = true;
                 TB_PWF_By_TP.Text = Language.GetLanguageString(1060);
-                List_SamplingPlanPWF.SelectedIndex = List_SamplingPlanPWF.FindString(SamplingPlanName);
+                List_SamplingPlanPWF.SelectedIndex = Math.Max(0, List_SamplingPlanPWF.FindString(SamplingPlanName));
                 PWFMode = 1;
             }
 
