@@ -487,11 +487,13 @@ CREATE TABLE [MVPCollections] (
             DB_VALIDATION_ERROR ErrorCode = DB_VALIDATION_ERROR.NO_ERROR;
 
             string Source = CurrentDatabase.DataSource;
+            bool RowsCopied = false;
             // A new or overwritten archive is built by copying the whole file. An existing archive
             // is only accepted when it carries the same GUID as the current database.
             if (Overwrite || !File.Exists(NewDatabaseFileName))
             {
                 ErrorCode = ArchiveOverwrite(CurrentDatabase, NewDatabaseFileName, BeginDate, EndDate, ref Dlg_Archive);
+                RowsCopied = true;
             }
             else if (!Overwrite && File.Exists(NewDatabaseFileName))
             {
@@ -506,11 +508,12 @@ CREATE TABLE [MVPCollections] (
             
             if (ErrorCode == DB_VALIDATION_ERROR.NO_ERROR)
             {
-                // This runs only when archiving returned NO_ERROR and the box is checked. On the
-                // overwrite path it removes from the current file the same range the copy kept:
+                // This runs only when archiving returned NO_ERROR on the overwrite path, which is
+                // the only path that copies rows, and the box is checked. It removes from the
+                // current file the same range the copy kept:
                 // with BeginDate and EndDate a quarter apart, the archive holds that quarter and
                 // the current file loses it.
-                if (Dlg_Archive.Cb_DeleteAfterArchive.Checked)
+                if (RowsCopied && Dlg_Archive.Cb_DeleteAfterArchive.Checked)
                 {
                     Dlg_Archive.SetProgressLabel(Language.GetLanguageString((int)LANGUAGE_INDEX.LA_DP_DELETE_DATARANGE_MESSAGE));
                     db_TestPointDataAdaptor.Delete_ByDateRangeInclusive(BeginDate, EndDate);
