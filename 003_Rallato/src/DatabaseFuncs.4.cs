@@ -155,6 +155,7 @@ namespace Rallato
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -676,7 +677,7 @@ namespace Rallato
         {
             string Result = "";
             // The value is always read from the test point definition version.
-            Result = (string)db_InformationTableAdaptor.Get_Version_TestPointDefinitions();
+            Result = Convert.ToString(db_InformationTableAdaptor.Get_Version_TestPointDefinitions());
             float Value = (float.Parse(Result));
             // Example: a stored version of "1.25" becomes "1.2501". float.Parse throws if the
             // stored value is null or is not a number in the current culture.
