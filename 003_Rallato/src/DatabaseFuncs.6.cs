@@ -767,7 +767,7 @@ namespace Rallato
                     TestError = false;
                 }
 
-                isExcelError = DB_ProgressBar.PerformUpdate();
+                isExcelError = isExcelError || DB_ProgressBar.PerformUpdate();
 
                 if (isExcelError == false)
                 {
