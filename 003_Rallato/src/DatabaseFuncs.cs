@@ -344,8 +344,8 @@ namespace Rallato
             // The output name drops the trailing underscore, so "Report_ATP_.csv" is written as
             // "Report_ATP.csv". The input must end in "_.csv" for the two names to differ.
             String newFileName = FileName.Replace("_.csv", ".csv");
-            // Any failure while reading or writing is ignored, so the caller continues as if the
-            // file had been cleaned.
+            // Any failure while reading or writing is passed on to the caller, so the export
+            // reports an error and the original file is kept.
             try
             {
                 FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -367,6 +367,7 @@ namespace Rallato
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
