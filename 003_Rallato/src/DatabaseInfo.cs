@@ -159,12 +159,12 @@ namespace Rallato
 			{
 				try
 				{
+					PIC_CompanyLogo.ImageLocation = openFileDialog.FileName;
+					PIC_CompanyLogo.Load();
+					PIC_CompanyLogo.Refresh();
 					// The setting is saved at browse time, before Update is pressed.
 					Properties.Settings.Default.CompanyLogo = openFileDialog.FileName;
 					Properties.Settings.Default.Save();
-					PIC_CompanyLogo.ImageLocation = Properties.Settings.Default.CompanyLogo;
-					PIC_CompanyLogo.Load();
-					PIC_CompanyLogo.Refresh();
 					// Assigned last, so it is set only if the preview loaded without an
 					// ArgumentException.
 					CompanyLogoFileName = openFileDialog.FileName;
@@ -179,6 +179,7 @@ namespace Rallato
 		private void Btn_RemoveLogo_Click(object sender, EventArgs e)
 		{
 			// Removal is saved at once, without waiting for Update.
+			CompanyLogoFileName = "";
 			Properties.Settings.Default.CompanyLogo = "";
 			Properties.Settings.Default.Save();
 			LoadLogo();
