@@ -123,6 +123,8 @@ namespace Rallato
             TB_TestPointSelect.Text = Language.GetLanguageString(1060);     //"By test point range"
 
             SetDateRange();
+            if (SamplingPlanNames.Count == 0 && ReportType == Report_HACCP.TypeOfHACCPReport.TYPE_SAMPLE_PLAN_SUMMARY)
+                ReportType = Report_HACCP.TypeOfHACCPReport.TYPE_ATP_SWAB_USAGE;
             SetTypeOfReport();
 
             SetTestPointSelection();
@@ -1086,7 +1088,7 @@ namespace Rallato
 						ReportType = Report_HACCP.TypeOfHACCPReport.TYPE_ATP_SWAB_USAGE;
 						TestPointSelection = Report_HACCP.TestPointSelection.SELECT_BY_TESTPOINT;
 						RptString = Language.GetLanguageString((int)Language.LanguageStrings.IDS_BY_TESTPOINT_RANGE);
-						SelectOtherString = (string)currRow["TP_SelectDataOther"];
+						SelectOtherString = "";
 						List_PeriodType.SelectedIndex = 0; //DateType
 						StartDate = MinDate;
 						EndDate = MaxDate;
@@ -1109,6 +1111,8 @@ namespace Rallato
 				// mode for other types.
 				SetTestPointSelection();
 				
+				SetTestPointType();
+
 				string testpointstr;
 				switch(TestPointSelection)
 				{
@@ -1138,7 +1142,6 @@ namespace Rallato
 						break;
 				}
 					
-				SetTestPointType();
 
                 // Options are cleared before the stored flags are applied. While the target box is
                 // enabled, its handler turns it straight back on.
