@@ -1377,9 +1377,9 @@ namespace Rallato
                                     LowSetPt=ToSample(Buff2Int32(TPRecord, 20), TPType);
                                     HighSetPt=ToSample(Buff2Int32(TPRecord, 24), TPType);
                                 }
-                                float SampleTemperature = ToSample(Buff2Int32(TPRecord, 12), TPType);
-                                float TempLowSetPt = ToSample(Buff2Int32(TPRecord, 28), TPType);
-                                float TempHighSetPt = ToSample(Buff2Int32(TPRecord, 32), TPType);
+                                float SampleTemperature = ToTemperature(Buff2Int32(TPRecord, 12));
+                                float TempLowSetPt = ToTemperature(Buff2Int32(TPRecord, 28));
+                                float TempHighSetPt = ToTemperature(Buff2Int32(TPRecord, 32));
                                    
                                 short PWF = ComputePWF(DeviceTPNum, TestPointType, fSampleFromMVP, ZoneSize, LowSetPt, HighSetPt, false);
 
@@ -2580,6 +2580,7 @@ namespace Rallato
                     // DataPoints is the active sample count, and GetMVPDeviceData sizes the
                     // results buffer from it.
                     DBStatus.DataPoints = Buff2UInt16(DataBuf, (int)MVP_DB_STATUS_OFFSET.DBS_NUM_DATA_SAMPLES_ACTIVE);
+                    DBStatus.TotalDataPoints = Buff2UInt16(DataBuf, (int)MVP_DB_STATUS_OFFSET.DBS_NUM_DATA_SAMPLES_TOTAL);
                     DBStatus.TPVersion = Buff2UInt16(DataBuf, (int)MVP_DB_STATUS_OFFSET.DBS_TP_VERSION);
                     DBStatus.SPVersion = Buff2UInt16(DataBuf, (int)MVP_DB_STATUS_OFFSET.DBS_SP_VERSION);
                     DBStatus.DB_GUID = new byte[32];
@@ -3640,8 +3641,8 @@ namespace Rallato
 
                 }
                 // Recovery rules: a read timeout or cancel sends NAK and stops. A NAK from the
-                // device is answered with ACK, and a CRC error is answered with NAK. A write
-                // timeout or end of data ends the loop.
+                // device is answered with ACK, and a CRC error is answered with NAK. Any other
+                // error or end of data ends the loop.
                 if ((ErrorCode == MVPComm.CommErrorState.READ_TIMEOUT)
                     || (ErrorCode == MVPComm.CommErrorState.USER_CANCEL))
                 {
@@ -3656,7 +3657,7 @@ namespace Rallato
                 {
                     ErrorCode = MVPComm.SendCmdGetResponse((byte)MVP_COMM_CMD.MV2C_NAK, CmdParams, 0, ref Ctype, ref DataBuf, ref ProcessedLen, false, 5000);
                 }
-                else if ((ErrorCode == MVPComm.CommErrorState.WRITE_TIMEOUT)
+                else if ((ErrorCode != MVPComm.CommErrorState.NO_ERROR)
                          || ((Ctype == (byte)MVP_COMM_CMD.MV2C_ENDOFDATA)))
                     break;
             }
