@@ -70,7 +70,7 @@ ORDER BY Num, Type";
             this._commandCollection[4].CommandText = "SELECT ConcStandard, CreationDate, HighSetPt, IsTempRequired, LowSetPt, Name, Note" +
                 ", Num, PPMHighSetPt, PPMLowSetPt, Plant, Product, RecordDate, SamplingPlan, Temp" +
                 "HighSetPt, TempLowSetPt, Type, Version_TP_Definitions FROM TestPointDefinitions" +
-                " WHERE (Status = \'0\') AND (Num = @TpNum) AND (Type = @TPType) AND (Type = @TPVer" +
+                " WHERE (Status = \'0\') AND (Num = @TpNum) AND (Type = @TPType) AND (Version_TP_Definitions = @TPVer" +
                 "sion) ORDER BY Num";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlServerCe.SqlCeParameter("@TpNum", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, true, 0, 0, "Num", global::System.Data.DataRowVersion.Current, null));
