@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -712,9 +713,9 @@ namespace Rallato
             }
            
             // Both bounds are inclusive in every subquery (>= and <=).
-            string value = "'" + BeginDate.ToString("MM/dd/yyyy HH:mm:ss") + "'";
+            string value = "'" + BeginDate.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "'";
             QueryString = QueryString.Replace("@BeginDate", value);
-            value = "'" + EndDate.ToString("MM/dd/yyyy HH:mm:ss") + "'";
+            value = "'" + EndDate.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "'";
             QueryString = QueryString.Replace("@EndDate", value);
 
             myCommand.CommandText = QueryString;
@@ -1572,8 +1573,8 @@ namespace Rallato
                 }
             }
             MsChart.ChartAreas[0].AxisX.ScaleView.Zoom(ViewStart, ViewEnd);
-            // Sets the view position to the axis minimum after the zoom.
-            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(AxisXMin);
+            // Sets the view position to the start of the new view after the zoom.
+            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(ViewStart);
             MsChart.Capture = false;
             MsChart.Refresh();
         }
