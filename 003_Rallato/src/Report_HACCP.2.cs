@@ -91,6 +91,8 @@ namespace Rallato
                     // Column graph reset
                     Chart_HorizBar_Summary.Series[0].Points.Clear();
                     Chart_HorizBar_Summary.Series[1].Points.Clear();
+                    Chart_HorizBar_Summary.Series[2].Points.Clear();
+                    Chart_HorizBar_Summary.Series[3].Points.Clear();
 
 
                     // Pie chart
@@ -239,6 +241,7 @@ namespace Rallato
                     // Column graph reset
                     this.Chart_HorizBar_TPFrequency.Series[0].Points.Clear();
                     this.Chart_HorizBar_TPFrequency.Series[1].Points.Clear();
+                    this.Chart_HorizBar_TPFrequency.Series[2].Points.Clear();
                     this.Chart_HorizBar_TPFrequency.Series[3].Points.Clear();
                     this.Chart_HorizBar_TPFrequency.Series[4].Points.Clear();
 
