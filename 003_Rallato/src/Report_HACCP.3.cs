@@ -351,13 +351,13 @@ namespace Rallato
                 }
             }
             //PDF tables require a font, the row and column counts and the cell padding.
-            PdfTable NewTable = NewReportPDF.NewTable(new Font("Arial", 7), HaccpDataGrid.Rows.Count, HaccpDataGrid.Columns.Count, 3);
+            PdfTable NewTable = NewReportPDF.NewTable(new Font("Arial", 7), NewReportDataTable.Rows.Count, NewReportDataTable.Columns.Count, 3);
             PdfTable NewTable_AlertCount = null;
             // The second table is built only when its grid has rows. When it is null, the page
             // loop waits only on the main table.
             if ((HaccpDataGrid_AlertCount != null) && (HaccpDataGrid_AlertCount.Rows.Count > 0))
             {
-                NewTable_AlertCount = NewReportPDF.NewTable(new Font("Arial", 7), HaccpDataGrid_AlertCount.Rows.Count, HaccpDataGrid_AlertCount.Columns.Count, 3);
+                NewTable_AlertCount = NewReportPDF.NewTable(new Font("Arial", 7), NewReportDataTable_AlertCount.Rows.Count, NewReportDataTable_AlertCount.Columns.Count, 3);
             }
 
             NewTable.ImportDataTable(NewReportDataTable);
@@ -594,8 +594,11 @@ namespace Rallato
                         NewPDFTablePage = NewTable.CreateTablePage(new PdfArea(NewReportPDF, 50, 300, 200, 250));
                         NewPDFPage.Add(NewPDFTablePage);
 
-                        NewPDFTablePage_AlertCount = NewTable_AlertCount.CreateTablePage(new PdfArea(NewReportPDF, 275, 300, 450, 250));
-                        NewPDFPage.Add(NewPDFTablePage_AlertCount);
+                        if (NewTable_AlertCount != null)
+                        {
+                            NewPDFTablePage_AlertCount = NewTable_AlertCount.CreateTablePage(new PdfArea(NewReportPDF, 275, 300, 450, 250));
+                            NewPDFPage.Add(NewPDFTablePage_AlertCount);
+                        }
                     }
                 }
                 else
@@ -701,9 +704,9 @@ namespace Rallato
             }
 
             MsChart.ChartAreas[0].AxisX.ScaleView.Zoom(startPosition, endPosition);
-            // After the zoom, the view is scrolled so it begins at the axis minimum. Its width
+            // After the zoom, the view is scrolled so it begins at the window's start. Its width
             // stays the same.
-            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(graphStart);
+            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(startPosition);
             // Releases any mouse capture the chart holds, so a drag in progress does not continue.
             MsChart.Capture = false;
             MsChart.Refresh();
