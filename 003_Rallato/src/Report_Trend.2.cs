@@ -685,13 +685,18 @@ namespace Rallato
                         look_time = look_time.Trim();
                         look_time = look_time.ToUpper();
                         // Hour from the first two time characters. In 12-hour mode (TimeFormat 0)
-                        // a PM hour below 12 gets 12 added, so "07:45 PM" becomes 19.
+                        // a PM hour below 12 gets 12 added, so "07:45 PM" becomes 19, and an AM
+                        // hour of 12 becomes 0.
                         int look_fwd_2_hour = DB_Funcs.ToInt16(look_time.Substring(0, 2));
                         if (Properties.Settings.Default.TimeFormat == 0)
                         {
                             if (look_time.Contains("PM") && look_fwd_2_hour < 12)
                             {
                                 look_fwd_2_hour += 12;
+                            }
+                            else if (look_time.Contains("AM") && look_fwd_2_hour == 12)
+                            {
+                                look_fwd_2_hour = 0;
                             }
                         }
 						int look_fwd_2_minutes = DB_Funcs.ToInt16(look_time.Substring(3, 2));
