@@ -50,9 +50,9 @@ namespace Rallato
 
             MsChart.ChartAreas[0].AxisX.ScaleView.Zoom(dblViewMinimum, dblViewMaximum);
 
-            // After zooming, the view is scrolled to start at the axis minimum. Its width stays
+            // After zooming, the view is scrolled to start at the computed window minimum. Its width stays
             // the same.
-            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(dblMinimum);
+            MsChart.ChartAreas[0].AxisX.ScaleView.Scroll(dblViewMinimum);
             MsChart.Capture = false;
             MsChart.Refresh();
         }
