@@ -162,11 +162,29 @@ namespace Rallato.Tests
             {
                 string output = Run(device, database, "Btn_Synch", "Btn_Cancel", "Close");
 
-                DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF FROM TestPointData ORDER BY Num");
-                Assert.Equal(new[] { "1 0 1000000007 6.599904 -1", "2 1 1000000007 7.25 -1", "3 2 1000000007 30 1" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                DataTable results = Query(database, "SELECT Num, Type, DeviceSerial, Sample, PWF, Temperature FROM TestPointData ORDER BY Num");
+                Assert.Equal(new[] { "1 0 1000000007 6.599904 -1 0", "2 1 1000000007 7.25 -1 0", "3 2 1000000007 30 1 0" }, results.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(3, device.State("testpoint").Length);
                 Assert.Contains("4C696E652031", device.State("plans")[0]);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Query(database, "SELECT DateRange_Start FROM DeviceConnection WHERE RecordType = 6").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void An_empty_database_is_made_from_a_device_that_holds_only_results()
+        {
+            MainPage page = TestDatabase.MainWindow();
+            string database = Path.Combine(Programs.NewFolder(), "plant.sdf");
+            Assert.True(page.NewDatabase(database));
+            MainPage.DB_Funcs.CurrentRallatoDatabase.Close();
+            using (var device = new AttachedDevice("serial=1000000007", "guid=device-database",
+                AttachedDevice.Result(50001, 1, new DateTime(2024, 5, 6, 9, 30, 0), 200, 150, 300)))
+            {
+                string output = Run(device, database, "Btn_Synch", "Yes", "Btn_Cancel", "Close");
+
+                Assert.Contains("|The database has no data and the device has data. Do you want to create the database from this device?", output);
+                Assert.Single(device.State("result"));
+                Assert.Equal(1, Query(database, "SELECT * FROM TestPointData WHERE Num = 50001").Rows.Count);
             }
         }
 
