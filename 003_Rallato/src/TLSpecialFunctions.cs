@@ -1,4 +1,4 @@
-// A namespace that DatabaseFuncs.5.cs imports but takes nothing from.
+// A namespace that DatabaseFuncs.PlansAndResults.cs imports but takes nothing from.
 namespace TLSpecialFunctions
 {
 }
