@@ -113,10 +113,9 @@ namespace ZenleTec
            uint error = 0;
            try
            {
-               // 0x00000004 | 0x00000010 is DRIVER_PACKAGE_FORCE | DRIVER_PACKAGE_LEGACY_MODE. The
-               // signed result is read as uint so the error prints as eight hex digits, e.g. 183
+               // The signed result is read as uint so the error prints as eight hex digits, e.g. 183
                // shows as 000000B7.
-               error = (uint)DriverPackagePreinstall(inf,0x00000004 | 0x00000010);
+               error = (uint)DriverPackagePreinstall(inf,DRIVER_PACKAGE_FORCE | DRIVER_PACKAGE_LEGACY_MODE);
                
                // An already present package counts as success, so running the helper again reports
                // it as installed.
