@@ -572,12 +572,12 @@ namespace Rallato
                             ReadSerial = s.Substring(0, Math.Min(10,s.Length));
                         }
                     float Zone = ToSingle(SortedDtm2.Rows[iIndex][5]);
-                    float Temperature = 0;
+                    float Sample = 0;
                     if (SortedDtm2.Columns.Count >= 19)
-                        Temperature = ToSingle(SortedDtm2.Rows[iIndex][18]);
-                    // A zero or absent temperature is stored as -1.
-                    if (Temperature == 0)
-                        Temperature = -1;
+                        Sample = ToSingle(SortedDtm2.Rows[iIndex][18]);
+                    // A zero or absent sample is stored as -1.
+                    if (Sample == 0)
+                        Sample = -1;
                     short PowerFail =  ToShort(SortedDtm2.Rows[iIndex][6 + IndexAdj]);
                     // Date and time come from separate columns and are joined through their short
                     // string forms in the current culture, so any part the short time pattern
@@ -601,7 +601,7 @@ namespace Rallato
                     Dr[DB_TestPointDataTableColumnIndex[3]] = 0;
                     Dr[DB_TestPointDataTableColumnIndex[4]] = DT3;
                     Dr[DB_TestPointDataTableColumnIndex[5]] = ToInt16(SortedDtm2.Rows[iIndex][4]);
-                    Dr[DB_TestPointDataTableColumnIndex[6]] = Temperature;
+                    Dr[DB_TestPointDataTableColumnIndex[6]] = Sample;
                     Dr[DB_TestPointDataTableColumnIndex[8]] = ToInt16(SortedDtm2.Rows[iIndex][15 + IndexAdj]);
                     Dr[DB_TestPointDataTableColumnIndex[9]] = Zone;
                     // Every imported result gets a calibration date of 1 January 2000 and a
