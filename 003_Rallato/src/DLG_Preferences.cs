@@ -61,7 +61,7 @@ namespace Rallato
             if (MVPComm.IsCommPortOpen())
             {
                 // A return of 0 means success. Any other value leaves the fields blanked above.
-                if (MainPage.DeviceConnectDlg.GetPreferences(ref this.Preferences) == (UInt16)0)
+                if (MainPage.DeviceConnectDlg.GetPreferences(ref this.Preferences) == 0)
                 {
                     // Each timeout is one byte in 5-second units, so a stored 12 shows as 60 s.
                     // The spin boxes' 1275 maximum is 255 units.
@@ -507,13 +507,13 @@ namespace Rallato
                 MainPage.DeviceConnectDlg.UInt8ToBuff(ref Preferences, (byte)12, Convert.ToByte((int)Num_SecondsToOff.Value / 5));
                 MainPage.DeviceConnectDlg.UInt8ToBuff(ref Preferences, (byte)13, Convert.ToByte((int)Num_SecondsToPowerDn.Value / 5));
 
-                if (!PreferencesRead || MainPage.DeviceConnectDlg.SetPreferences(ref Preferences) != (UInt16)0)
+                if (!PreferencesRead || MainPage.DeviceConnectDlg.SetPreferences(ref Preferences) != 0)
                 {
                     MessageBox.Show(Language.GetLanguageString(1576), Language.GetLanguageString(1577), MessageBoxButtons.OK);
                 }
                 else if(CB_DeleteBox.Checked)
                 {
-                    if (MainPage.DeviceConnectDlg.EraseResultsDateRange(StartDate, EndDate) != (UInt16)0)
+                    if (MainPage.DeviceConnectDlg.EraseResultsDateRange(StartDate, EndDate) != 0)
                     {
                         MessageBox.Show(Language.GetLanguageString(1576), Language.GetLanguageString(1577), MessageBoxButtons.OK);
                     }

@@ -349,15 +349,15 @@ namespace Rallato
 		 // 10 and 20 give 15.
 		 AvgZoneTotal = AvgZoneTotal + DB_Funcs.ToSingle(dr["AvgZone"]);
 		 dataelement = DB_Funcs.ToSingle(dr["MinZone"]);
-            if (((float)MinZone) > dataelement)
+            if (MinZone > dataelement)
                 MinZone = dataelement;
 		 dataelement = DB_Funcs.ToSingle(dr["MaxZone"]);
-            if (((float)MaxZone) < dataelement)
+            if (MaxZone < dataelement)
                 MaxZone = dataelement;
         }
 
 		// With no rows the start value is reset, so the minimum shows 0.
-		if (ReportTrendDataTable.Rows.Count == (int)0)
+		if (ReportTrendDataTable.Rows.Count == 0)
 			MinZone = 0;
 
 	 	PercentFail = (float)0;
@@ -380,7 +380,7 @@ namespace Rallato
             if (TotalFail + TotalWarn > 0)
                 PercentRetest = (float)((TotalRetests * 100f) / ((float)TotalFail + (float)TotalWarn));
 
-      if (ReportTrendDataTable.Rows.Count != (int)0)
+      if (ReportTrendDataTable.Rows.Count != 0)
            AvgZone = (float)AvgZoneTotal / (float)ReportTrendDataTable.Rows.Count;
 
 	 	if (TestPointType == TestPointSetup.TEST_POINT_SETUP_E.SETUP_TEMP)
@@ -520,8 +520,8 @@ namespace Rallato
 
       // ==================== create the pdf document and build it ============
 
-      int PageNum = (int)1;
-      int j = (int)0;
+      int PageNum = 1;
+      int j = 0;
 
       // Create a new PDF document.
       // Define your document size
@@ -554,7 +554,7 @@ namespace Rallato
          if (ReportTrendDataGrid.Rows[i].Visible == true)
          {
             DataRow myrow = NewDataTable.NewRow();
-            int k = (int)0;
+            int k = 0;
             string celltext = "";
 
             // now get all the data
@@ -599,7 +599,7 @@ namespace Rallato
       }
 
       // Create a new PDF table using our datasource  
-      PdfTable table = document.NewTable(new System.Drawing.Font("Arial", 7f), NewDataTable.Rows.Count, (int)j, (int)3);
+      PdfTable table = document.NewTable(new System.Drawing.Font("Arial", 7f), NewDataTable.Rows.Count, j, 3);
 
       // Import data from a datatable
       table.ImportDataTable(NewDataTable);
