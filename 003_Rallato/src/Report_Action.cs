@@ -272,9 +272,9 @@ namespace Rallato
             ComputedDataStrings[1, 3] = null;
             ComputedDataStrings[1, 4] = null;
             ComputedDataStrings[2, 0] = Language.GetLanguageString(1531); //num re fail
-            ComputedDataStrings[2, 1] = Language.GetLanguageString(1533); //num re fail+fail
-            ComputedDataStrings[2, 2] = Language.GetLanguageString(1569); //per re fail
-            ComputedDataStrings[2, 3] = Language.GetLanguageString(1571); //per re fail+fail
+            ComputedDataStrings[2, 1] = Language.GetLanguageString(1533); //per re fail
+            ComputedDataStrings[2, 2] = Language.GetLanguageString(1569); //num re warn+fail
+            ComputedDataStrings[2, 3] = Language.GetLanguageString(1571); //per re warn+fail
             ComputedDataStrings[2, 4] = null;
             ComputedDataStrings[3, 0] = Language.GetLanguageString(1303); //min/max/avg
             ComputedDataStrings[3, 1] = null;
