@@ -776,7 +776,7 @@ namespace Rallato
                     // sample ID empty instead of reading columns 21 and 20. It must be settled
                     // here, before any data sheet is imported.
                     OrigRallato = true;
-                    int SheetNum_SPs = FindSheetIndex(SkipSheets, Sheets[LangNum, 8]);
+                    int SheetNum_SPs = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.SAMPLE_PLAN_WORKSHEET]);
 
                     if (SheetNum_SPs != -1) // Check to see if the User has Sample Plans in the Excel Sheet
                     {
@@ -804,7 +804,7 @@ namespace Rallato
                 if (isExcelError == false)
                 {
                     DB_ProgressBar.UpdateText(Language.GetLanguageString(1406));  // Importing ATP Data...
-                    int SheetNum_ATP = FindSheetIndex(SkipSheets, Sheets[LangNum, 1]);
+                    int SheetNum_ATP = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.ATP_WORKSHEET]);
 
                     if (SheetNum_ATP != -1)
                     {
@@ -827,7 +827,7 @@ namespace Rallato
 
                 if (isExcelError == false)
                 {
-                    int SheetNum_PH = FindSheetIndex(SkipSheets, Sheets[LangNum, 2]);
+                    int SheetNum_PH = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.PH_WORKSHEET]);
 
                     if (SheetNum_PH != -1)
                     {
@@ -852,7 +852,7 @@ namespace Rallato
 
                 if (isExcelError == false)
                 {
-                    int SheetNum_Temp = FindSheetIndex(SkipSheets, Sheets[LangNum, 3]);
+                    int SheetNum_Temp = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.TEMP_WORKSHEET]);
 
                     if (SheetNum_Temp != -1)
                     {
@@ -876,7 +876,7 @@ namespace Rallato
 
                 if (isExcelError == false)
                 {
-                    int SheetNum_Cond = FindSheetIndex(SkipSheets, Sheets[LangNum, 4]);
+                    int SheetNum_Cond = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.COND_WORKSHEET]);
                     
                    if (SheetNum_Cond != -1)
                     {                
@@ -903,7 +903,7 @@ namespace Rallato
                 // written.
                 if (isExcelError == false)
                 {
-                    int SheetNum_Stds = FindSheetIndex(SkipSheets, Sheets[LangNum, 6]);
+                    int SheetNum_Stds = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.STANDARD_WORKSHEET]);
 
                     if (SheetNum_Stds != -1)
                     {
@@ -925,7 +925,7 @@ namespace Rallato
 
                 if (isExcelError == false)
                 {
-                    int SheetNum_Concs = FindSheetIndex(SkipSheets, Sheets[LangNum, 5]);
+                    int SheetNum_Concs = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.CONC_WORKSHEET]);
 
                     if (SheetNum_Concs != -1)
                     {
@@ -949,7 +949,7 @@ namespace Rallato
 
                 if (isExcelError == false)
                 {
-                    int SheetNum_MVPC = FindSheetIndex(SkipSheets, Sheets[LangNum, 7]);
+                    int SheetNum_MVPC = FindSheetIndex(SkipSheets, Sheets[LangNum, (int)LANG_WORKSHEET.MVP_COLLECTIONS_WORKSHEET]);
 
                     if (SheetNum_MVPC != -1)
                     {
