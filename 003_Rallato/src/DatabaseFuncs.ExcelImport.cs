@@ -206,55 +206,55 @@ namespace Rallato
                             if (SampleID == "-1") SampleID = "";
                         }
 
-                        myRow[DB_TestPointDataTableColumnIndex[0]] = strGUID;
-                        myRow[DB_TestPointDataTableColumnIndex[1]] = TP_Num;
-                        myRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(myTable2.Rows[i][20].ToString(), TP_Num, (UInt16)4);
-                        myRow[DB_TestPointDataTableColumnIndex[3]] = (Int16)4; // ConcValue
-                        myRow[DB_TestPointDataTableColumnIndex[4]] = dtDateTime;
-                        myRow[DB_TestPointDataTableColumnIndex[5]] = ToInt16(myTable2.Rows[i][4]);
-                        myRow[DB_TestPointDataTableColumnIndex[6]] = ToSingle(myTable2.Rows[i][6]);
-                        myRow[DB_TestPointDataTableColumnIndex[7]] = ToSingle(myTable2.Rows[i][8]);
-                        myRow[DB_TestPointDataTableColumnIndex[8]] = ToInt16(myTable2.Rows[i][19]);
-                        myRow[DB_TestPointDataTableColumnIndex[9]] = 0;
-                        myRow[DB_TestPointDataTableColumnIndex[12]] = ToDate(myTable2.Rows[i][15].ToString());
-                        myRow[DB_TestPointDataTableColumnIndex[14]] = Ver;
-                        myRow[DB_TestPointDataTableColumnIndex[15]] = 2; // ImportedJob
-                        myRow[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-                        myRow[DB_TestPointDataTableColumnIndex[13]] = myTable2.Rows[i][17].ToString();
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = strGUID;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = TP_Num;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = GetSamplePlanNumber(myTable2.Rows[i][20].ToString(), TP_Num, (UInt16)4);
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = (Int16)4; // ConcValue
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = dtDateTime;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = ToInt16(myTable2.Rows[i][4]);
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = ToSingle(myTable2.Rows[i][6]);
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = ToSingle(myTable2.Rows[i][8]);
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = ToInt16(myTable2.Rows[i][19]);
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = 0;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = ToDate(myTable2.Rows[i][15].ToString());
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = Ver;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = 2; // ImportedJob
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+                        myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = myTable2.Rows[i][17].ToString();
 
                         if ((TP_Num < 50000) || (TP_Num >= 51000))
                         {
-                            myRow[DB_TestPointDataTableColumnIndex[17]] = TrimString(myTable2.Rows[i][16].ToString(), 24);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(myTable2.Rows[i][16].ToString(), 24);
                             // The flags value must fit a signed byte (-128 to 127). A larger value
                             // throws, and the catch below drops the whole reading.
-                            myRow[DB_TestPointDataTableColumnIndex[10]] = System.Convert.ToSByte(Flags);
-                            myRow[DB_TestPointDataTableColumnIndex[18]] = ToSingle(myTable2.Rows[i][13]);
-                            myRow[DB_TestPointDataTableColumnIndex[19]] = ToSingle(myTable2.Rows[i][14]);
-                            myRow[DB_TestPointDataTableColumnIndex[20]] = 0;	// No temp High or Low in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[11]] = 0;	// Manual Entry...
-                            myRow[DB_TestPointDataTableColumnIndex[21]] = 0;    // No PPMHigh or PPMLow in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[22]] = 0;    // No Reading Errors in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[23]] = TrimString(myTable2.Rows[i][7].ToString(), 15);
-                            myRow[DB_TestPointDataTableColumnIndex[24]] = SampleID;
-                            myRow[DB_TestPointDataTableColumnIndex[25]] = TrimString(myTable2.Rows[i][10].ToString(), 24);
-                            myRow[DB_TestPointDataTableColumnIndex[26]] = TrimString(myTable2.Rows[i][11].ToString(), 24);
-                            myRow[DB_TestPointDataTableColumnIndex[27]] = TrimString(myTable2.Rows[i][12].ToString(), 24);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = System.Convert.ToSByte(Flags);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(myTable2.Rows[i][13]);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(myTable2.Rows[i][14]);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;	// No temp High or Low in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;	// Manual Entry...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;    // No PPMHigh or PPMLow in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;    // No Reading Errors in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = TrimString(myTable2.Rows[i][7].ToString(), 15);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = SampleID;
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = TrimString(myTable2.Rows[i][10].ToString(), 24);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = TrimString(myTable2.Rows[i][11].ToString(), 24);
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = TrimString(myTable2.Rows[i][12].ToString(), 24);
                         }
                         else if ((TP_Num >= 50000) && (TP_Num < 51000))
                         {
-                            myRow[DB_TestPointDataTableColumnIndex[17]] = "";
-                            myRow[DB_TestPointDataTableColumnIndex[10]] = -1;
-                            myRow[DB_TestPointDataTableColumnIndex[18]] = 0;
-                            myRow[DB_TestPointDataTableColumnIndex[19]] = 0;
-                            myRow[DB_TestPointDataTableColumnIndex[20]] = 0;	// No temp High or Low in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[11]] = 0;	// Manual Entry...
-                            myRow[DB_TestPointDataTableColumnIndex[21]] = 0;    // No PPMHigh or PPMLow in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[22]] = 0;    // No Reading Errors in imported db...
-                            myRow[DB_TestPointDataTableColumnIndex[23]] = "";
-                            myRow[DB_TestPointDataTableColumnIndex[24]] = "";
-                            myRow[DB_TestPointDataTableColumnIndex[25]] = "";
-                            myRow[DB_TestPointDataTableColumnIndex[26]] = "";
-                            myRow[DB_TestPointDataTableColumnIndex[27]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = -1;
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = 0;
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = 0;
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;	// No temp High or Low in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;	// Manual Entry...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;    // No PPMHigh or PPMLow in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;    // No Reading Errors in imported db...
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = "";
+                            myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = "";
                         }
 
                         rallatoDBTestPointsDataSet.TestPointData.Rows.Add(myRow);

@@ -164,26 +164,26 @@ namespace Rallato
 
             Dr = rallatoDBTestPointsDataSet.TestPointData.NewRow();
 
-            Dr[DB_TestPointDataTableColumnIndex[0]] = DeviceSerial;
-            Dr[DB_TestPointDataTableColumnIndex[1]] = TestPointNum;
-            Dr[DB_TestPointDataTableColumnIndex[2]] = SPNum;
-            Dr[DB_TestPointDataTableColumnIndex[3]] = Type;
-            Dr[DB_TestPointDataTableColumnIndex[4]] = SampleDateTime;
-            Dr[DB_TestPointDataTableColumnIndex[5]] = UserCode;
-            Dr[DB_TestPointDataTableColumnIndex[6]] = Sample;
-            Dr[DB_TestPointDataTableColumnIndex[8]] = IsReTest;
-            Dr[DB_TestPointDataTableColumnIndex[9]] = Zone;
-            Dr[DB_TestPointDataTableColumnIndex[10]] = PWF;
-            Dr[DB_TestPointDataTableColumnIndex[12]] = Calibration;
-            Dr[DB_TestPointDataTableColumnIndex[14]] = TPVersion;
-            Dr[DB_TestPointDataTableColumnIndex[15]] = SPVersion;
-            Dr[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-            Dr[DB_TestPointDataTableColumnIndex[13]] = "";
-            Dr[DB_TestPointDataTableColumnIndex[7]] = Temperature;
-            Dr[DB_TestPointDataTableColumnIndex[18]] = LowSetPt;
-            Dr[DB_TestPointDataTableColumnIndex[19]] = HighSetPt;
-            Dr[DB_TestPointDataTableColumnIndex[21]] = TempLowSetPt;
-            Dr[DB_TestPointDataTableColumnIndex[22]] = TempHighSetPt;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = DeviceSerial;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = TestPointNum;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = SPNum;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = Type;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = SampleDateTime;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = UserCode;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = Sample;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = IsReTest;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = Zone;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = PWF;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = Calibration;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = TPVersion;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = SPVersion;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = "";
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = Temperature;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = LowSetPt;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = HighSetPt;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = TempLowSetPt;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = TempHighSetPt;
             Int32 IsTempRequired = 0, Pass = 0;
             // Temperature is checked only when a limit pair is set; both limits zero means no
             // check. Pass is -1 inside the inclusive range, 1 outside it and 0 when no check
@@ -197,8 +197,8 @@ namespace Rallato
                     Pass = 1;
 
                 }
-            Dr[DB_TestPointDataTableColumnIndex[20]] = IsTempRequired;
-            Dr[DB_TestPointDataTableColumnIndex[11]] = Pass;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = IsTempRequired;
+            Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = Pass;
 
                 DataTable tDtm = null;
                 // The definition uploaded closest to DBDownloadDate is preferred, so the stored
@@ -210,34 +210,34 @@ namespace Rallato
 
                 if (tDtm.Rows.Count > 0)
                     {
-                    Dr[DB_TestPointDataTableColumnIndex[17]] = ToDbString(tDtm.Rows[0]["Name"]);
-                    Dr[DB_TestPointDataTableColumnIndex[25]] = ToDbString(tDtm.Rows[0]["Product"]);
-                    Dr[DB_TestPointDataTableColumnIndex[26]] = ToDbString(tDtm.Rows[0]["Plant"]);
-                    Dr[DB_TestPointDataTableColumnIndex[27]] = ToDbString(tDtm.Rows[0]["Note"]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = ToDbString(tDtm.Rows[0]["Name"]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = ToDbString(tDtm.Rows[0]["Product"]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = ToDbString(tDtm.Rows[0]["Plant"]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = ToDbString(tDtm.Rows[0]["Note"]);
                     string sSPName = "";
                     // An SPNum of 0 means no sampling plan and leaves the plan name blank.
                     if (SPNum > 0)
                         sSPName = (string)(db_SamplingPlanDefAdaptor.GetSamplePlanNameBySPNum((int)(SPNum)));
 
-                    Dr[DB_TestPointDataTableColumnIndex[24]] = sSPName;
-                    Dr[DB_TestPointDataTableColumnIndex[23]] = "";
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = sSPName;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
                     // Only concentration results carry a standard name.
                     if (Type == (byte)TP_TYPE.TP_CONCENTRATION)
                         {
                         iStandard = ToUInt32(tDtm.Rows[0]["ConcStandard"]);
-                        Dr[DB_TestPointDataTableColumnIndex[23]] = GetStandardStringName(TestPointNum, iStandard, DBDownloadDate);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = GetStandardStringName(TestPointNum, iStandard, DBDownloadDate);
                         }
                     }
                 else
                     {
-                    Dr[DB_TestPointDataTableColumnIndex[17]] = "";//Name
-                    Dr[DB_TestPointDataTableColumnIndex[23]] = ""; //standard
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = "";//Name
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = ""; //standard
 
-                    Dr[DB_TestPointDataTableColumnIndex[25]] = "";
-                    Dr[DB_TestPointDataTableColumnIndex[26]] = "";
-                    Dr[DB_TestPointDataTableColumnIndex[27]] = "";
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = "";
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = "";
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = "";
 
-                    Dr[DB_TestPointDataTableColumnIndex[24]] = "";
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
                     }
 
             // Numbers 61001 to 61004 are lot readings; their name is replaced by the localized lot
@@ -262,7 +262,7 @@ namespace Rallato
                     }
                 if (LotName.Length > 25)
                     LotName = LotName.Substring(0, 25);
-                Dr[DB_TestPointDataTableColumnIndex[17]] = LotName;
+                Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = LotName;
                 }                      
                
             // The row must be in the table before Update; a detached row would not be inserted.
@@ -593,62 +593,62 @@ namespace Rallato
                             SP = "";
                         }
 
-                    Dr[DB_TestPointDataTableColumnIndex[0]] = ReadSerial;
-                    Dr[DB_TestPointDataTableColumnIndex[1]] = TPNum;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = ReadSerial;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = TPNum;
                     // May create the sampling plan, or add this test point to it, as a side
                     // effect.
-                    Dr[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(SP, TPNum, 0);
-                    Dr[DB_TestPointDataTableColumnIndex[3]] = 0;
-                    Dr[DB_TestPointDataTableColumnIndex[4]] = DT3;
-                    Dr[DB_TestPointDataTableColumnIndex[5]] = ToInt16(SortedDtm2.Rows[iIndex][4]);
-                    Dr[DB_TestPointDataTableColumnIndex[6]] = Sample;
-                    Dr[DB_TestPointDataTableColumnIndex[8]] = ToInt16(SortedDtm2.Rows[iIndex][15 + IndexAdj]);
-                    Dr[DB_TestPointDataTableColumnIndex[9]] = Zone;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = GetSamplePlanNumber(SP, TPNum, 0);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = 0;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = DT3;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = ToInt16(SortedDtm2.Rows[iIndex][4]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = Sample;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = ToInt16(SortedDtm2.Rows[iIndex][15 + IndexAdj]);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = Zone;
                     // Every imported result gets a calibration date of 1 January 2000 and a
                     // sampling plan version of 2.
-                    Dr[DB_TestPointDataTableColumnIndex[12]] = new DateTime(2000, 1, 1);
-                    Dr[DB_TestPointDataTableColumnIndex[14]] = iVer;
-                    Dr[DB_TestPointDataTableColumnIndex[15]] = 2;
-                    Dr[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-                    Dr[DB_TestPointDataTableColumnIndex[13]] = SortedDtm2.Rows[iIndex][13 + IndexAdj].ToString();
-                    Dr[DB_TestPointDataTableColumnIndex[7]] = 0.0;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = new DateTime(2000, 1, 1);
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = iVer;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = 2;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = SortedDtm2.Rows[iIndex][13 + IndexAdj].ToString();
+                    Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = 0.0;
 
 
                     // Imported results never need a temperature check and are always stored with
                     // Pass -1.
                     if ((TPNum < 50000) || (TPNum >= 51000)) 
                         {
-                        Dr[DB_TestPointDataTableColumnIndex[17]] = TrimString(SortedDtm2.Rows[iIndex][12 + IndexAdj].ToString(), 24);
-                        Dr[DB_TestPointDataTableColumnIndex[10]] = Convert.ToSByte(PowerFail);
-                        Dr[DB_TestPointDataTableColumnIndex[18]] = ToSingle(SortedDtm2.Rows[iIndex][10 + IndexAdj]);
-                        Dr[DB_TestPointDataTableColumnIndex[19]] = ToSingle(SortedDtm2.Rows[iIndex][11 + IndexAdj]);
-                        Dr[DB_TestPointDataTableColumnIndex[20]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[11]] = -1;
-                        Dr[DB_TestPointDataTableColumnIndex[21]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[22]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[23]] = "";//Standard
-                        Dr[DB_TestPointDataTableColumnIndex[24]] = SP;
-                        Dr[DB_TestPointDataTableColumnIndex[25]] = TrimString(SortedDtm2.Rows[iIndex][7 + IndexAdj].ToString(), 24);
-                        Dr[DB_TestPointDataTableColumnIndex[26]] = TrimString(SortedDtm2.Rows[iIndex][8 + IndexAdj].ToString(), 24);
-                        Dr[DB_TestPointDataTableColumnIndex[27]] = TrimString(SortedDtm2.Rows[iIndex][9 + IndexAdj].ToString(), 24);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(SortedDtm2.Rows[iIndex][12 + IndexAdj].ToString(), 24);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = Convert.ToSByte(PowerFail);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(SortedDtm2.Rows[iIndex][10 + IndexAdj]);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(SortedDtm2.Rows[iIndex][11 + IndexAdj]);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = -1;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";//Standard
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = SP;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = TrimString(SortedDtm2.Rows[iIndex][7 + IndexAdj].ToString(), 24);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = TrimString(SortedDtm2.Rows[iIndex][8 + IndexAdj].ToString(), 24);
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = TrimString(SortedDtm2.Rows[iIndex][9 + IndexAdj].ToString(), 24);
                         }
                     else if ((TPNum >= 50000) && (TPNum < 51000) )
                         {
                         // Numbers 50000 to 50999 again get blank text and fixed limits, here 2.5
                         // and 3.0, with power fail -1.
-                        Dr[DB_TestPointDataTableColumnIndex[17]] = "";
-                        Dr[DB_TestPointDataTableColumnIndex[10]] = -1;
-                        Dr[DB_TestPointDataTableColumnIndex[18]] = (float)2.5;
-                        Dr[DB_TestPointDataTableColumnIndex[19]] = (float)3.0;
-                        Dr[DB_TestPointDataTableColumnIndex[20]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[11]] = -1;
-                        Dr[DB_TestPointDataTableColumnIndex[21]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[22]] = 0;
-                        Dr[DB_TestPointDataTableColumnIndex[23]] = "";//Standard
-                        Dr[DB_TestPointDataTableColumnIndex[24]] = "";
-                        Dr[DB_TestPointDataTableColumnIndex[25]] = "";
-                        Dr[DB_TestPointDataTableColumnIndex[26]] = "";
-                        Dr[DB_TestPointDataTableColumnIndex[27]] = "";
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = "";
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = -1;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = (float)2.5;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = (float)3.0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = -1;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";//Standard
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = "";
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = "";
+                        Dr[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = "";
                         }
                     rallatoDBTestPointsDataSet.TestPointData.Rows.Add(Dr);
                     db_TestPointDataAdaptor.Update(Dr);

@@ -160,23 +160,23 @@ namespace Rallato
               }
             }
 
-            testPointDataRow[DB_TestPointDataTableColumnIndex[0]] = rallatoId;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[1]] = id;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.pH);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[3]] = (int)Enums.TestPointTypes.pH;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[4]] = dateTime;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[5]] = ToInt16(PH_SortedDataTable1.Rows[i][4]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[6]] = ToSingle(PH_SortedDataTable1.Rows[i][5]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[8]] = ToInt16(PH_SortedDataTable1.Rows[i][16]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[9]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[12]] = ToDate(PH_SortedDataTable1.Rows[i][12].ToString());
-            testPointDataRow[DB_TestPointDataTableColumnIndex[14]] = dbVersion;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[15]] = (int)Enums.SoftwareVersion.SDM_2_0;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[13]] = PH_SortedDataTable1.Rows[i][14].ToString();   //Note
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = rallatoId;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = id;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.pH);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = (int)Enums.TestPointTypes.pH;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = dateTime;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = ToInt16(PH_SortedDataTable1.Rows[i][4]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = ToSingle(PH_SortedDataTable1.Rows[i][5]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = ToInt16(PH_SortedDataTable1.Rows[i][16]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = ToDate(PH_SortedDataTable1.Rows[i][12].ToString());
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = dbVersion;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = (int)Enums.SoftwareVersion.SDM_2_0;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = PH_SortedDataTable1.Rows[i][14].ToString();   //Note
             // pH readings store 0 in this column; the temperature import stores the reading itself
             // here and conductivity stores column 8.
-            testPointDataRow[DB_TestPointDataTableColumnIndex[7]] = 0;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = 0;
 
             //NEW FIELDS:
             if (id < 50000 || id >= 51000)
@@ -184,37 +184,37 @@ namespace Rallato
               // Points outside 50000 to 50999 carry their name, entered-by, set points, sample
               // location, product, plant and note from the file. The branch below stores blanks,
               // zeros and -1 for entered-by instead.
-              testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = TrimString(PH_SortedDataTable1.Rows[i][13].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(PH_SortedDataTable1.Rows[i][13].ToString(), 24);
               // Convert.ToSByte throws for values outside -128 to 127, so a reading with such an
               // Entered By value is skipped by the catch below.
-              testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = Convert.ToSByte(enteredBy);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = ToSingle(PH_SortedDataTable1.Rows[i][10]);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = ToSingle(PH_SortedDataTable1.Rows[i][11]);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = sampleLocation;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = TrimString(PH_SortedDataTable1.Rows[i][7].ToString(), 24);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = TrimString(PH_SortedDataTable1.Rows[i][8].ToString(), 24);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = TrimString(PH_SortedDataTable1.Rows[i][9].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = Convert.ToSByte(enteredBy);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(PH_SortedDataTable1.Rows[i][10]);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(PH_SortedDataTable1.Rows[i][11]);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = sampleLocation;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = TrimString(PH_SortedDataTable1.Rows[i][7].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = TrimString(PH_SortedDataTable1.Rows[i][8].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = TrimString(PH_SortedDataTable1.Rows[i][9].ToString(), 24);
             }
             else if (id >= 50000 && id < 51000)
             {
-              testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = ""; 
-              testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = -1;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = ""; //Product
-              testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = ""; //PLANT
-              testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = ""; //NOTE
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = ""; 
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = -1;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = ""; //Product
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = ""; //PLANT
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = ""; //NOTE
             }
             rallatoDBTestPointsDataSet.TestPointData.Rows.Add(testPointDataRow);
             // Each reading is written on its own, so a failure affects only that row.
@@ -355,56 +355,56 @@ namespace Rallato
               }
             }
 
-            testPointDataRow[DB_TestPointDataTableColumnIndex[0]] = rallatoId;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[1]] = id;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.TEMPERATURE);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[3]] = (int)Enums.TestPointTypes.TEMPERATURE;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[4]] = dateTime;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[5]] = ToInt16(Temp_SortedDataTable1.Rows[i][4]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[6]] = ToSingle(Temp_SortedDataTable1.Rows[i][5]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = rallatoId;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = id;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.TEMPERATURE);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = (int)Enums.TestPointTypes.TEMPERATURE;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = dateTime;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = ToInt16(Temp_SortedDataTable1.Rows[i][4]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = ToSingle(Temp_SortedDataTable1.Rows[i][5]);
             // Unlike pH, which stores 0 here, the temperature reading from column 5 goes into both
             // this column and the one above.
-            testPointDataRow[DB_TestPointDataTableColumnIndex[7]] = ToSingle(Temp_SortedDataTable1.Rows[i][5]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[8]] = ToInt16(Temp_SortedDataTable1.Rows[i][16]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[9]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[12]] = ToDate(Temp_SortedDataTable1.Rows[i][12].ToString());
-            testPointDataRow[DB_TestPointDataTableColumnIndex[14]] = dbVersion;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[15]] = (int)Enums.SoftwareVersion.SDM_2_0;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[13]] = Temp_SortedDataTable1.Rows[i][14].ToString();   //Note
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = ToSingle(Temp_SortedDataTable1.Rows[i][5]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = ToInt16(Temp_SortedDataTable1.Rows[i][16]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = ToDate(Temp_SortedDataTable1.Rows[i][12].ToString());
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = dbVersion;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = (int)Enums.SoftwareVersion.SDM_2_0;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = Temp_SortedDataTable1.Rows[i][14].ToString();   //Note
 
             //NEW FIELDS:
             if (id < 50000 || id >= 51000)
             {
-              testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = TrimString(Temp_SortedDataTable1.Rows[i][13].ToString(), 24);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = Convert.ToSByte(enteredBy);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = ToSingle(Temp_SortedDataTable1.Rows[i][10]);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = ToSingle(Temp_SortedDataTable1.Rows[i][11]);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = sampleLocation;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = TrimString(Temp_SortedDataTable1.Rows[i][7].ToString(), 24);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = TrimString(Temp_SortedDataTable1.Rows[i][8].ToString(), 24);
-              testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = TrimString(Temp_SortedDataTable1.Rows[i][9].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(Temp_SortedDataTable1.Rows[i][13].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = Convert.ToSByte(enteredBy);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(Temp_SortedDataTable1.Rows[i][10]);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(Temp_SortedDataTable1.Rows[i][11]);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = sampleLocation;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = TrimString(Temp_SortedDataTable1.Rows[i][7].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = TrimString(Temp_SortedDataTable1.Rows[i][8].ToString(), 24);
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = TrimString(Temp_SortedDataTable1.Rows[i][9].ToString(), 24);
             }
             else if (id >= 50000 && id < 51000)
             {
-              testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = ""; 
-              testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = -1;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-              testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = "";
-              testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = ""; //Product
-              testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = ""; //PLANT
-              testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = ""; //NOTE
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = ""; 
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = -1;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = ""; //Product
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = ""; //PLANT
+              testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = ""; //NOTE
             }
             rallatoDBTestPointsDataSet.TestPointData.Rows.Add(testPointDataRow);
             db_TestPointDataAdaptor.Update(testPointDataRow);
@@ -568,57 +568,57 @@ namespace Rallato
               }
             }
 
-            testPointDataRow[DB_TestPointDataTableColumnIndex[0]] = rallatoId;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[1]] = id;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[2]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.CONDUCTIVITY);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[3]] = (int)Enums.TestPointTypes.CONDUCTIVITY;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[4]] = dateTime;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[5]] = ToInt16(CondStd_SortedDataTable1.Rows[i][4]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[6]] = ToSingle(CondStd_SortedDataTable1.Rows[i][5]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DEVICESERIAL]] = rallatoId;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NUM]] = id;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SPNUM]] = GetSamplePlanNumber(sampleLocation, id, (int)Enums.TestPointTypes.CONDUCTIVITY);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TYPE]] = (int)Enums.TestPointTypes.CONDUCTIVITY;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_DATETIME]] = dateTime;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_USERCODE]] = ToInt16(CondStd_SortedDataTable1.Rows[i][4]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLE]] = ToSingle(CondStd_SortedDataTable1.Rows[i][5]);
             // Column 8 goes to the second reading field; pH stores 0 there and temperature repeats
             // the reading.
-            testPointDataRow[DB_TestPointDataTableColumnIndex[7]] = ToSingle(CondStd_SortedDataTable1.Rows[i][8]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[8]] = ToInt16(CondStd_SortedDataTable1.Rows[i][19]);
-            testPointDataRow[DB_TestPointDataTableColumnIndex[9]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[12]] = ToDate(CondStd_SortedDataTable1.Rows[i][15].ToString());
-            testPointDataRow[DB_TestPointDataTableColumnIndex[14]] = dbVersion;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[15]] = (int)Enums.SoftwareVersion.SDM_2_0;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[16]] = DateTime.Now;
-            testPointDataRow[DB_TestPointDataTableColumnIndex[13]] = CondStd_SortedDataTable1.Rows[i][17].ToString();   //Note
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPERATURE]] = ToSingle(CondStd_SortedDataTable1.Rows[i][8]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISRETEST]] = ToInt16(CondStd_SortedDataTable1.Rows[i][19]);
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ZONE]] = (int)Enums.OriginTypes.ORIGIN_IMPORT;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CALIBRATION]] = ToDate(CondStd_SortedDataTable1.Rows[i][15].ToString());
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONTP]] = dbVersion;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_VERSIONSP]] = (int)Enums.SoftwareVersion.SDM_2_0;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CREATIONDATE]] = DateTime.Now;
+            testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_MEMO]] = CondStd_SortedDataTable1.Rows[i][17].ToString();   //Note
 
 
               //NEW FIELDS:
               if (id < 50000 || id >= 51000)
               {
-                testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = TrimString(CondStd_SortedDataTable1.Rows[i][16].ToString(), 24);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = Convert.ToSByte(enteredBy);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = ToSingle(CondStd_SortedDataTable1.Rows[i][13]);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = ToSingle(CondStd_SortedDataTable1.Rows[i][14]);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-                testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = sampleLocation;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = TrimString(CondStd_SortedDataTable1.Rows[i][10].ToString(), 24);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = TrimString(CondStd_SortedDataTable1.Rows[i][11].ToString(), 24);
-                testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = TrimString(CondStd_SortedDataTable1.Rows[i][12].ToString(), 24);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(CondStd_SortedDataTable1.Rows[i][16].ToString(), 24);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = Convert.ToSByte(enteredBy);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(CondStd_SortedDataTable1.Rows[i][13]);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(CondStd_SortedDataTable1.Rows[i][14]);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = sampleLocation;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = TrimString(CondStd_SortedDataTable1.Rows[i][10].ToString(), 24);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = TrimString(CondStd_SortedDataTable1.Rows[i][11].ToString(), 24);
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = TrimString(CondStd_SortedDataTable1.Rows[i][12].ToString(), 24);
               }
               else if (id >= 50000 && id < 51000)
               {
-                testPointDataRow[DB_TestPointDataTableColumnIndex[17]] = ""; 
-                testPointDataRow[DB_TestPointDataTableColumnIndex[10]] = -1;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[18]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[19]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[20]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[11]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[21]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[22]] = 0;
-                testPointDataRow[DB_TestPointDataTableColumnIndex[23]] = "";
-                testPointDataRow[DB_TestPointDataTableColumnIndex[24]] = "";
-                testPointDataRow[DB_TestPointDataTableColumnIndex[25]] = ""; //Product
-                testPointDataRow[DB_TestPointDataTableColumnIndex[26]] = ""; //PLANT
-                testPointDataRow[DB_TestPointDataTableColumnIndex[27]] = ""; //NOTE
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = ""; 
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = -1;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_ISTEMPREQUIRED]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TPWF]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPLOWSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_TEMPHIGHSETPT]] = 0;
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CONCSTANDARD]] = "";
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_SAMPLEPLAN]] = "";
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD1]] = ""; //Product
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD2]] = ""; //PLANT
+                testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = ""; //NOTE
               }
               rallatoDBTestPointsDataSet.TestPointData.Rows.Add(testPointDataRow);
             db_TestPointDataAdaptor.Update(testPointDataRow);
