@@ -140,10 +140,6 @@ namespace Rallato
                 }
                 List_SamplingPlan.SelectedIndex = 0;
             }
-            else if (ReportType == Report_HACCP.TypeOfHACCPReport.TYPE_SAMPLE_PLAN_SUMMARY)
-            {
-                ReportType = Report_HACCP.TypeOfHACCPReport.TYPE_ATP_SWAB_USAGE;
-            }
             
             // Selecting a period type raises SelectedIndexChanged, which fills YearFrom,
             // PeriodFrom, YearTo and PeriodTo through SetDateParameters.
