@@ -366,9 +366,10 @@ namespace Rallato
             var dashChartCalendarSelect = new DashChartCalendarSelect(MinDate,MaxDate,StartDate,EndDate);
             if (dashChartCalendarSelect.ShowDialog() == DialogResult.OK)
             {
-                // Snapped to day bounds here so that the saved range covers whole days.
+                // The start is snapped to its day here and the dialog ends the range at the end of
+                // its day, so the saved range covers whole days.
                 StartDate = DB_Funcs.ToStartOfDay(dashChartCalendarSelect.Cal_StartDate);
-                EndDate = DB_Funcs.ToEndOfDay(dashChartCalendarSelect.Cal_EndDate);
+                EndDate = dashChartCalendarSelect.Cal_EndDate;
                 SetDateRange();
             }
         }

@@ -762,7 +762,7 @@ namespace Rallato
             if (CalWin.ShowDialog() == DialogResult.OK)
             {
                 StartDate = DB_Funcs.ToStartOfDay(CalWin.Cal_StartDate);
-                EndDate = DB_Funcs.ToEndOfDay(CalWin.Cal_EndDate);
+                EndDate = CalWin.Cal_EndDate;
                 SetDateRange();
             }
         }

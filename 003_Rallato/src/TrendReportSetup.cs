@@ -861,7 +861,7 @@ namespace Rallato
             if ( newForm.ShowDialog() == DialogResult.OK)
             {
                 StartDate = DB_Funcs.ToStartOfDay(newForm.Cal_StartDate);
-                EndDate = DB_Funcs.ToEndOfDay(newForm.Cal_EndDate);
+                EndDate = newForm.Cal_EndDate;
                 SetDateRange();
                 // Periods and years are recomputed from the new dates for the current period type.
                 SetDateParameters();
