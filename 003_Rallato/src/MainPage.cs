@@ -55,7 +55,7 @@ namespace Rallato
             pDashboard = new Dashboard.DashboardPage(DB_Funcs);
 
             SetLanguage();
-            USBComportNotification = new RegisterFindUSBComport();
+            USBComportNotification = new RegisterFindUSBComport(Handle);
             ProcessUSBComportDeviceChange(CONNECTION_STATE.ForceDeviceState);
 
             if (!string.IsNullOrEmpty(DatabaseFileName))

@@ -9,8 +9,10 @@ namespace Rallato
     class RegisterFindUSBComport
     {
         IntPtr Handle = IntPtr.Zero;
-        public RegisterFindUSBComport()
+        /// <param name="WindowHandle">The window that receives the device-change messages.</param>
+        public RegisterFindUSBComport(IntPtr WindowHandle)
         {
+            Handle = WindowHandle;
 
             RegisterHidNotification();
         }
