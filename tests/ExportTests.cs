@@ -94,6 +94,29 @@ namespace Rallato.Tests
         }
 
         [Fact]
+        public void An_import_that_cannot_read_a_result_says_that_it_failed()
+        {
+            string shown;
+            string file = Export("Menu_File_ExportExcel", out shown);
+            HSSFWorkbook workbook;
+            using (FileStream stream = File.OpenRead(file))
+                workbook = new HSSFWorkbook(stream);
+            workbook.GetSheet("pH").GetRow(1).GetCell(2).SetCellValue("no date");
+            using (FileStream stream = File.Create(file))
+                workbook.Write(stream);
+            MainPage page = (MainPage)typeof(MainPage).Assembly.GetType("Rallato.Program").GetField("MainPageInstance").GetValue(null);
+            Assert.True(page.NewDatabase(Path.Combine(Programs.NewFolder(), "imported.sdf")));
+
+            shown = TestDatabase.Shown(() =>
+            {
+                Harness.AnswerDialogs(file, "OK");
+                TestDatabase.Field<ToolStripMenuItem>(page, "Menu_File_ImportExcel").PerformClick();
+            });
+
+            Assert.Contains("MessageBox|" + Language.GetLanguageString(1408) + "|", shown);
+        }
+
+        [Fact]
         public void A_CSV_export_writes_the_ATP_results_in_date_order_and_the_conductivity_results()
         {
             string shown;

@@ -50,8 +50,8 @@ namespace Rallato
             // Get all the data and populate the table...
             for (int i = 0; i < myTable.Rows.Count; i++)
             {
-                // A row that throws while being read or saved is skipped quietly, and the loop
-                // goes on with the next row.
+                // A row that throws while being read or saved ends the import; ImportExcel
+                // reports the error.
                 try
                 {
                     // Check if there is a conc value...
@@ -129,7 +129,7 @@ namespace Rallato
                 }
                 catch (Exception)
                 {
-                    // do nothing...
+                    throw;
                 }
 
                 // A true result stops the import. The bar is closed, and false goes back to
@@ -226,7 +226,7 @@ namespace Rallato
                         {
                             myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(myTable2.Rows[i][16].ToString(), 24);
                             // The flags value must fit a signed byte (-128 to 127). A larger value
-                            // throws, and the catch below drops the whole reading.
+                            // throws, and the catch below ends the import.
                             myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = System.Convert.ToSByte(Flags);
                             myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(myTable2.Rows[i][13]);
                             myRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(myTable2.Rows[i][14]);
@@ -263,7 +263,7 @@ namespace Rallato
                 }
                 catch (Exception)
                 {
-                    // do nothing...
+                    throw;
                 }
 
                 if (DB_ProgressBar.PerformUpdate())
@@ -352,7 +352,7 @@ namespace Rallato
                 }
                 catch (Exception)
                 {
-                    // do nothing...
+                    throw;
                 }
 
                 if (DB_ProgressBar.PerformUpdate())

@@ -483,7 +483,7 @@ namespace Rallato
                 {
                 if (TPNum != LastTPNum)
                     {
-                    // A row that fails to save is dropped without notice and the import goes on.
+                    // A row that fails to save ends the import; ImportExcel reports the error.
                     try
                         {
                         LastTPNum = TPNum;
@@ -531,6 +531,7 @@ namespace Rallato
                         }
                     catch   (Exception)
                         {
+                        throw;
                         }
                     }
                 // PerformUpdate returning true means the user cancelled.
@@ -659,6 +660,7 @@ namespace Rallato
                 }
             catch (Exception)
                 {
+                throw;
                 }
             // Rows outside 1 to 61999 skip this step, so the bar advances only for rows in range.
             if (DB_ProgressBar.PerformUpdate() == true)

@@ -36,8 +36,8 @@ namespace Rallato
 
       for (int i = 0; i < PH_SortedDataTable.Rows.Count; i++)
       {
-        // Any exception in a row, such as an unparsable value or a failed database write, skips
-        // just that row. The loop and the progress bar carry on.
+        // An exception in a row, such as an unparsable value or a failed database write, ends the
+        // import: it goes on to ImportExcel, which reports it.
         try
         {
           int id = ToInt32(PH_SortedDataTable.Rows[i][1]);
@@ -47,8 +47,6 @@ namespace Rallato
           {
             if (id != n)
             {
-              // n is set before the definition is written. If the write fails, later rows with the
-              // same ID do not retry it, and the point gets no definition from this import.
               n = id;
               DataRow testPointDefinitionsRow = rallatoDBTestPointsDataSet.TestPointDefinitions.NewRow();
               testPointDefinitionsRow["Num"] = id;
@@ -94,6 +92,7 @@ namespace Rallato
         }
         catch (Exception)
         {
+          throw;
         }
         // PerformUpdate returns true when the user cancels. Each row was already written by its
         // own Update call, so rows imported before the cancel remain in the database.
@@ -123,8 +122,8 @@ namespace Rallato
             // Date and time come from separate columns and are rebuilt through the current
             // culture's short date and short time strings. Any date part in the time column is
             // dropped, and so are the seconds when the short time pattern has none: 4 March with
-            // 14:37:22 becomes 4 March 14:37. If either column cannot be parsed, the row is
-            // skipped.
+            // 14:37:22 becomes 4 March 14:37. If either column cannot be parsed, the import
+            // stops with the error.
             string date1 = Convert.ToDateTime(PH_SortedDataTable1.Rows[i][2].ToString()).ToShortDateString();
             string time1 = Convert.ToDateTime(PH_SortedDataTable1.Rows[i][3].ToString()).ToShortTimeString();
             string date_time1 = date1 + " " + time1;
@@ -186,7 +185,7 @@ namespace Rallato
               // zeros and -1 for entered-by instead.
               testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_NAME]] = TrimString(PH_SortedDataTable1.Rows[i][13].ToString(), 24);
               // Convert.ToSByte throws for values outside -128 to 127, so a reading with such an
-              // Entered By value is skipped by the catch below.
+              // Entered By value stops the import through the catch below.
               testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_PWF]] = Convert.ToSByte(enteredBy);
               testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_LOWSETPT]] = ToSingle(PH_SortedDataTable1.Rows[i][10]);
               testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_HIGHSETPT]] = ToSingle(PH_SortedDataTable1.Rows[i][11]);
@@ -217,12 +216,13 @@ namespace Rallato
               testPointDataRow[DB_TestPointDataTableColumnIndex[(int)DB_TestPointDataTableColumn.COL_CUSTOMFIELD3]] = ""; //NOTE
             }
             rallatoDBTestPointsDataSet.TestPointData.Rows.Add(testPointDataRow);
-            // Each reading is written on its own, so a failure affects only that row.
+            // Each reading is written on its own.
             db_TestPointDataAdaptor.Update(testPointDataRow);
           }//if(id > 0 && id < 62000)
         }
         catch (Exception)
         {
+          throw;
         }
 
 
@@ -232,7 +232,7 @@ namespace Rallato
           return false;
         }
       }
-      // Reached only when both passes ran without a cancel. Rows skipped by the catch or by the ID
+      // Reached only when both passes ran without a cancel or an error. Rows skipped by the ID
       // range still count as success.
       DB_ProgressBar.ProgressBarEnd(true);
       return true;
@@ -302,6 +302,7 @@ namespace Rallato
         }
         catch (Exception)
         {
+          throw;
         }
         if (DB_ProgressBar.PerformUpdate())
         {
@@ -412,6 +413,7 @@ namespace Rallato
         }
         catch (Exception)
         {
+          throw;
         }
 
 
@@ -505,6 +507,7 @@ namespace Rallato
         }
         catch (Exception)
         {
+          throw;
         }
         if (DB_ProgressBar.PerformUpdate())
         {
@@ -627,6 +630,7 @@ namespace Rallato
         }
         catch (Exception)
         {
+          throw;
         }
 
 
