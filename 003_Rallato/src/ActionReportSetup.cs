@@ -63,8 +63,9 @@ namespace Rallato
                 return;
             JustLoaded = false;
             {
-                MaxDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate().Value;
-                MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate().Value;
+                // A database without results has no dates; its range is then today alone.
+                MaxDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate() ?? DateTime.Today;
+                MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() ?? DateTime.Today;
 
                 // A stored range that is inverted or lies outside the dates present in the
                 // database is replaced by the full range.

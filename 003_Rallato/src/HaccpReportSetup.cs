@@ -93,8 +93,9 @@ namespace Rallato
             JustLoaded = false;
 
             //Min and max dates for the datetimepcikers
-            MaxDate = (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate();            
-            MinDate = (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate();
+            // A database without results has no dates; its range is then today alone.
+            MaxDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate() ?? DateTime.Today;
+            MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() ?? DateTime.Today;
 
             // Clamps into the database's date range. The end check sees the start value already
             // corrected. Example: a start after MaxDate becomes MinDate, then an end after MaxDate
@@ -380,8 +381,8 @@ namespace Rallato
             DateTime FirstDate, LastDate;
             // The bounds are re-read from the database each time, which undoes any widening done
             // for a previous device.
-            MinDate = (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate();
-            MaxDate = (DateTime)DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate();
+            MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() ?? DateTime.Today;
+            MaxDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate() ?? DateTime.Today;
 
             if (StartDate < MinDate || StartDate > MaxDate || StartDate > EndDate)
                 StartDate = MinDate;

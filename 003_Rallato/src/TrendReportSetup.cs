@@ -157,11 +157,10 @@ namespace Rallato
 
             DateTime? tDateMax = DB_Funcs.db_TestPointDataAdaptor.Get_DbMaxDate();
 
-            // Nullable.Value throws InvalidOperationException if the database returns no maximum
-            // date. The same applies to the minimum date below.
-            MaxDate = tDateMax.Value;
+            // A database without results has no dates; its range is then today alone.
+            MaxDate = tDateMax ?? DateTime.Today;
 
-            MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate().Value;
+            MinDate = DB_Funcs.db_TestPointDataAdaptor.Get_DbMinDate() ?? DateTime.Today;
 
             // Remembered dates outside the data's range, or with the start after the end, fall
             // back to the full range.
