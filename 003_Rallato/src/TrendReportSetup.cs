@@ -1269,6 +1269,10 @@ namespace Rallato
 
                 SetTestPointSelection();
 
+                // Builds the ID column lists of the loaded test point type, from which the stored
+                // column and value are picked below.
+                SetTestPointType();
+
                 switch (TrendTestPointSelection)
                 {
                     case Report_Trend.TestPointSelection.SELECT_BY_TESTPOINT :
@@ -1318,8 +1322,6 @@ namespace Rallato
                 List_PeriodType.SelectedIndex = DateType;
 
                 List_ChartType.SelectedIndex = TPComputeOther;
-
-                SetTestPointType();
 
                 // This must come after SetTestPointType, which rebuilds the computed list and
                 // resets its index to 0. Setting the index here fires List_ComputedData_Changed,
