@@ -61,6 +61,55 @@ namespace Rallato.Tests
         }
 
         [Fact]
+        public void A_day_or_week_trend_across_years_reports_the_leap_day_or_the_53rd_week_that_ends_the_first_year()
+        {
+            MainPage page = HaccpReportTests.WithResults();
+            foreach (DateTime taken in new[] { new DateTime(2012, 12, 31, 9, 0, 0), new DateTime(2013, 1, 1, 9, 0, 0) })
+                MainPage.DB_Funcs.AddDataSample("1000000001", 2, 0, 0, taken, 1, 100, 2, 0, 0, -1, 150, 300, 0, 0, taken, 1, 1, taken, false);
+            TrendReportSetup.StartDate = new DateTime(2012, 12, 31, 9, 0, 0);
+            TrendReportSetup.EndDate = new DateTime(2013, 1, 1, 23, 59, 59);
+
+            Assert.Equal(new[] { "12/31/2012 2 1 0 0 100", "01/01/2013 2 1 0 0 100" }, Rows(page, "List_PeriodType=Day;Btn_OK"));
+            // Dec 31 2012 lies in week 53 of 2012, Jan 1 2013 in week 1 of 2013; both weeks begin on Sunday Dec 30.
+            Assert.Equal(new[] { "12/30/2012 2 1 0 0 100", "12/30/2012 2 1 0 0 100" }, Rows(page, "List_PeriodType=Week;Btn_OK"));
+        }
+
+        [Fact]
+        public void The_setup_saved_with_an_ID_column_selection_is_restored_at_the_next_start()
+        {
+            MainPage page = HaccpReportTests.WithResults();
+            MainPage.DB_Funcs.AddTestPointDefinition(3, "Point 3", "", "North", "", 150, 300, 0, 1, false, 0, 0, 0, 0, 0, 0);
+            string plant = ((string)MainPage.DB_Funcs.db_InformationTableAdaptor.Get_UserStrings()).Split('¶')[1];
+
+            Rows(page, "CB_TPSelect_4;List_IDColumn=" + plant + ";List_IdColumnParam=North;Btn_OK");
+            string file = MainPage.DB_Funcs.DB_Filename;
+            page = TestDatabase.MainWindow();
+            Assert.True(page.OpenDatabase(file));
+            Rows(page, "Btn_OK");
+            // The selection mode is kept for the next dialog; the tests after this select by test point.
+            TrendReportSetup.TrendTestPointSelection = Report_Trend.TestPointSelection.SELECT_BY_TESTPOINT;
+
+            Assert.Equal(1, Report_Trend.IDColSelectedIndex);
+            Assert.Equal("North", Report_Trend.IDColString);
+        }
+
+        [Fact]
+        public void The_report_setups_open_on_a_database_without_results()
+        {
+            MainPage page = TestDatabase.MainWindow();
+            Assert.True(page.NewDatabase(System.IO.Path.Combine(Programs.NewFolder(), "empty.sdf")));
+
+            string shown = TestDatabase.Shown(() =>
+            {
+                Harness.AnswerDialogs("Btn_OK", "OK", "Btn_OK", "OK", "Btn_OK", "OK");
+                ActionReportTests.ShowActionReports(page);
+                HaccpReportTests.ShowHaccpReports(page);
+                ShowTrendReports(page);
+            });
+            Assert.Equal(Enumerable.Repeat("MessageBox|No Data|No data found", 3), shown.Split('\n').Where(line => line.StartsWith("MessageBox")));
+        }
+
+        [Fact]
         public void Period_labels_convert_back_to_the_first_day_of_their_period()
         {
             TestDatabase.MainWindow();

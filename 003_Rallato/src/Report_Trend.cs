@@ -122,8 +122,9 @@ namespace Rallato
 
 
         /// <summary>
-        /// Indexed by PeriodType. Each entry is the highest period value in one year. Day and hour
-        /// periods both step through the day of the year, so both use 365.
+        /// Indexed by PeriodType. Each entry is the number of periods in a year of 365 days and 52
+        /// weeks; LastPeriodOfYear gives a year's own last period. Day and hour periods both step
+        /// through the day of the year, so both use 365.
         /// </summary>
         public static int[] PeriodMultiplier = { 1, 4, 12, 52, 365, 365, 365 };
         public static string[] PeriodQuarter = { "Q1", "Q2", "Q3", "Q4" };
@@ -275,12 +276,12 @@ namespace Rallato
                 else if (PeriodYear == PeriodYearFrom)
                 {
                     PeriodLowValue = PeriodValueFrom;
-                    PeriodHighValue = PeriodMultiplier[(int)PeriodType];
+                    PeriodHighValue = LastPeriodOfYear(PeriodYear);
                 }
                 else if (PeriodYear > PeriodYearFrom && PeriodYear < PeriodYearTo)
                 {
                     PeriodLowValue = 1;
-                    PeriodHighValue = PeriodMultiplier[(int)PeriodType];
+                    PeriodHighValue = LastPeriodOfYear(PeriodYear);
                 }
                 else if (PeriodYear == PeriodYearTo)
                 {

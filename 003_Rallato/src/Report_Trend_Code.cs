@@ -356,6 +356,19 @@ namespace Rallato
         }
 
         /// <summary>
+        /// The last period value of a year for the current PeriodType: the week of Dec 31, which
+        /// can be 53, for weeks, and the day of the year of Dec 31, 366 in a leap year, for days
+        /// and hours.
+        /// </summary>
+        private int LastPeriodOfYear(int Year)
+        {
+            System.Globalization.DateTimeFormatInfo CurInfo = System.Globalization.DateTimeFormatInfo.CurrentInfo;
+            if (PeriodType == REPORT_PERIOD_TYPES.PERIOD_WEEK)
+                return CurInfo.Calendar.GetWeekOfYear(new DateTime(Year, 12, 31), CurInfo.CalendarWeekRule, CurInfo.FirstDayOfWeek);
+            return PeriodMultiplier[(int)PeriodType] + IsDayHourLeapYear(Year);
+        }
+
+        /// <summary>
         /// Turns StartDate, EndDate and PeriodType into the from/to year and period values used by
         /// the date filter, and returns how many periods the range covers. Outside year mode, this
         /// replaces the from/to values read from the setup dialog with values taken from the date
@@ -424,13 +437,11 @@ namespace Rallato
             // counted in days.
             int mult = PeriodMultiplier[(int)PeriodType];
 
-            // Caps an end value that runs past one year's worth of periods. Only weeks can reach
-            // this, because quarter values stop at 4, months at 12 and day of year at 366.
-            // GetWeekOfYear can return 53 or 54 near the end of a year. That is cut to 52, since
-            // IsDayHourLeapYear adds one only for day and hour.
+            // Caps an end value that runs past one year's worth of periods. Day 366 of a leap year
+            // and a week past 52 stay, as LastPeriodOfYear counts them.
             if (PeriodValueTo > mult)
             {
-                PeriodValueTo = mult + IsDayHourLeapYear(PeriodYearTo);
+                PeriodValueTo = LastPeriodOfYear(PeriodYearTo);
             }
             NumPeriods = 0;
             i = PeriodYearFrom;
